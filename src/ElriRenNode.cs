@@ -2006,6 +2006,50 @@ namespace RenviLio
       return l_bSerialPortEvent;
     }
     /// <summary>
+    /// Releases the node's parameters and its MAC address.
+    /// </summary>
+    public void Dispose()
+    {
+      foreach (NVParameter nvParameter in new NVParameter[] {
+        this.m_NVNodeType,
+        this.m_NVReaderType,
+        this.m_NVPairedTo,
+        this.m_NVLinkQuality,
+        this.m_NVScriptName,
+        this.m_NVFirmwareVersion,
+        this.m_NVChannel,
+        this.m_NVRS485Address,
+        this.m_NVNetworkID,
+        this.m_NVMacAddress,
+        this.m_NVReverseInput,
+        this.m_NVCommErrBeep,
+        this.m_NVMarkerTagAlert,
+        this.m_NVCRCValue,
+        this.m_NVVin,
+        this.m_NVInstallationType,
+        this.m_NVVehicleType,
+        this.m_NVServiceNotes,
+        this.m_NVScanHoldoff,
+        this.m_NVMultiplexLines,
+        this.m_NVStartupMode,
+        this.m_NVPowerLevel,
+        this.m_NVModDepth,
+        this.m_NVStartFreq,
+        this.m_NVStopFreq,
+        this.m_NVCenterFreq,
+        this.m_NVDiagnosticThreshold,
+        this.m_NVDiagnosticUID,
+        this.m_NVDiagnosticPowerLevel,
+        this.m_NVDiagnosticUIDLastReadValue,
+        this.m_NVNetworkKey })
+      {
+        if (nvParameter != null)
+          nvParameter.Dispose();
+      }
+      if (this.m_MacAddr != null)
+        ((IDisposable) this.m_MacAddr).Dispose();
+    }
+    /// <summary>
     /// Setting these flags makes any pending read of a listed parameter stop at its next attempt.
     /// Status-only parameters are not in the list.
     /// </summary>

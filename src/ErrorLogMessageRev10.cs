@@ -154,6 +154,13 @@ namespace RenviLio
             RF_MODULE_SET_PARAMETER_PAIRED_MAC_ADDRESS_ERROR = 2,
             RF_MODULE_SET_PARAMETER_RF_CHANNEL_ERROR = 1,
             RF_MODULE_SET_PARAMETER_ERROR_CLEARED =  0,
+            MUL_UNRESOLVED_SELECT = 24,
+            MUL_UNRESOLVED_DESELECT = 25,
+            MUL_UNEXPECTED_SELECT = 26,
+            MUL_UNEXPECTED_DESELECT = 27,
+            MUL_MCU_COMM_FAIL = 28,
+            MUL_I2C_COMM_FAIL = 29,
+            MUL_BAD_ADDRESS = 30,
         }
 
         /// <summary>

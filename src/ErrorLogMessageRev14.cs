@@ -70,7 +70,7 @@ namespace RenviLio
             try
             {
                 // Add error specific fields
-                if (se == SubSystemCode.RF_MODULE_INTERNAL_SYSTEM)
+                if (m_SubSystemCode == SubSystemCode.RF_MODULE_INTERNAL_SYSTEM)
                 {
                     // These seven codes are the only ones with a channel in the extra-info byte. A
                     // new multiplexer code must be added here and in BuildReadableMsg to show its
@@ -125,7 +125,7 @@ namespace RenviLio
             try
             {
                 // Build error specific log message
-                if (se == SubSystemCode.RF_MODULE_INTERNAL_SYSTEM)
+                if (m_SubSystemCode == SubSystemCode.RF_MODULE_INTERNAL_SYSTEM)
                 {
                     switch (m_RFModuleInternalSystemErrorCode)
                     {

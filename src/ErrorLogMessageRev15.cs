@@ -239,7 +239,7 @@ namespace RenviLio
                 bool l_bSuperStatus = base.DecodeLogMessage(l_LogMessage);
 
                 // Handle new message format
-                m_SubSystemCode = (SubSystemCode) se;
+                m_SubSystemCode = (SubSystemCode) base.m_SubSystemCode;
                 if (l_bSuperStatus == true)
                 {
                     // The base decoder reports UNKNOWN for bytes it does not know. Only then is

@@ -1156,6 +1156,18 @@ namespace RenviLio
 
         #region Windows Generated Component Initialization
         /// <summary>
+        /// Places the form where the main window stands, as the other dialogs do in OnLoad.
+        /// </summary>
+        private void Load_FrmDownloadLogData(object l_Sender, EventArgs l_EventArgs)
+        {
+            Point l_Location = (Point)m_ParentLocation;
+            SetDesktopLocation(l_Location.X, l_Location.Y);
+            // The log types are listed in LogType order, since the selected index is cast to it.
+            FrmDownloadLogDataComboBoxLogSelect.Items.AddRange(Enum.GetNames(typeof(LogEntryDataArgs.LogType)));
+            FrmDownloadLogDataComboBoxLogSelect.SelectedIndex = (int)LogEntryDataArgs.LogType.SYSTEM_LOG;
+        }
+
+        /// <summary>
         /// Required method for Designer support - do not modify
         /// the contents of this method with the code editor.
         /// </summary>

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Microsoft.Win32;
-using SLIndicatorPanelLibrary;
 
 namespace RenviLio
 {
@@ -228,7 +227,7 @@ namespace RenviLio
 		private void InitializeComponent()
 		{
             this.ErrorCodesOkButton = new System.Windows.Forms.Button();
-            this.m_LEDPanel = new SLIndicatorPanelLibrary.SLIndicatorPanel();
+            this.m_LEDPanel = new SLIndicatorPanel();
             this.ErrorCodesInfoLabel = new System.Windows.Forms.Label();
             this.ErrorCodesGroupBox = new System.Windows.Forms.GroupBox();
             this.ErrorCodesResultRichTextBox = new System.Windows.Forms.RichTextBox();

@@ -135,6 +135,15 @@ namespace RenviLio
 	
         #region Windows Form Designer generated code
         /// <summary>
+        /// Places the form where the main window stands, as the other dialogs do in OnLoad.
+        /// </summary>
+        private void Load_FrmNodeDiscoverySettings(object l_Sender, EventArgs l_EventArgs)
+        {
+            Point l_Location = (Point)m_ParentLocation;
+            SetDesktopLocation(l_Location.X, l_Location.Y);
+        }
+
+        /// <summary>
         /// Required method for Designer support - do not modify
         /// the contents of this method with the code editor.
         /// </summary>

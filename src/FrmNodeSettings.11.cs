@@ -8,6 +8,15 @@ namespace RenviLio
 	public partial class FrmNodeSettings : Form
 	{
 		/// <summary>
+		/// Places the form where the main window stands, as the other dialogs do in OnLoad.
+		/// </summary>
+		private void Load_FrmNodeSettings(object l_Sender, EventArgs l_EventArgs)
+		{
+		    Point l_Location = (Point)m_ParentLocation;
+		    SetDesktopLocation(l_Location.X, l_Location.Y);
+		}
+
+		/// <summary>
 		/// Builds the five-tab layout; controls take their live values from other handlers.
 		/// </summary>
 		private void InitializeComponent() {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
-using RenviLio.Properties;
 
 namespace RenviLio
 {
@@ -53,9 +52,32 @@ namespace RenviLio
         /// </summary>
         private enum ValidIconState:ushort {VALID, INVALID, UNUSED};
 
+        private delegate void UpdateConfigurationTabValidateImagesDelegate(ValidIconState l_ChannelValidStatus, ValidIconState l_RS485AddressValidStatus, ValidIconState l_MacAddressValidStatus, ValidIconState l_NetworkIDValidStatus, ValidIconState l_ReverseInputValidStatus, ValidIconState l_CommErrBeepValidStatus, ValidIconState l_MarkerTagAlertValidStatus);
+        private delegate void UpdateDiagnosticTabValidateImagesDelegate(ValidIconState l_DiagnosticThresholdValidState, ValidIconState l_DiagnosticUIDValidState, ValidIconState l_DiagnosticPowerLevelValidState);
+        private delegate void UpdateInstallationTabValidateImagesDelegate(ValidIconState l_VINValidState, ValidIconState l_InstallationTypeValidState, ValidIconState l_VehicleTypeValidState, ValidIconState l_ServiceNotesValidState);
+        private delegate void UpdateOperationTabValidateImagesDelegate(ValidIconState l_ScanHoldoffValidState, ValidIconState l_MultiplexLinesValidState, ValidIconState l_StartupModeValidState, ValidIconState l_PowerLevelValidState, ValidIconState l_ModDepthValidState, ValidIconState l_StartFrequencyValidState, ValidIconState l_StopFrequencyValidState, ValidIconState l_CurrentFrequencyValidState);
+        private delegate void UpdateSecurityTabValidateImagesDelegate(ValidIconState l_NetworkKeyValidStatus);
+
+        /// <summary>
+        /// The enable states passed to the tab and button status updates.
+        /// </summary>
+        private static class res
+        {
+            public const bool ENABLE = true;
+            public const bool DISABLE = false;
+        }
+
         /// <summary>
         /// Raised to ask for the current tab contents from the node.
         /// </summary>
         public delegate void DemandNodeSettingsTabInfoEventHandler(object l_Sender, EventArgs l_EventArgs);
+
+        // Each raise_ method passes its request on to whoever handles that tab's event.
+        private void raise_DemandConfigurationTabInfo(object l_Sender, EventArgs l_EventArgs) { DemandConfigurationTabInfo?.Invoke(l_Sender, l_EventArgs); }
+        private void raise_DemandInstallationTabInfo(object l_Sender, EventArgs l_EventArgs) { DemandInstallationTabInfo?.Invoke(l_Sender, l_EventArgs); }
+        private void raise_DemandOperationTabInfo(object l_Sender, EventArgs l_EventArgs) { DemandOperationTabInfo?.Invoke(l_Sender, l_EventArgs); }
+        private void raise_DemandDiagnosticTabInfo(object l_Sender, EventArgs l_EventArgs) { DemandDiagnosticTabInfo?.Invoke(l_Sender, l_EventArgs); }
+        private void raise_DemandDiagnosticUIDInfo(object l_Sender, EventArgs l_EventArgs) { DemandDiagnosticUIDInfo?.Invoke(l_Sender, l_EventArgs); }
+        private void raise_DemandSecurityTabInfo(object l_Sender, EventArgs l_EventArgs) { DemandSecurityTabInfo?.Invoke(l_Sender, l_EventArgs); }
     }
 }

@@ -327,7 +327,7 @@ namespace RenviLio
                     );
 
              }
-             else if (m_Node.NodeType == RenviLio.ElriRenNode.SLNodeType.INVALID ||
+             else if (m_Node.NodeType == RenviLio.ElriRenNode.SLNodeType.FWD_NODE ||
                       m_Node.NodeType == RenviLio.ElriRenNode.SLNodeType.RP_DONGLE ||
                       m_Node.NodeType == RenviLio.ElriRenNode.SLNodeType.HMI_CONTROLLER
                     )

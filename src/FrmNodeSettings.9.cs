@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using RenviLio.Properties;
 
 namespace RenviLio
 {
@@ -9,31 +8,6 @@ namespace RenviLio
     /// </summary>
     public partial class FrmNodeSettings : Form
     {
-        #region enum.
-
-        /// <summary>
-        /// Valid icon state enumeration.
-        /// </summary>
-        public enum ValidIconState
-        {
-            /// <summary>
-            /// Icon state: Valid.
-            /// </summary>
-            VALID = 0,
-
-            /// <summary>
-            /// Icon state: Warning.
-            /// </summary>
-            WARNING,
-
-            /// <summary>
-            /// Icon state: Invalid.
-            /// </summary>
-            INVALID,
-        };
-
-        #endregion
-
         #region Event handling functions.
 
         /// <summary>

@@ -348,27 +348,6 @@ namespace RenviLio
 
         public ElriRenNode m_Node;
 
-        /// <summary>
-        /// Power level pairs: the decimal table and the hex table are matched by index, so both
-        /// must keep 15 entries in the same order; index 0 pairs "15" with "02" and index 14 pairs
-        /// "1" with "10".
-        /// </summary>
-        private static string[] m_sM10PowerLevelValuesDecimal ={ "15", "14", "13", "12", "11", "10", "9", "8", "7", "6", "5", "4", "3", "2", "1" };
-        private static string[] m_sM10PowerLevelValuesHex = { "02", "03", "04", "05", "06", "07", "08", "09", "0A", "0B", "0C", "0D", "0E", "0F", "10" };
-
-        /// <summary>
-        /// Modulation depth pairs: percentage and hex tables are matched by index and hold 16
-        /// entries each, in 2 percent steps from "2" at index 0 to "32" at index 15.
-        /// </summary>
-        private static string[] m_sM10ModulationDepthValuesPercentage = { "2", "4", "6", "8", "10", "12", "14", "16", "18", "20", "22", "24", "26", "28", "30","32" };
-        private static string[] m_sM10ModulationDepthValuesHex = { "07", "0D", "13", "19", "1F", "25", "2B", "31", "38", "3E", "44", "4A", "50", "56", "5C", "62" };
-
-        /// <summary>
-        /// Frequency table of 27 entries in descending order; a lookup by index must stay within 0
-        /// to 26.
-        /// </summary>
-        private static string[] m_sM10FrequencyValuesDecimal = { "120439", "120398", "120357", "120316", "120276", "120235", "120194", "120153", "120112", "120071",
-        "120030", "119989", "119948", "119907", "119866", "119826", "119785", "119744", "119703", "119662", "119621", "119580", "119539", "119498", "119457", "119416", "119376" };
 
         /// <summary>
         /// Demand flags: each one marks that its tab has already asked the host for data, so the

@@ -609,7 +609,7 @@ namespace RenviLio
             {
                 // Controllers are sent the frame directly. Other nodes must first switch to RS485
                 // forwarding; the || means that switch is tried only for non-controllers.
-                if ((l_Node.NodeType == ElriRenNode.SLNodeType.CONTROLLER) || l_Node.SetRemoteFwdRS485MsgState(m_RPSerialPort))
+                if ((l_Node.NodeType == ElriRenNode.SLNodeType.HMI_CONTROLLER) || l_Node.SetRemoteFwdRS485MsgState(m_RPSerialPort))
                 {
                     l_TxRS485Message = new RS485Message();
                     l_TxRS485Message.SendDestinationAddress = 32;
@@ -730,6 +730,208 @@ namespace RenviLio
                 m_FrmDownloadLogData.CrossThread_UpdateDownloadLogDataFormControls(l_sStatusMessage, true, false, false, true, true, true, true, true, true);
             }
             // Writes a formatting entry to the message window after each clear attempt.
+            FrmMessageWindow.WriteLine(null, null, FrmMessageWindow.messageType.FORMATTING);
+        }
+
+        /// <summary>
+        /// Reads the selected node's real-time clock with an RS485 date/time frame (GETTIME)
+        /// through the dongle, on the channel from the date/time form, and shows it there.
+        /// </summary>
+        void Worker_GetNodeDateTime(Object l_Sender)
+        {
+            RealTimeClockDataArgs l_RTCArgs = new RealTimeClockDataArgs();
+            l_RTCArgs.OpFlag = RealTimeClockDataArgs.RTCOpFlag.GETTIME;
+            Helper_ExchangeNodeDateTime(l_RTCArgs, String.Format("Worker_GetNodeDateTime()"));
+        }
+
+        /// <summary>
+        /// Sets the selected node's real-time clock to the date/time form's picker value with an
+        /// RS485 date/time frame (SETTIME). The node keeps the year as its last two digits.
+        /// </summary>
+        void Worker_SetNodeDateTime(Object l_Sender)
+        {
+            DateTime l_DateTime = m_FrmSetDateTime.DatePickerDateTime;
+            RealTimeClockDataArgs l_RTCArgs = new RealTimeClockDataArgs();
+            l_RTCArgs.OpFlag = RealTimeClockDataArgs.RTCOpFlag.SETTIME;
+            l_RTCArgs.RTCYear = (byte)(l_DateTime.Year % 100);
+            l_RTCArgs.RTCMonth = (byte)l_DateTime.Month;
+            l_RTCArgs.RTCDay = (byte)l_DateTime.Day;
+            l_RTCArgs.RTCHour = (byte)l_DateTime.Hour;
+            l_RTCArgs.RTCMinute = (byte)l_DateTime.Minute;
+            l_RTCArgs.RTCSecond = (byte)l_DateTime.Second;
+            Helper_ExchangeNodeDateTime(l_RTCArgs, String.Format("Worker_SetNodeDateTime()"));
+        }
+
+        /// <summary>
+        /// The date/time exchange of both workers, as Worker_ClearLogData does it: channel change,
+        /// RS485 forwarding mode, one frame, a 3000 ms wait for an ACK with the same message number,
+        /// then the antenna reboot. A read shows the clock of the reply; every outcome re-enables
+        /// the date/time form.
+        /// </summary>
+        void Helper_ExchangeNodeDateTime(RealTimeClockDataArgs l_RTCArgs, string l_sMethodName)
+        {
+            bool l_bTest = true;
+            string l_sStatusMessage = String.Empty;
+            RS485Message l_TxRS485Message = null;
+            RS485Message l_RxRS485Message = null;
+            RealTimeClockDataArgs l_RxRTCArgs = null;
+            ElriRenNode l_Node = null;
+            string l_sRS485MsgString = String.Empty;
+            string l_sMacAddress = String.Empty;
+            string l_sChannel = String.Empty;
+            byte[] l_aRS485MsgBin = null;
+            System.Version l_UpDnBase = null;
+            bool l_bTimeOut;
+            bool l_bFormatsMatch = false;
+            bool l_bCancel = false;
+
+            l_Node = m_OpenGLPanel.GetSelectedNode();
+            l_sChannel = Convert.ToString(m_FrmSetDateTime.ChannelUpDownValue);
+            // Dongles at version 1.1.1 or later take the frame as a text line, older ones a binary
+            // packet.
+            l_UpDnBase = new System.Version("1.1.1");
+
+            try
+            {
+                if (m_RPSerialPort.DonglePort.IsOpen == l_bTest)
+                {
+                    m_RPSerialPort.DonglePort.DiscardInBuffer();
+                    Helper_UpdateChannel(l_sChannel);
+
+                    FrmMessageWindow.WriteLine(String.Format("Changed channel to update node."), l_sMethodName, FrmMessageWindow.messageType.INFO);
+                }
+            }
+            catch (Exception e)
+            {
+                FrmMessageWindow.WriteLine(e.Message, l_sMethodName, FrmMessageWindow.messageType.EXCEPTION);
+                l_bCancel = true;
+                l_sStatusMessage = String.Format("Error - Channel not changed!");
+                FrmMessageWindow.WriteLine(l_sStatusMessage, l_sMethodName, FrmMessageWindow.messageType.INFO);
+            }
+
+            if (l_bCancel == false)
+            {
+                if ((l_Node.NodeType == ElriRenNode.SLNodeType.HMI_CONTROLLER) || l_Node.SetRemoteFwdRS485MsgState(m_RPSerialPort))
+                {
+                    l_TxRS485Message = new RS485Message();
+                    l_TxRS485Message.SendDestinationAddress = (byte)RS485Message.RS485MsgNodes.DONGLE;
+                    l_TxRS485Message.SendSourceAddress = (byte)RS485Message.RS485MsgNodes.NMS;
+                    l_TxRS485Message.SendMessageNumber = (byte)Helper_GetNextSequenceNumber();
+                    l_TxRS485Message.RealTimeClockArgs = l_RTCArgs;
+                    l_TxRS485Message.BuildRTCMessage();
+
+                    m_RPSerialPort.ReadySerialPort(1);
+                    l_sRS485MsgString = System.Text.Encoding.UTF8.GetString(l_TxRS485Message.MessageFrame.RS485MessageFrameBuffer, 0, l_TxRS485Message.MessageFrame.BuiltMessageInFrameBufferLength);
+
+                    l_RxRS485Message = new RS485Message();
+
+                    if (m_DongleVersionInfo.CompareTo(l_UpDnBase) >= 0)
+                    {
+                        m_RPSerialPort.DonglePort.WriteLine(DongleMsgBuilder.BuildFwdRS485Msg(l_Node.OperatingMacAddress.GetDecString('-'), l_sRS485MsgString));
+                    }
+                    else
+                    {
+                        l_aRS485MsgBin = DongleMsgBuilder.BuildFwdRS485MsgBin(l_Node.OperatingMacAddress.GetDecString('-'), l_sRS485MsgString);
+                        m_RPSerialPort.DonglePort.Write(l_aRS485MsgBin, 0, l_aRS485MsgBin.Length);
+                    }
+
+                    l_bTimeOut = m_RPSerialPort.SerialPortAutoResetEvent.WaitOne((int)CONST_SLDCFG.CONST_RSRSP_TIMEOUT, false);
+                    try
+                    {
+                        if ((l_bTimeOut == l_bTest) && (m_RPSerialPort.MessagePool.Count > 0))
+                        {
+                            l_RxRS485Message.MessageFrame.RS485MessageFrameBuffer = System.Text.Encoding.UTF8.GetBytes((string)m_RPSerialPort.MessagePool[0]);
+                            l_RxRS485Message.MessageFrame.BuiltMessageInFrameBufferLength = l_RxRS485Message.MessageFrame.AllocatedRS485FrameBufferBytes;
+
+                            l_bFormatsMatch = l_RxRS485Message.MessageFrame.DecodeRS485MessageFrame();
+                            if (l_bFormatsMatch == l_bTest)
+                            {
+                                l_sMacAddress = String.Format("{0}-{1}-{2}", System.Text.Encoding.UTF8.GetString(l_RxRS485Message.MessageFrame.RS485MessageFrameBuffer, (int)RS485MessageFrame.FrameBufferIndices.DEVICE_ADDR1_RS485_SERIAL_PORT_INDEX, 2), System.Text.Encoding.UTF8.GetString(l_RxRS485Message.MessageFrame.RS485MessageFrameBuffer, (int)RS485MessageFrame.FrameBufferIndices.DEVICE_ADDR2_RS485_SERIAL_PORT_INDEX, 2), System.Text.Encoding.UTF8.GetString(l_RxRS485Message.MessageFrame.RS485MessageFrameBuffer, (int)RS485MessageFrame.FrameBufferIndices.DEVICE_ADDR3_RS485_SERIAL_PORT_INDEX, 2));
+
+                                if (l_Node.OperatingMacAddress.GetDecString('-') == Helper_ConvertHexTupleToDecStr(l_sMacAddress))
+                                {
+                                    // Drops the 6 address characters so the RS485 header follows
+                                    // byte 0, as GetMessageHeaderInfo expects.
+                                    Array.Copy(l_RxRS485Message.MessageFrame.RS485MessageFrameBuffer, (int)RS485MessageFrame.FrameBufferIndices.TO_ADDR1_RS485_SERIAL_PORT_INDEX, l_RxRS485Message.MessageFrame.RS485MessageFrameBuffer, 1, (l_RxRS485Message.MessageFrame.BuiltMessageInFrameBufferLength - (int)RS485MessageFrame.FrameBufferIndices.TO_ADDR1_RS485_SERIAL_PORT_INDEX));
+                                    l_RxRS485Message.MessageFrame.BuiltMessageInFrameBufferLength -= 6;
+                                    l_RxRS485Message.GetMessageHeaderInfo();
+
+                                    if ((l_RxRS485Message.ReturnMessageType == RS485MessageFrame.MessageType.ACK) && (l_TxRS485Message.SendMessageNumber == l_RxRS485Message.ReturnMessageNumber))
+                                    {
+                                        if (l_RTCArgs.OpFlag == RealTimeClockDataArgs.RTCOpFlag.SETTIME)
+                                        {
+                                            m_FrmSetDateTime.CrossThreadUpdateSetDateTimeFormControls(String.Format("Node clock set."), true, true, true, true, true, true, true);
+                                        }
+                                        else
+                                        {
+                                            l_RxRTCArgs = new RealTimeClockDataArgs();
+                                            l_RxRS485Message.RealTimeClockArgs = l_RxRTCArgs;
+                                            if (l_RxRS485Message.UnpackRTCResultsMessage() == l_bTest)
+                                            {
+                                                // The node keeps the year as its last two digits;
+                                                // shown as the picker's format dd/MM/yyyy, H:mm:ss.
+                                                m_FrmSetDateTime.CrossThreadUpdateSetDateTimeFormControls(String.Format("Node clock: {0:D2}/{1:D2}/20{2:D2}, {3}:{4:D2}:{5:D2}{6}", l_RxRTCArgs.RTCDay, l_RxRTCArgs.RTCMonth, l_RxRTCArgs.RTCYear, l_RxRTCArgs.RTCHour, l_RxRTCArgs.RTCMinute, l_RxRTCArgs.RTCSecond, (l_RxRTCArgs.RTCStatus == RealTimeClockDataArgs.RTCStatusFlag.STOPPED) ? " (stopped)" : String.Empty), true, true, true, true, true, true, true);
+                                            }
+                                            else
+                                            {
+                                                l_sStatusMessage = String.Format("Error - Invalid RS485 msg!");
+                                                FrmMessageWindow.WriteLine(l_sStatusMessage, l_sMethodName, FrmMessageWindow.messageType.INFO);
+                                            }
+                                        }
+                                    }
+                                    else if (l_RxRS485Message.ReturnMessageType == RS485MessageFrame.MessageType.NAK)
+                                    {
+                                        l_sStatusMessage = String.Format("Error - Nak message returned!");
+                                        FrmMessageWindow.WriteLine(l_sStatusMessage, l_sMethodName, FrmMessageWindow.messageType.INFO);
+                                    }
+                                    else
+                                    {
+                                        l_sStatusMessage = String.Format("Error - Msg num does not match!");
+                                        FrmMessageWindow.WriteLine(l_sStatusMessage, l_sMethodName, FrmMessageWindow.messageType.INFO);
+                                    }
+                                }
+                                else
+                                {
+                                    l_sStatusMessage = String.Format("Error - Mac addresses do not match!");
+                                    FrmMessageWindow.WriteLine(l_sStatusMessage, l_sMethodName, FrmMessageWindow.messageType.INFO);
+                                }
+                            }
+                            else
+                            {
+                                l_sStatusMessage = String.Format("Error - Invalid RS485 msg!");
+                                FrmMessageWindow.WriteLine(l_sStatusMessage, l_sMethodName, FrmMessageWindow.messageType.INFO);
+                            }
+                        }
+                        else
+                        {
+                            l_sStatusMessage = String.Format("Error - Reply timed out!");
+                            FrmMessageWindow.WriteLine(l_sStatusMessage, l_sMethodName, FrmMessageWindow.messageType.INFO);
+                        }
+                    }
+                    catch (Exception e)
+                    {
+                        FrmMessageWindow.WriteLine(e.Message, l_sMethodName, FrmMessageWindow.messageType.EXCEPTION);
+                        l_sStatusMessage = String.Format("An error occurred!");
+                    }
+                    // Antenna nodes are rebooted after every attempt, as after the log exchanges.
+                    if (l_Node.NodeType == ElriRenNode.SLNodeType.ANTENNA)
+                    {
+                        m_RPSerialPort.DonglePort.DiscardInBuffer();
+                        m_RPSerialPort.DonglePort.WriteLine(DongleMsgBuilder.BuildRebootRemoteNodeMsg(l_Node.OperatingMacAddress.GetDecString('-')));
+                        Thread.Sleep(250);
+                    }
+                }
+                else
+                {
+                    l_sStatusMessage = String.Format("Error - Node not placed into RS485 mode!");
+                    FrmMessageWindow.WriteLine(l_sStatusMessage, l_sMethodName, FrmMessageWindow.messageType.INFO);
+                }
+            }
+            // Success has already updated the form, so only a failure message is pushed here.
+            if (l_sStatusMessage != String.Empty)
+            {
+                m_FrmSetDateTime.CrossThreadUpdateSetDateTimeFormControls(l_sStatusMessage, true, true, true, true, true, true, true);
+            }
             FrmMessageWindow.WriteLine(null, null, FrmMessageWindow.messageType.FORMATTING);
         }
         #endregion

@@ -89,7 +89,7 @@ namespace RenviLio
                 // The || short-circuits. A dongle is talked to directly, and only other node types
                 // must first be switched into RS485 forwarding. If that switch fails, the
                 // node-mode error is reported.
-                if ((remoteCfgNode.NodeType == ElriRenNode.SLNodeType.DONGLE ||
+                if ((remoteCfgNode.NodeType == ElriRenNode.SLNodeType.RP_DONGLE ||
                     remoteCfgNode.SetRemoteFwdRS485MsgState(m_RPSerialPort) == true))
                 {
                     msgRS485Send = new RS485Message();
@@ -331,7 +331,7 @@ namespace RenviLio
                                                                                 // Bit 0 of the status marks a valid entry. An entry
                                                                                 // without this bit neither advances the index nor
                                                                                 // counts as a retry.
-                                                                                if ((msgLogEntry.LogEntryArgs.LogEntryStatus & (byte)LogEntryDataArgs.LogEntryStatusMasks.ENTRY_VALID_MASK) == 0x01)
+                                                                                if ((msgLogEntry.LogEntryArgs.LogEntryStatus & (byte)LogEntryDataArgs.LogStatusBitMasks.ENTRY_RETURNED_FLAG) == 0x01)
                                                                                 {
                                                                                     //only reset for successful queries
                                                                                     strElements = new String[] {logEntryArgs.LogEntryIndex.ToString(), Encoding.UTF8.GetString(logEntryReadArgs.LogEntryBytes, 0, logEntryReadArgs.LogEntryBytesLength)};
@@ -353,7 +353,7 @@ namespace RenviLio
                                                                                 }
                                                                                 // Bit 1 is the end-reached flag, and it is shifted
                                                                                 // down so it compares with 0.
-                                                                                if ((((msgLogEntry.LogEntryArgs.LogEntryStatus & (byte)LogEntryDataArgs.LogEntryStatusMasks.ENTRY_END_REACHED_MASK) >> 1) == 0))
+                                                                                if ((((msgLogEntry.LogEntryArgs.LogEntryStatus & (byte)LogEntryDataArgs.LogStatusBitMasks.END_LOG_FLAG) >> 1) == 0))
                                                                                 {
                                                                                     //ensure we haven't queried more logs than what's available
                                                                                     if(msgRS485Read.LogEntryArgs.LogEntryIndex >= msgStatus.LogEntryArgs.TotalLogEntries)

@@ -7,13 +7,6 @@ namespace RenviLio
     public partial class FrmRenviLio : Form
     {
         /// <summary>
-        /// All the tab workers share this port and this node, and every read goes through them.
-        /// </summary>
-        private RPSerialPort m_RPSerialPort;
-        private ElriRenNode m_ElriRenNode;
-        private FrmNodeSettings m_FrmNodeSettings;
-        private ToolStripProgressBar m_ToolStripProgressBar;
-        /// <summary>
         /// Reads the configuration tab parameters from m_ElriRenNode over m_RPSerialPort one at a
         /// time, then fills the tab. The sender argument is not read. Cursor changes go through
         /// CrossThread_UpdateRenviLioMouseCursors, so this method can run off the UI thread.
@@ -38,7 +31,7 @@ namespace RenviLio
                 // dongle and HMI controller nodes get the five common reads (channel, RS485
                 // address, network ID, MAC address, CRC). Antenna nodes add the reverse input
                 // read, for six. A node type not listed here leaves the step size as it was.
-                if (m_ElriRenNode.NodeType == ElriRenNode.SLNodeType.REMOTE)
+                if (m_ElriRenNode.NodeType == ElriRenNode.SLNodeType.FWD_NODE)
                 {
                     Helper_SetProgressBarStepSize(5);
                 }

@@ -463,6 +463,15 @@ namespace RenviLio
 
       #region Method Implementation
 
+      /// <summary>
+      /// Places the form where the main window stands, as the other dialogs do in OnLoad.
+      /// </summary>
+      private void Load_FrmSetDateTime(object l_Sender, EventArgs l_EventArgs)
+      {
+          Point l_Location = (Point)m_ParentLocation;
+          SetDesktopLocation(l_Location.X, l_Location.Y);
+      }
+
       private void InitializeComponent()
       {
          this.FrmSetDateTimeGroupBoxScriptInfo = new System.Windows.Forms.GroupBox();

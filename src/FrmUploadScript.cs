@@ -722,6 +722,106 @@ namespace RenviLio
         }
 
         /// <summary>
+        /// Open a script file and show its name, date, length and CRC.
+        /// </summary>
+        /// <param name="l_Sender">Source of the event caller.</param>
+        /// <param name="l_EventArgs">Empty event arguments.</param>
+        /// <remarks>
+        /// 1. The CRC is written as the upload worker compares it with the
+        ///    node's CRC: "0x" and unpadded upper-case hex.
+        /// 2. The upload worker reads the file again through FilePath.
+        /// </remarks>
+        private void Click_FrmUploadScriptButtonOpen(
+                            object l_Sender, 
+                            EventArgs l_EventArgs
+            )
+        {
+            #region Define local variable(s) and constant(s)
+            System.Exception m_Exception;
+            byte[] m_byteFileData;
+            #endregion
+
+            #region Initialize local variable(s)
+            m_Exception = null;
+            m_byteFileData = null;
+            #endregion
+
+            FrmUploadScriptOpenFileDialog.Title = "Open Script File";
+            FrmUploadScriptOpenFileDialog.FileName = string.Empty;
+
+            if (FrmUploadScriptOpenFileDialog.ShowDialog() == DialogResult.OK)
+            {
+                try
+                {
+                    // 2
+                    m_sFilePath = FrmUploadScriptOpenFileDialog.FileName;
+                    m_FileInfo = new FileInfo(m_sFilePath);
+                    m_sFileName = m_FileInfo.Name;
+                    m_FileDateTimeInfo = m_FileInfo.CreationTime;
+                    m_sCreationDate = m_FileInfo.CreationTime.ToString();
+                    m_iFileLength = m_FileInfo.Length;
+
+                    m_FileStream = m_FileInfo.OpenRead();
+                    try
+                    {
+                        // 1
+                        m_sCRC = string.Format("0x{0:X}", (UInt16)Helper_CRC16Calculate(m_FileStream));
+
+                        // The file data as upper-case hex text
+                        m_byteFileData = new byte[m_iFileLength];
+                        m_FileStream.Position = 0;
+                        m_FileStream.Read(m_byteFileData, 0, m_byteFileData.Length);
+                        m_sFileData = BitConverter.ToString(m_byteFileData).Replace("-", string.Empty);
+                    }
+                    finally
+                    {
+                        m_FileStream.Close();
+                    }
+
+                    // A script is open: Upload, Open and Close are usable, Cancel is not
+                    CrossThread_UpdateUploadScriptFormControls(
+                        m_sFileName,
+                        m_sCreationDate,
+                        m_sCRC,
+                        string.Format("File length: {0} bytes", m_iFileLength),
+                        0,
+                        1,
+                        true,
+                        false,
+                        true,
+                        true,
+                        true,
+                        true);
+                }
+                catch (System.Exception ex)
+                {
+                    m_Exception = ex;
+                    // No file is left for the upload
+                    m_sFilePath = string.Empty;
+
+                    // Update message window
+                    FrmMessageWindow.WriteLine(m_Exception.Message,
+                                               string.Format("Click_FrmUploadScriptButtonOpen()"), 
+                                               FrmMessageWindow.messageType.EXCEPTION);
+
+                    CrossThread_UpdateUploadScriptFormControls(
+                        string.Format("-"),
+                        string.Format("-"),
+                        string.Format("-"),
+                        string.Format("Could not open the script file."),
+                        0,
+                        1,
+                        true,
+                        false,
+                        true,
+                        false,
+                        true,
+                        true);
+                }
+            }
+        }
+
+        /// <summary>
         /// Upload a logger script to the specified logger.
         /// </summary>
         /// <param name="l_Sender">Source of the event caller.</param>
@@ -1531,6 +1631,15 @@ namespace RenviLio
         #endregion
 
         #region Class Methods
+        /// <summary>
+        /// Places the form where the main window stands, as the other dialogs do in OnLoad.
+        /// </summary>
+        private void Load_FrmUploadScript(object l_Sender, EventArgs l_EventArgs)
+        {
+            Point l_Location = (Point)m_ParentLocation;
+            SetDesktopLocation(l_Location.X, l_Location.Y);
+        }
+
         /// <summary>
         /// Required by Windows Forms Designer
         /// </summary>

@@ -42,6 +42,14 @@ namespace RenviLio
         } // end State
 
         /// <summary>
+        ///     Builds the Tri-LED over its click area, starting OFF
+        /// </summary>
+        public IndicatorTriLED(Rectangle l_ClickBounds) : base(l_ClickBounds, Color.Red)
+        {
+            m_LEDStatus = TriLEDState.OFF;
+        } // end IndicatorTriLED
+
+        /// <summary>
         ///     Draws the LED on the specified graphics object
         /// </summary>
         /// <param name="l_Canvas">Canvas to draw the LED upon</param>

@@ -580,7 +580,7 @@ namespace RenviLio
                         {
                             // The cast throws if the Record cell is DBNull. That ends the whole
                             // file through the catch below, so no more rows are written.
-                            switch (LogMessageRev10.DecodeMessageType((string)oNextDataRow[iRecordIndex]))
+                            switch ((byte)LogMessageRev10.DecodeMessageType((string)oNextDataRow[iRecordIndex]))
                             {
                                 // Text Log Message...
                                 case (byte)LogMessageRev10.LogMsgType.TEXT:
@@ -796,7 +796,7 @@ namespace RenviLio
                         {
                             // This is the Rev10 type lookup. The scan-stop case is handled only by
                             // the 1.5 and 1.6 writers.
-                            switch (LogMessageRev10.DecodeMessageType((string)oNextDataRow[iRecordIndex]))
+                            switch ((byte)LogMessageRev10.DecodeMessageType((string)oNextDataRow[iRecordIndex]))
                             {
                                 // Text Log Message...
                                 case (byte)LogMessageRev10.LogMsgType.TEXT:
@@ -1004,7 +1004,7 @@ namespace RenviLio
                         {
                             // DecodeMessageType15 is used so that the SCAN_STOP_W_AIF code can be
                             // returned and matched below.
-                            switch (LogMessageRev10.DecodeMessageType15((string)oNextDataRow[iRecordIndex]))
+                            switch ((byte)LogMessageRev10.DecodeMessageType15((string)oNextDataRow[iRecordIndex]))
                             {
                                 // Text Log Message...
                                 case (byte)LogMessageRev10.LogMsgType.TEXT:
@@ -1227,7 +1227,7 @@ namespace RenviLio
                         if (m_LogEntryDataTable.Columns[iRecordIndex].ColumnName == "Record")
                         {
                             // The 1.5 type lookup is shared with version 1.6.
-                            switch (LogMessageRev10.DecodeMessageType15((string)oNextDataRow[iRecordIndex]))
+                            switch ((byte)LogMessageRev10.DecodeMessageType15((string)oNextDataRow[iRecordIndex]))
                             {
                                 // Text Log Message...
                                 case (byte)LogMessageRev10.LogMsgType.TEXT:
@@ -1451,7 +1451,7 @@ namespace RenviLio
                         {
                             // The Rev10 type lookup means scan-stop records are not matched in 1.0
                             // output.
-                            switch (LogMessageRev10.DecodeMessageType((string)oNextDataRow[iRecordIndex]))
+                            switch ((byte)LogMessageRev10.DecodeMessageType((string)oNextDataRow[iRecordIndex]))
                             {
                                 // Text Log Message...
                                 case (byte)LogMessageRev10.LogMsgType.TEXT:
@@ -1643,7 +1643,7 @@ namespace RenviLio
                         if (m_LogEntryDataTable.Columns[iRecordIndex].ColumnName == string.Format("Record"))
                         {
                             // Only the five 1.0 type codes can match in this writer.
-                            switch (LogMessageRev10.DecodeMessageType((string)oNextDataRow[iRecordIndex]))
+                            switch ((byte)LogMessageRev10.DecodeMessageType((string)oNextDataRow[iRecordIndex]))
                             {
                                 // Text Log Message...
                                 case (byte)LogMessageRev10.LogMsgType.TEXT:
@@ -1836,7 +1836,7 @@ namespace RenviLio
                         {
                             // The 1.5 type lookup is used so that scan-stop records are
                             // recognised.
-                            switch (LogMessageRev10.DecodeMessageType15((string)oNextDataRow[iRecordIndex]))
+                            switch ((byte)LogMessageRev10.DecodeMessageType15((string)oNextDataRow[iRecordIndex]))
                             {
                                 // Text Log Message...
                                 case (byte)LogMessageRev10.LogMsgType.TEXT:
@@ -2042,7 +2042,7 @@ namespace RenviLio
                         if (m_LogEntryDataTable.Columns[iRecordIndex].ColumnName == string.Format("Record"))
                         {
                             // The 1.5 type lookup is shared by version 1.6.
-                            switch (LogMessageRev10.DecodeMessageType15((string)oNextDataRow[iRecordIndex]))
+                            switch ((byte)LogMessageRev10.DecodeMessageType15((string)oNextDataRow[iRecordIndex]))
                             {
                                 // Text Log Message...
                                 case (byte)LogMessageRev10.LogMsgType.TEXT:

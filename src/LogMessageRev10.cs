@@ -19,6 +19,7 @@ namespace RenviLio
         protected static byte m_iRTCSecond;
 
         protected static LogMessageType15 m_MessageType15;
+        private static LogTimeValid m_TimeValid;
 
         /// <summary>
         /// Indexed directly by the LogMessageType value, so the order must match the enum numbering
@@ -541,6 +542,20 @@ namespace RenviLio
             SCAN_STOP_APPAREL_IN_FIELD_MESSAGE = 0x05,
 
             UNKNOWN = 0xFF
+        };
+
+        /// <summary>
+        /// The decoder's names for the LogMessageType15 values.
+        /// </summary>
+        public enum LogMsgType : byte
+        {
+            TEXT = LogMessageType15.TEXT_MESSAGE,
+            ERR = LogMessageType15.ERROR_MESSAGE,
+            INFO = LogMessageType15.INFO_CODE_MESSAGE,
+            ENTERED_AIF = LogMessageType15.APPAREL_ENTERED_FIELD_MESSAGE,
+            EXITED_AIF = LogMessageType15.APPAREL_EXITED_FIELD_MESSAGE,
+            SCAN_STOP_W_AIF = LogMessageType15.SCAN_STOP_APPAREL_IN_FIELD_MESSAGE,
+            UNKNOWN = LogMessageType15.UNKNOWN
         };
 
         enum LogTimeFieldOffsets : byte

@@ -1268,6 +1268,29 @@ namespace RenviLio
             OpenGLInterface.glDisable((uint)CapsFlag.GL_BLEND);
         } //end DrawCircle
 
+        /// <summary>
+        /// Makes 96 display lists from m_iFontBase, one bitmap glyph each for the characters 32 to
+        /// 127, so RenderText can call a string's bytes as list numbers; KillFont deletes them. The
+        /// font is only needed while the glyphs are made, so the old one goes back in afterwards.
+        /// </summary>
+        private unsafe void BuildFont()
+        {
+            m_iFontBase = OpenGLInterface.glGenLists(96);
+
+            m_Font = OpenGLInterface.CreateFont(-12, 0, 0, 0, (Int32)FontConstants.FW_BOLD, 0, 0, 0,
+                                                (UInt32)FontConstants.ANSI_CHARSET,
+                                                (UInt32)FontConstants.OUT_TT_PRECIS,
+                                                (UInt32)FontConstants.CLIP_DEFAULT_PRECIS,
+                                                (UInt32)FontConstants.ANTIALIASED_QUALITY,
+                                                (UInt32)(FontConstants.FF_DONTCARE | FontConstants.DEFAULT_PITCH),
+                                                "Courier New");
+
+            m_Oldfont = (HFONT__*)OpenGLInterface.SelectObject(m_hdc, m_Font);
+            OpenGLInterface.wglUseFontBitmaps(m_hdc, 32, 96, m_iFontBase);
+            OpenGLInterface.SelectObject(m_hdc, m_Oldfont);
+            OpenGLInterface.DeleteObject(m_Font);
+        } //end BuildFont
+
         private void KillFont()
         {
             // Deletes 96 display lists from m_iFontBase, which must match the count BuildFont
@@ -1369,6 +1392,43 @@ namespace RenviLio
                 Monitor.Exit(m_PanelNodeListLock);
             } //end try/finally
         }
+
+        /// <summary>
+        /// Sets a double-buffered RGBA format with 24 colour bits on the panel's device context,
+        /// then creates the GL context into m_hglrc and makes it current, so the GL calls that
+        /// follow on this thread draw into the panel. Stops at the first step that fails and
+        /// returns false; m_hglrc stays null when no context was made.
+        /// </summary>
+        private unsafe Boolean MySetPixelFormat(HDC__* l_hdc)
+        {
+            PIXELFORMATDESCRIPTOR pfd = new PIXELFORMATDESCRIPTOR();
+            Int32 iPixelFormat = 0;
+
+            pfd.nSize = (UInt16)sizeof(PIXELFORMATDESCRIPTOR);
+            pfd.nVersion = 1;
+            pfd.dwFlags = (UInt32)(PixelFormatConstants.PFD_DRAW_TO_WINDOW |
+                                   PixelFormatConstants.PFD_SUPPORT_OPENGL |
+                                   PixelFormatConstants.PFD_DOUBLEBUFFER);
+            pfd.iPixelType = (Byte)PixelFormatConstants.PFD_TYPE_RGBA;
+            pfd.cColorBits = 24;
+            pfd.iLayerType = (Byte)PixelFormatConstants.PFD_MAIN_PLANE;
+
+            iPixelFormat = OpenGLInterface.ChoosePixelFormat(l_hdc, &pfd);
+            if (iPixelFormat == 0 || OpenGLInterface.SetPixelFormat(l_hdc, iPixelFormat, &pfd) == 0)
+            {
+                FrmMessageWindow.WriteLine(string.Format("Could not set a pixel format."), string.Format("MySetPixelFormat()"), FrmMessageWindow.messageType.FAULT);
+                return false;
+            }
+
+            m_hglrc = OpenGLInterface.wglCreateContext(l_hdc);
+            if (m_hglrc == null || OpenGLInterface.wglMakeCurrent(l_hdc, m_hglrc) == 0)
+            {
+                FrmMessageWindow.WriteLine(string.Format("Could not create the OpenGL context."), string.Format("MySetPixelFormat()"), FrmMessageWindow.messageType.FAULT);
+                return false;
+            }
+
+            return true;
+        } //end MySetPixelFormat
 
         private void OpenGLPanel_KeyDown(object l_Sender, KeyEventArgs l_EventArgs)
         {
@@ -1728,6 +1788,26 @@ namespace RenviLio
             } //end try/finally
         }
 
+        /// <summary>
+        /// Uploads one 128 x 128 RGB image, 49152 bytes at 3 per pixel with its first row drawn at
+        /// the bottom, as a new linear-filtered texture and returns the texture's name.
+        /// </summary>
+        private unsafe UInt16 ProcessTexture(byte* l_pData)
+        {
+            UInt32 iTexture = 0;
+
+            OpenGLInterface.glGenTextures(1, &iTexture);
+            OpenGLInterface.glBindTexture((UInt32)CapsFlag.GL_TEXTURE_2D, iTexture);
+
+            OpenGLInterface.glTexParameteri((UInt32)CapsFlag.GL_TEXTURE_2D, (UInt32)GLConstants.GL_TEXTURE_MIN_FILTER, (Int32)GLConstants.GL_LINEAR);
+            OpenGLInterface.glTexParameteri((UInt32)CapsFlag.GL_TEXTURE_2D, (UInt32)GLConstants.GL_TEXTURE_MAG_FILTER, (Int32)GLConstants.GL_LINEAR);
+
+            OpenGLInterface.glTexImage2D((UInt32)CapsFlag.GL_TEXTURE_2D, 0, (Int32)GLConstants.GL_RGB, 128, 128, 0,
+                                         (UInt32)GLConstants.GL_RGB, (UInt32)GLConstants.GL_UNSIGNED_BYTE, l_pData);
+
+            return (UInt16)iTexture;
+        } //end ProcessTexture
+
         private void RenderIcon(ElriRenNode l_Node)
         {
             // The rubber-band line from the pairing source to the cursor is drawn before the icon
@@ -1813,6 +1893,32 @@ namespace RenviLio
             // Restores the blend mode set in InititializeOpenGL, which line drawing relies on.
             OpenGLInterface.glBlendFunc((UInt32)GLConstants.GL_SRC_ALPHA, (UInt32)GLConstants.GL_ONE_MINUS_SRC_ALPHA);
         }
+
+        /// <summary>
+        /// Writes two black lines under the node's icon with the font lists from BuildFont: its
+        /// MAC address and its script name. The first line is 12 units below the icon's bottom
+        /// edge, raised by the node's YTextOffset (set in AddNode: 27 or 7 for indicators, else 0);
+        /// SortNodes keeps 100 units free below the lowest icon for the text.
+        /// </summary>
+        private unsafe void RenderText(ElriRenNode l_Node)
+        {
+            sbyte* pText = null;
+            string sMacAddress = null;
+
+            sMacAddress = l_Node.OperatingMacAddress.GetHexString(true, '-');
+
+            OpenGLInterface.glColor3f(0.0f, 0.0f, 0.0f);
+            // Each character's byte picks its list: character 32 is list m_iFontBase.
+            OpenGLInterface.glListBase(m_iFontBase - 32);
+
+            pText = StringToConstChar("MAC: ", sMacAddress);
+            OpenGLInterface.glRasterPos2f(l_Node.XOffset, (float)(l_Node.YOffset + l_Node.YTextOffset - 12.0));
+            OpenGLInterface.glCallLists(("MAC: ".Length + sMacAddress.Length), (UInt32)GLConstants.GL_UNSIGNED_BYTE, pText);
+
+            pText = StringToConstChar("Script: ", l_Node.m_NVScriptName.m_sParamValue);
+            OpenGLInterface.glRasterPos2f(l_Node.XOffset, (float)(l_Node.YOffset + l_Node.YTextOffset - 26.0));
+            OpenGLInterface.glCallLists(("Script: ".Length + l_Node.m_NVScriptName.m_sParamValue.Length), (UInt32)GLConstants.GL_UNSIGNED_BYTE, pText);
+        } //end RenderText
 
         /// <summary>
         /// Writes into the single shared 256-byte buffer, so the returned pointer is only good

@@ -10,6 +10,15 @@ namespace RenviLio
     class RS485Message
     {
         /// <summary>
+        /// RS485 addresses of the forwarded frames' ends: the dongle side and this program.
+        /// </summary>
+        public enum RS485MsgNodes : byte
+        {
+            DONGLE = 32,
+            NMS = 0
+        }
+
+        /// <summary>
         /// The build and unpack methods all read and write this one frame buffer. A reply should
         /// therefore be unpacked before the next request is built.
         /// </summary>

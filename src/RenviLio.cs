@@ -32,6 +32,17 @@ namespace RenviLio
 			
 			CR = 13,
 		}
+
+		/// <summary>
+		/// Reply line counts of the chunk exchanges: `wroteChunk` is one line, and the `wP` reply
+		/// is this type code followed by the offset.
+		/// </summary>
+		public static class RPMessageTypes
+		{
+			public const ushort WRITE_CHUNK = 1;
+
+			public const ushort WRITE_CHUNK_RETURN = 2;
+		}
 		
 		private bool m_bDisposed;
 		

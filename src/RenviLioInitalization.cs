@@ -50,7 +50,7 @@ namespace RenviLio
         #endregion local enums
 
         /// <summary>
-        /// sh() runs inside try so that base.Dispose still runs if it throws. Only the disposing
+        /// Destruct() runs inside try so that base.Dispose still runs if it throws. Only the disposing
         /// path calls it.
         /// </summary>
         protected override void Dispose(bool disposing)
@@ -59,7 +59,7 @@ namespace RenviLio
             {
                 try
                 {
-                    sh();
+                    Destruct();
                 }
                 finally
                 {
@@ -79,6 +79,20 @@ namespace RenviLio
         #endregion
 
         #region enums
+        /// <summary>
+        /// Milliseconds: the wait for one forwarded RS485 reply, and the pause that lets the form
+        /// show a status update from another thread.
+        /// </summary>
+        enum CONST_SLDCFG
+        {
+            CONST_RSRSP_TIMEOUT = 3000,
+            THREAD_EVENT_PROCESS_TIME = 250
+        }
+
+        enum CONST_RS485_MSG_PARAM
+        {
+            MSG_RETRY_LIMIT = 3
+        }
         #endregion
 
     }
@@ -300,6 +314,18 @@ namespace RenviLio
             SBT_MSG_HEADER_SZ = (int)MessageHeaderSize.RT_MSG_HEADER_SZ + (int)FieldSize.RS485_NUMSELECTS_FS,
             RT_MSG_HEADER_SZ = (int)AddressOffset.RS485MSG_DATA_CMD_OS + (int)FieldSize.RS485MSG_DATACMD_FS,
             ST_MSG_HEADER_SZ = (int)AddressOffset.RS485MSG_NUMSELECTS_OS + (int)FieldSize.RS485_NUMSELECTS_FS
+        }
+
+        /// <summary>
+        /// Positions in a forwarded reply: the ACK, the node address as three two-character hex
+        /// fields, then the frame from its TO address on.
+        /// </summary>
+        public enum FrameBufferIndices : int
+        {
+            DEVICE_ADDR1_RS485_SERIAL_PORT_INDEX = 1,
+            DEVICE_ADDR2_RS485_SERIAL_PORT_INDEX = 3,
+            DEVICE_ADDR3_RS485_SERIAL_PORT_INDEX = 5,
+            TO_ADDR1_RS485_SERIAL_PORT_INDEX = 7
         }
 
         //public enum for the termination bytes
