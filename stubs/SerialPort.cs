@@ -131,11 +131,13 @@ namespace System.IO.Ports
 
 		/// <summary>
 		/// Lists the USB serial devices, full paths, as Mono's own GetPortNames does for /dev/ttyS*.
+		/// The setting SERIAL_PORT_DIR lists another folder instead of /dev (tests use it).
 		/// </summary>
 		public static string[] GetPortNames()
 		{
-			List<string> l_Names = new List<string>(Directory.GetFiles("/dev", "ttyUSB*"));
-			l_Names.AddRange(Directory.GetFiles("/dev", "ttyACM*"));
+			string l_sDir = Environment.GetEnvironmentVariable("SERIAL_PORT_DIR") ?? "/dev";
+			List<string> l_Names = new List<string>(Directory.GetFiles(l_sDir, "ttyUSB*"));
+			l_Names.AddRange(Directory.GetFiles(l_sDir, "ttyACM*"));
 			l_Names.Sort(StringComparer.Ordinal);
 			return l_Names.ToArray();
 		}

@@ -1,0 +1,149 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace RenviLio.Tests
+{
+    /// <summary>
+    /// The program as Main starts it (FrmRenviLio on its own UI thread), with the dongle stand-in
+    /// behind a pseudo-terminal that SERIAL_PORT_DIR points the port scan at. The form holds a
+    /// process-wide mutex, so one instance serves every test of the "Program" collection.
+    /// </summary>
+    public sealed class ProgramHarness : IDisposable
+    {
+        public FrmRenviLio Form;
+        public readonly string PortDir = Path.Combine(Path.GetTempPath(), "renvilio-tests-" + Process.GetCurrentProcess().Id);
+        private Process m_Socat;
+
+        public ProgramHarness()
+        {
+            Directory.CreateDirectory(PortDir);
+            Environment.SetEnvironmentVariable("SERIAL_PORT_DIR", PortDir);
+            StartDongle(Path.Combine(RepoDir, "stubs", "dongle", "nodes.txt"));
+            ManualResetEvent l_Shown = new ManualResetEvent(false);
+            Thread l_UiThread = new Thread(() =>
+            {
+                Form = new FrmRenviLio(new string[] { "-adminstatus" });
+                Form.Shown += (s, e) => l_Shown.Set();
+                Application.Run(Form);
+            });
+            l_UiThread.SetApartmentState(ApartmentState.STA);
+            l_UiThread.IsBackground = true;
+            l_UiThread.Start();
+            Assert.True(l_Shown.WaitOne(60000), "the main form did not open");
+        }
+
+        public static string RepoDir
+        {
+            get
+            {
+                string l_sDir = AppDomain.CurrentDomain.BaseDirectory;
+                while (!File.Exists(Path.Combine(l_sDir, "run.sh")))
+                    l_sDir = Path.GetDirectoryName(l_sDir);
+                return l_sDir;
+            }
+        }
+
+        /// <summary>
+        /// (Re)starts the dongle stand-in on PortDir/ttyUSB0 with a node file; null leaves no dongle.
+        /// </summary>
+        public void StartDongle(string l_sNodeFile)
+        {
+            StopDongle();
+            if (l_sNodeFile == null)
+                return;
+            string l_sLink = Path.Combine(PortDir, "ttyUSB0");
+            string l_sExe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Dongle.exe");
+            m_Socat = Process.Start(new ProcessStartInfo("socat", string.Format("pty,raw,echo=0,link={0} \"EXEC:mono {1} {2}\"", l_sLink, l_sExe, l_sNodeFile)) { UseShellExecute = false });
+            for (int i = 0; i < 100 && !File.Exists(l_sLink); i++)
+                Thread.Sleep(100);
+            Assert.True(File.Exists(l_sLink), "the dongle stand-in did not start");
+        }
+
+        public void StopDongle()
+        {
+            if (m_Socat == null)
+                return;
+            Process.Start("kill", "-TERM " + m_Socat.Id).WaitForExit();
+            m_Socat.WaitForExit(5000);
+            m_Socat = null;
+            File.Delete(Path.Combine(PortDir, "ttyUSB0"));
+        }
+
+        public T Ui<T>(Func<T> l_Func)
+        {
+            return (T)Form.Invoke(l_Func);
+        }
+
+        public void Ui(Action l_Action)
+        {
+            Form.Invoke(l_Action);
+        }
+
+        /// <summary>A private field of the main form.</summary>
+        public T Field<T>(string l_sName)
+        {
+            return (T)typeof(FrmRenviLio).GetField(l_sName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+        }
+
+        public string Status
+        {
+            get { return Ui(() => Field<ToolStripStatusLabel>("m_ToolStripStatusLabelInfo").Text); }
+        }
+
+        /// <summary>Clicks a toolbar button or menu item of the main form, as a user does.</summary>
+        public void Click(string l_sItem)
+        {
+            Ui(() => Field<ToolStripItem>(l_sItem).PerformClick());
+        }
+
+        /// <summary>Waits until the condition holds; false after the timeout.</summary>
+        public static bool WaitFor(Func<bool> l_Condition, int l_iMilliseconds)
+        {
+            Stopwatch l_Watch = Stopwatch.StartNew();
+            while (!l_Condition())
+            {
+                if (l_Watch.ElapsedMilliseconds > l_iMilliseconds)
+                    return false;
+                Thread.Sleep(100);
+            }
+            return true;
+        }
+
+        public bool WaitForStatus(string l_sText, int l_iMilliseconds)
+        {
+            return WaitFor(() => Status == l_sText, l_iMilliseconds);
+        }
+
+        /// <summary>Connects to the dongle stand-in through the toolbar, unless already connected.</summary>
+        public void Connect()
+        {
+            if (Ui(() => Field<RPSerialPort>("m_RPSerialPort").DonglePort.IsOpen))
+                return;
+            Click("m_ToolStripButtonConnect");
+            Assert.True(WaitForStatus("Connected to USB dongle successfully.", 20000), Status);
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                Ui(() => Form.Close());
+            }
+            catch (Exception)
+            {
+            }
+            StopDongle();
+            Directory.Delete(PortDir, true);
+        }
+    }
+
+    [CollectionDefinition("Program")]
+    public class ProgramCollection : ICollectionFixture<ProgramHarness>
+    {
+    }
+}
