@@ -5,6 +5,7 @@
 #   DONGLE_NODES=file  the dongle stand-in's node file (default stubs/dongle/nodes.txt)
 #   NO_DONGLE=1        start without the dongle stand-in
 #   NO_UPDATE_SERVER=1 start without the update server
+#   SERIAL_PORT_DIR=dir put the dongle's link in dir instead of /dev (the program scans it)
 set -u
 cd "$(dirname "$(readlink -f "$0")")"
 export MONO_IOMAP=all
@@ -15,11 +16,12 @@ updater=stubs/updater/bin/Release/net48/Updater.exe
 [ -f "$dongle" ] || dotnet build -c Release stubs/dongle >/dev/null || exit 1
 [ -f "$updater" ] || dotnet build -c Release stubs/updater >/dev/null || exit 1
 pids=()
-trap 'kill "${pids[@]}" 2>/dev/null; rm -f /dev/ttyUSB0' EXIT
+port="${SERIAL_PORT_DIR:-/dev}/ttyUSB0"
+trap 'kill "${pids[@]}" 2>/dev/null; rm -f "$port"' EXIT
 if [ -z "${NO_DONGLE:-}" ]; then
-  socat pty,raw,echo=0,link=/dev/ttyUSB0 EXEC:"mono $PWD/$dongle $(readlink -f "${DONGLE_NODES:-stubs/dongle/nodes.txt}")" &
+  socat pty,raw,echo=0,link="$port" EXEC:"mono $PWD/$dongle $(readlink -f "${DONGLE_NODES:-stubs/dongle/nodes.txt}")" &
   pids+=($!)
-  for _ in $(seq 50); do [ -e /dev/ttyUSB0 ] && break; sleep 0.1; done
+  for _ in $(seq 50); do [ -e "$port" ] && break; sleep 0.1; done
 fi
 if [ -z "${NO_UPDATE_SERVER:-}" ]; then
   grep -q "updates.example" /etc/hosts || echo "127.0.0.1 updates.example" >> /etc/hosts
