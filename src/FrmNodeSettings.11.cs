@@ -12,8 +12,8 @@ namespace RenviLio
 		/// </summary>
 		private void Load_FrmNodeSettings(object l_Sender, EventArgs l_EventArgs)
 		{
-		    Point l_Location = (Point)m_ParentLocation;
-		    SetDesktopLocation(l_Location.X, l_Location.Y);
+			Point l_Location = (Point)m_ParentLocation;
+			SetDesktopLocation(l_Location.X, l_Location.Y);
 		}
 
 		/// <summary>

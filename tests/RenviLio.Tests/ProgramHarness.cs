@@ -16,6 +16,7 @@ namespace RenviLio.Tests
     public sealed class ProgramHarness : IDisposable
     {
         public FrmRenviLio Form;
+        public string StatusAtStart;
         public readonly string PortDir = Path.Combine(Path.GetTempPath(), "renvilio-tests-" + Process.GetCurrentProcess().Id);
         private Process m_Socat;
 
@@ -35,6 +36,7 @@ namespace RenviLio.Tests
             l_UiThread.IsBackground = true;
             l_UiThread.Start();
             Assert.True(l_Shown.WaitOne(60000), "the main form did not open");
+            StatusAtStart = Status;
         }
 
         public static string RepoDir
