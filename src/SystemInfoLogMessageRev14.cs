@@ -142,15 +142,15 @@ namespace RenviLio
         }
 
         /// <summary>
-        /// Appends this record's info text to the base CSV line; each field ends with a comma so
-        /// the columns line up with the base output.
+        /// Appends this record's info text to the time and type columns; each field ends with a
+        /// comma. The Rev10 info text is left out, because Rev10 numbers the codes differently.
         /// </summary>
         public override string BuildCSVMsg()
         {
             string l_sCSV = null;
 
             l_sCSV = string.Empty;
-            l_sCSV = base.BuildCSVMsg();
+            l_sCSV = BuildCSVMsg10();
             try
             {                
                 if (sg == SystemInfoCode.UNKNOWN)
@@ -221,7 +221,7 @@ namespace RenviLio
             string l_sReadable = null;
 
             l_sReadable = string.Empty;
-            l_sReadable = base.BuildReadableMsg();
+            l_sReadable = BuildReadableMsg10();
             try
             {
                 if (sg == SystemInfoCode.UNKNOWN)
