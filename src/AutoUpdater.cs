@@ -287,7 +287,7 @@ namespace RenviLio
 
             l_UpdaterStartInfo = new ProcessStartInfo(m_sRPUpdaterSavePathAbsolute);
             l_sAppPath = Assembly.GetExecutingAssembly().Location;
-            l_sAppPath = l_sAppPath.Substring(0, l_sAppPath.LastIndexOf('\\'));
+            l_sAppPath = Path.GetDirectoryName(l_sAppPath);
             l_sAppPath = l_sAppPath.Replace(' ', '*');
             l_UpdaterStartInfo.Arguments =
                String.Format("{0} {1} {2}",
