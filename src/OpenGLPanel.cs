@@ -875,7 +875,9 @@ namespace RenviLio
                 // GL rows start at the bottom, so the image is turned upright here after
                 // UnlockBits, when the pixels are in the bitmap.
                 bm.RotateFlip(RotateFlipType.Rotate180FlipX);
-                bm.Save(screenshot_path, System.Drawing.Imaging.ImageFormat.Png);
+                // Saved through a FileStream, so the path is opened like the folders above.
+                using (FileStream fs = File.Create(screenshot_path))
+                    bm.Save(fs, System.Drawing.Imaging.ImageFormat.Png);
 
                 MessageBox.Show(string.Format("Screen capture saved to {0}", screenshot_path), string.Format("Screen Capture Saved!"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
