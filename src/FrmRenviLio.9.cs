@@ -27,7 +27,6 @@ namespace RenviLio
             IO.FileStream l_FileStream = null;
             byte[] l_Data = null;
             ElriRenNode l_TargetNode = null;
-            ExtdMacAddress l_ExtdMacAddress = null;
             uint l_lLastIndex = 0;
             int i = 0;
             int l_iCRCValue = 0;
@@ -112,11 +111,9 @@ namespace RenviLio
                         // covers 96 file bytes, which matches the += 96 step of l_lLastIndex.
                         l_Data = new byte[48];
                         l_TargetNode = new ElriRenNode();
-                        l_ExtdMacAddress = new ExtdMacAddress();
-                        l_ExtdMacAddress.ParseHexString(m_FrmUpdateScript.FullMacAddress);
-                        // The node is addressed by the trimmed form of the full MAC address from
-                        // the form; every later node request uses l_TargetNode.
-                        l_TargetNode.OperatingMacAddress = l_ExtdMacAddress.TrimMacAddress();
+                        // The node is addressed by the form's "XX-XX-XX" address; every later node
+                        // request uses l_TargetNode.
+                        l_TargetNode.OperatingMacAddress.ParseHexString(m_FrmUpdateScript.FullMacAddress, '-');
 
                         FrmMessageWindow.WriteLine(string.Format("Setup the file stream correctly."), string.Format("{0}()", MethodBase.GetCurrentMethod().Name), FrmMessageWindow.messageType.INFO);
                     }
@@ -500,9 +497,10 @@ namespace RenviLio
                     l_iCRCValue = System.Convert.ToInt32(l_TargetNode.m_NVCRCValue.m_sParamValue, 10);
                     if (l_iCRCValue < 0)
                         l_iCRCValue += 65536;
-                    // The hex text has no leading zeros, so a CRC of 0x0ABC becomes "0xABC". The
-                    // comparison below is exact and case-sensitive against the CRC label text.
-                    l_TargetNode.m_NVCRCValue.m_sParamValue = "0x" + System.Convert.ToString(l_iCRCValue, 16).ToUpper();
+                    // Written as the settings tab and the Open step write a CRC, "0x" and four
+                    // upper-case hex digits ("0x0ABC"). The comparison below is exact and
+                    // case-sensitive against the CRC label text.
+                    l_TargetNode.m_NVCRCValue.m_sParamValue = string.Format("0x{0:X4}", l_iCRCValue);
                     if (String.Compare(l_sCRCInfo, l_TargetNode.m_NVCRCValue.m_sParamValue) != 0)
                     {
                         FrmMessageWindow.WriteLine(string.Format("CRC Values do not match."), string.Format("{0}()", MethodBase.GetCurrentMethod().Name), FrmMessageWindow.messageType.FAULT);

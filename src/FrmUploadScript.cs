@@ -727,8 +727,9 @@ namespace RenviLio
         /// <param name="l_Sender">Source of the event caller.</param>
         /// <param name="l_EventArgs">Empty event arguments.</param>
         /// <remarks>
-        /// 1. The CRC is written as the upload worker compares it with the
-        ///    node's CRC: "0x" and unpadded upper-case hex.
+        /// 1. The CRC is written as the settings tab shows it and the upload
+        ///    worker compares it with the node's CRC: "0x" and four upper-case
+        ///    hex digits.
         /// 2. The upload worker reads the file again through FilePath.
         /// </remarks>
         private void Click_FrmUploadScriptButtonOpen(
@@ -738,12 +739,10 @@ namespace RenviLio
         {
             #region Define local variable(s) and constant(s)
             System.Exception m_Exception;
-            byte[] m_byteFileData;
             #endregion
 
             #region Initialize local variable(s)
             m_Exception = null;
-            m_byteFileData = null;
             #endregion
 
             FrmUploadScriptOpenFileDialog.Title = "Open Script File";
@@ -757,7 +756,6 @@ namespace RenviLio
                     m_sFilePath = FrmUploadScriptOpenFileDialog.FileName;
                     m_FileInfo = new FileInfo(m_sFilePath);
                     m_sFileName = m_FileInfo.Name;
-                    m_FileDateTimeInfo = m_FileInfo.CreationTime;
                     m_sCreationDate = m_FileInfo.CreationTime.ToString();
                     m_iFileLength = m_FileInfo.Length;
 
@@ -765,13 +763,7 @@ namespace RenviLio
                     try
                     {
                         // 1
-                        m_sCRC = string.Format("0x{0:X}", (UInt16)Helper_CRC16Calculate(m_FileStream));
-
-                        // The file data as upper-case hex text
-                        m_byteFileData = new byte[m_iFileLength];
-                        m_FileStream.Position = 0;
-                        m_FileStream.Read(m_byteFileData, 0, m_byteFileData.Length);
-                        m_sFileData = BitConverter.ToString(m_byteFileData).Replace("-", string.Empty);
+                        m_sCRC = string.Format("0x{0:X4}", (UInt16)Helper_CRC16Calculate(m_FileStream));
                     }
                     finally
                     {
