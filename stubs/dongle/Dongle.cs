@@ -58,6 +58,9 @@ namespace RenviLio.Stubs
 		// the node whose image eraseScript erased last; wP writes to it
 		private static Node m_UploadTarget;
 
+		// buildChunk commands of the run, counted for the node file's "refusechunk N"
+		private static int m_iChunkCount;
+
 		public static int Main(string[] args)
 		{
 			if (args.Length != 1)
@@ -156,6 +159,11 @@ namespace RenviLio.Stubs
 						Send("clrChunks");
 						break;
 					case "buildChunk":
+						string l_sRefuse;
+						if (m_Dongle.TryGetValue("refusechunk", out l_sRefuse) && ++m_iChunkCount == int.Parse(l_sRefuse))
+						{
+							break;
+						}
 						for (int i = 0; i + 1 < t[1].Length; i += 2)
 						{
 							m_Chunks.Add(Convert.ToByte(t[1].Substring(i, 2), 16));
