@@ -71,12 +71,15 @@ namespace RenviLio.Stubs
 			List<byte> l_Line = new List<byte>();
 			byte[] l_Buffer = new byte[256];
 			int l_iCount;
-			// A line ends at LF (text commands) or CR (the binary FwdRS485Msg form).
+			// A line ends at LF (text commands) or CR (the binary FwdRS485Msg form). The three raw
+			// address bytes of the binary form (line bytes 12-14) may be 10 or 13 (0A-1B-2C) and are
+			// kept as data.
 			while ((l_iCount = l_In.Read(l_Buffer, 0, l_Buffer.Length)) > 0)
 			{
 				for (int i = 0; i < l_iCount; i++)
 				{
-					if (l_Buffer[i] == 10 || l_Buffer[i] == 13)
+					bool l_bAddressByte = l_Line.Count >= 12 && l_Line.Count <= 14 && Text(l_Line.ToArray(), 0, 12) == "FwdRS485Msg ";
+					if ((l_Buffer[i] == 10 || l_Buffer[i] == 13) && !l_bAddressByte)
 					{
 						if (l_Line.Count > 0)
 						{
