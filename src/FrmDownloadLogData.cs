@@ -627,10 +627,10 @@ namespace RenviLio
             if (FrmDownloadLogDataSaveFileDialog.ShowDialog() == DialogResult.OK)
             {
                 m_sFilePath = FrmDownloadLogDataSaveFileDialog.FileName;
-                // Everything up to and including the last occurrence of that character is
-                // stripped, leaving the bare file name. If the character is absent, LastIndexOf
-                // returns -1 and nothing is removed.
-                m_sFileName = m_sFilePath.Remove(0, m_sFilePath.LastIndexOf((char)0x5C) + 1);
+                // Everything up to and including the last directory separator is stripped,
+                // leaving the bare file name. If the separator is absent, LastIndexOf returns -1
+                // and nothing is removed.
+                m_sFileName = m_sFilePath.Remove(0, m_sFilePath.LastIndexOf(Path.DirectorySeparatorChar) + 1);
 
                 // This length test also guards the four-character Substring below. "a.log" (5)
                 // passes, while ".log" (4) is rejected as an invalid name.
