@@ -51,13 +51,13 @@ namespace RenviLio.Tests
                 File.ReadAllLines(l_sLog).Skip(1));
             Assert.StartsWith("SYSTEM_LOG(0),", File.ReadAllLines(l_sLog)[0]);
             Assert.Equal(new string[] { "",
-                "0: 15/02/2020 08:00:00 - System Info: Default NVM parameters initialized - System Info: System ready ",
+                "0: 15/02/2020 08:00:00 - System Info: System ready ",
                 "1: 15/02/2020 08:00:05 - Text Data: Scan start",
                 "2: 15/02/2020 08:30:00 - Apparel: E28011606000020A entered zone at lat:45.5000000, long:-73.5000000 on multiplexer channel 1 ",
                 "3: 15/02/2020 08:30:20 - Apparel: E28011606000020A exited zone on multiplexer channel 1 ",
                 "4: 15/02/2020 08:32:00 - Error Code: RFID reader state machine - Receiver timeout error " },
                 File.ReadAllLines(Path.Combine(m_sDir, "node.txt")).Skip(1));
-            Assert.Equal(new string[] { "0,15/02/2020 08:00:00,Time valid,System info code,Default NVM parameters initialized,System ready,",
+            Assert.Equal(new string[] { "0,15/02/2020 08:00:00,Time valid,System info code,System ready,",
                 "1,15/02/2020 08:00:05,Time valid,Ascii text,Scan start,",
                 "2,15/02/2020 08:30:00,Time valid,Apparel entered field,E28011606000020A,45.5000000,-73.5000000,1,",
                 "3,15/02/2020 08:30:20,Time valid,Apparel exited field,E28011606000020A,1,",
