@@ -885,7 +885,8 @@ namespace RenviLio
             if (InvokeRequired)
             {
                 EventHandler d = new EventHandler(CrossThread_UpdateFormControlValues);
-                parms = new object[] { };
+                // Both arguments go along: Mono invokes an EventHandler with exactly these.
+                parms = new object[] { l_Sender, l_Args };
                 Invoke(d, parms);
             }
             else
