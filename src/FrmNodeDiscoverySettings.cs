@@ -135,12 +135,15 @@ namespace RenviLio
 	
         #region Windows Form Designer generated code
         /// <summary>
-        /// Places the form where the main window stands, as the other dialogs do in OnLoad.
+        /// Places the form where the main window stands, as the other dialogs do in OnLoad, and
+        /// shows the values the caller set on the sliders.
         /// </summary>
         private void Load_FrmNodeDiscoverySettings(object l_Sender, EventArgs l_EventArgs)
         {
             Point l_Location = (Point)m_ParentLocation;
             SetDesktopLocation(l_Location.X, l_Location.Y);
+            m_ReplyWindowDurationTrackBar.Value = m_iReplyWindowDurationValue;
+            m_ReplyTimeToLiveTrackBar.Value = m_iReplyTimeToLiveValue;
         }
 
         /// <summary>
