@@ -563,7 +563,7 @@ namespace RenviLio
             catch (Exception l_ExceptionGenericStreamReader)
             {
                 l_exception = l_ExceptionGenericStreamReader;
-                Console.WriteLine(string.Format("Exception - Helper_CheckIfValidMacAddress() - {0}"), l_exception.Message);
+                Console.WriteLine(string.Format("Exception - Helper_CheckIfValidMacAddress() - {0}", l_exception.Message));
                 l_bValidStatus = true;
             }
 
