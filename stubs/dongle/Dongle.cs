@@ -28,6 +28,8 @@ namespace RenviLio.Stubs
 		public string Script = string.Empty;
 		public string Link = "0";
 		public string Uid = string.Empty;
+		// radio hops between the dongle and the node
+		public int Hops = 1;
 		// high byte major, low byte minor
 		public ushort LogVersion = 0x0106;
 		public List<string> Log = new List<string>();
@@ -141,10 +143,11 @@ namespace RenviLio.Stubs
 						m_iChannel = int.Parse(t[1]);
 						break;
 					case "mCastVmStat":
-						// each node on the channel answers with its address, one write each, 150 ms apart
+						// mCastVmStat 5 window ttl: each node on the channel within ttl hops answers with
+						// its address, one write each, 150 ms apart
 						foreach (Node l_Node in m_Nodes)
 						{
-							if (l_Node.Channel == m_iChannel)
+							if (l_Node.Channel == m_iChannel && l_Node.Hops <= int.Parse(t[3]))
 							{
 								Thread.Sleep(150);
 								Send(HexTuple(l_Node.Address, "-"));
@@ -493,6 +496,9 @@ namespace RenviLio.Stubs
 						break;
 					case "uid":
 						l_Node.Uid = l_sValue;
+						break;
+					case "hops":
+						l_Node.Hops = int.Parse(l_sValue);
 						break;
 					case "logversion":
 						Version v = new Version(l_sValue);
