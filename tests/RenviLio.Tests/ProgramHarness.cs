@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -126,6 +127,70 @@ namespace RenviLio.Tests
                 return;
             Click("m_ToolStripButtonConnect");
             Assert.True(WaitForStatus("Connected to USB dongle successfully.", 20000), Status);
+        }
+
+        /// <summary>
+        /// Disconnects and restarts the dongle stand-in on a node file of these lines (none: the
+        /// sample file), so a test starts from, or leaves, a fresh stand-in.
+        /// </summary>
+        public void UseDongle(params string[] l_aNodeFileLines)
+        {
+            if (Ui(() => Field<RPSerialPort>("m_RPSerialPort").DonglePort.IsOpen))
+            {
+                Click("m_ToolStripButtonConnect");
+                Assert.True(WaitForStatus("Disconnected from USB dongle!", 10000), Status);
+            }
+            string l_sFile = Path.Combine(RepoDir, "stubs", "dongle", "nodes.txt");
+            if (l_aNodeFileLines.Length > 0)
+            {
+                l_sFile = Path.Combine(PortDir, "nodes.txt");
+                File.WriteAllLines(l_sFile, l_aNodeFileLines);
+            }
+            StartDongle(l_sFile);
+        }
+
+        /// <summary>Blanks the status line, clicks the item and waits for the status the click ends in.</summary>
+        public void ClickAndWait(string l_sItem, string l_sStatus, int l_iMilliseconds)
+        {
+            Ui(() => Field<ToolStripStatusLabel>("m_ToolStripStatusLabelInfo").Text = string.Empty);
+            Click(l_sItem);
+            Assert.True(WaitForStatus(l_sStatus, l_iMilliseconds), Status);
+        }
+
+        /// <summary>Clicks an item that opens a modal dialog without waiting for it to close; returns the dialog.</summary>
+        public T OpenDialog<T>(string l_sItem) where T : Form
+        {
+            Form.BeginInvoke(new Action(() => Field<ToolStripItem>(l_sItem).PerformClick()));
+            T l_Dialog = null;
+            Assert.True(WaitFor(() => (l_Dialog = OpenForm<T>(f => true)) != null, 10000), typeof(T).Name + " did not open");
+            return l_Dialog;
+        }
+
+        /// <summary>Waits for a message box with this caption (from any thread), closes it and returns its text.</summary>
+        public string CloseMessageBox(string l_sCaption)
+        {
+            Form l_Box = null;
+            Assert.True(WaitFor(() => (l_Box = OpenForm<Form>(f => f.Text == l_sCaption && f.GetType().Name == "MessageBoxForm")) != null, 30000), "no message box " + l_sCaption);
+            string l_sText = Private<string>(l_Box, "msgbox_text");
+            l_Box.Invoke(new Action(l_Box.Close));
+            return l_sText;
+        }
+
+        private T OpenForm<T>(Func<T, bool> l_Match) where T : Form
+        {
+            return Ui(() => Application.OpenForms.OfType<T>().FirstOrDefault(l_Match));
+        }
+
+        /// <summary>A private field of any object (Mono's message box keeps its text in one).</summary>
+        public static T Private<T>(object l_Object, string l_sName)
+        {
+            for (Type l_Type = l_Object.GetType(); l_Type != null; l_Type = l_Type.BaseType)
+            {
+                FieldInfo l_Field = l_Type.GetField(l_sName, BindingFlags.NonPublic | BindingFlags.Instance);
+                if (l_Field != null)
+                    return (T)l_Field.GetValue(l_Object);
+            }
+            throw new MissingFieldException(l_Object.GetType().Name, l_sName);
         }
 
         public void Dispose()
