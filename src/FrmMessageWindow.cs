@@ -99,6 +99,9 @@ namespace RenviLio
 					// and including the first "\n".
 					while (this.FrmMessageWindowRichTextBox.Lines.Length >= 100)
 					{
+						// Mono keeps the next SelectionLength at 0 after a deletion unless the
+						// selection is emptied first, and the loop never ended there.
+						this.FrmMessageWindowRichTextBox.SelectionLength = 0;
 						this.FrmMessageWindowRichTextBox.SelectionStart = 0;
 						// IndexOf returns -1 when no "\n" is left, giving a length of 0; if the
 						// one remaining line is not empty, Lines.Length stays at 1 and the loop

@@ -94,16 +94,29 @@ namespace RenviLio.Tests
                 Assert.True(m_Program.WaitForStatus("Disconnected from USB dongle!", 10000), m_Program.Status);
             }
             m_Program.Click("m_DebugWindowToolStripMenuItem");
+            bool l_bResponsive = true;
             try
             {
                 Form l_Window = WaitForForm(f => f is FrmMessageWindow);
                 Assert.True(m_Program.Ui(() => m_Program.Field<ToolStripMenuItem>("m_DebugWindowToolStripMenuItem").Checked));
                 m_Program.Connect();
                 Assert.Contains("->Rx Data: ", m_Program.Ui(() => Get<RichTextBox>(l_Window, "FrmMessageWindowRichTextBox").Text));
+                // It keeps the last 100 lines and goes on writing.
+                System.Threading.Tasks.Task l_Fill = System.Threading.Tasks.Task.Run(() =>
+                {
+                    for (int i = 0; i < 150; i++)
+                        FrmMessageWindow.WriteLine("line " + i, "test", FrmMessageWindow.messageType.INFO);
+                });
+                l_bResponsive = l_Fill.Wait(30000);
+                Assert.True(l_bResponsive, "the message window stopped writing at 100 lines");
+                string[] l_Lines = m_Program.Ui(() => Get<RichTextBox>(l_Window, "FrmMessageWindowRichTextBox").Lines);
+                Assert.Equal(100, l_Lines.Length);
+                Assert.Equal("->line 149", l_Lines[99]);
             }
             finally
             {
-                m_Program.Click("m_DebugWindowToolStripMenuItem");
+                if (l_bResponsive)
+                    m_Program.Click("m_DebugWindowToolStripMenuItem");
             }
             Assert.False(m_Program.Ui(() => Application.OpenForms.OfType<FrmMessageWindow>().Any() || m_Program.Field<ToolStripMenuItem>("m_DebugWindowToolStripMenuItem").Checked));
         }
