@@ -8,12 +8,15 @@ namespace RenviLio
 	public partial class FrmNodeSettings : Form
 	{
 		/// <summary>
-		/// Places the form where the main window stands, as the other dialogs do in OnLoad.
+		/// Places the form where the main window stands, as the other dialogs do in OnLoad, builds
+		/// the tabs for the node's type and reads the first tab.
 		/// </summary>
 		private void Load_FrmNodeSettings(object l_Sender, EventArgs l_EventArgs)
 		{
 		    Point l_Location = (Point)m_ParentLocation;
 		    SetDesktopLocation(l_Location.X, l_Location.Y);
+		    SetNodeTypeControlTabs();
+		    SelectedIndexChanged_FrmNodeSettingsTabs(FrmNodeSettingsTabs, l_EventArgs);
 		}
 
 		/// <summary>
