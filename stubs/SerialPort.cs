@@ -323,6 +323,13 @@ namespace System.IO.Ports
 			catch (ObjectDisposedException)
 			{
 			}
+			// A device that went away leaves the port closed (IsOpen false), as a removed USB port
+			// reads on Windows; after Close the stream is no longer this one.
+			if (this.m_Stream == l_Stream)
+			{
+				this.m_Stream = null;
+				l_Stream.Close();
+			}
 		}
 	}
 }
