@@ -239,11 +239,17 @@ namespace RenviLio.Stubs
 					l_Node.Nv[int.Parse(t[2])] = DecToHexTuple(t[3]);
 					break;
 				case "rebootRemoteNode":
-					// the node comes back on the channel held in NV 132
+					// the node comes back on the channel held in NV 132, at the address held in
+					// the last three bytes of its MAC (NV 2)
 					int l_iChannel;
 					if (int.TryParse(NvValue(l_Node, 132), out l_iChannel))
 					{
 						l_Node.Channel = l_iChannel;
+					}
+					string[] l_Mac = NvValue(l_Node, 2).Split('-');
+					if (l_Mac.Length == 8)
+					{
+						l_Node.Address = ParseHex(string.Join("-", l_Mac, 5, 3));
 					}
 					break;
 				case "eraseScript":
