@@ -3,6 +3,7 @@
 // ReceivedBytesThreshold setter, and fails to Open a pseudo-terminal ("Inappropriate ioctl for device").
 // Only the members the program calls. Open opens the device file, sets it to raw 8N1 at the baud rate
 // and starts a background thread that reads it and raises DataReceived; writes go straight to the device.
+// A device that goes away closes the port (IsOpen false), as a removed USB port reads on Windows.
 // Parity, StopBits, Handshake and WriteTimeout are kept but not applied.
 
 namespace System.IO.Ports
