@@ -122,6 +122,11 @@ namespace RenviLio
       /// </summary>
       private void Destruct()
       {
+          // Disposing the components stops the render timer before the panel frees its buffers.
+          if (components != null)
+          {
+              components.Dispose();
+          }
       }
 
       #region "Public Methods"
