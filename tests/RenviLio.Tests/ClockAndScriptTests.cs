@@ -101,7 +101,7 @@ namespace RenviLio.Tests
             string l_sNodes = Path.Combine(ProgramHarness.RepoDir, "stubs", "dongle", "nodes.txt");
             if (l_sDongleKey != "")
             {
-                Disconnect();
+                m_Program.Disconnect();
                 File.WriteAllText(l_sFile + ".nodes", File.ReadAllText(l_sNodes) + "\n[dongle]\n" + l_sDongleKey + "\n");
                 m_Program.StartDongle(l_sFile + ".nodes");
             }
@@ -146,18 +146,10 @@ namespace RenviLio.Tests
             {
                 if (l_sDongleKey != "")
                 {
-                    Disconnect();
+                    m_Program.Disconnect();
                     m_Program.StartDongle(l_sNodes);
                 }
             }
-        }
-
-        private void Disconnect()
-        {
-            if (!m_Program.Ui(() => m_Program.Field<RPSerialPort>("m_RPSerialPort").DonglePort.IsOpen))
-                return;
-            m_Program.Click("m_ToolStripButtonConnect");
-            Assert.True(m_Program.WaitForStatus("Disconnected from USB dongle!", 10000), m_Program.Status);
         }
 
         [Theory]

@@ -88,11 +88,7 @@ namespace RenviLio.Tests
         [Fact]
         public void MessageWindowTogglesAndShowsTheSerialTraffic()
         {
-            if (m_Program.Ui(() => m_Program.Field<RPSerialPort>("m_RPSerialPort").DonglePort.IsOpen))
-            {
-                m_Program.Click("m_ToolStripButtonConnect");
-                Assert.True(m_Program.WaitForStatus("Disconnected from USB dongle!", 10000), m_Program.Status);
-            }
+            m_Program.Disconnect();
             m_Program.Click("m_DebugWindowToolStripMenuItem");
             bool l_bResponsive = true;
             try

@@ -129,11 +129,7 @@ namespace RenviLio.Tests
         /// <summary>Disconnects, restarts the dongle stand-in with this node file and connects again.</summary>
         private void RestartDongle(string l_sNodeFile)
         {
-            if (m_Program.Ui(() => m_Program.Field<RPSerialPort>("m_RPSerialPort").DonglePort.IsOpen))
-            {
-                m_Program.Click("m_ToolStripButtonConnect");
-                Assert.True(m_Program.WaitForStatus("Disconnected from USB dongle!", 10000), m_Program.Status);
-            }
+            m_Program.Disconnect();
             m_Program.StartDongle(l_sNodeFile);
             m_Program.Connect();
         }

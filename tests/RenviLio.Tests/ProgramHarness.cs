@@ -127,8 +127,24 @@ namespace RenviLio.Tests
         {
             if (Ui(() => Field<RPSerialPort>("m_RPSerialPort").DonglePort.IsOpen))
                 return;
-            Click("m_ToolStripButtonConnect");
+            ClickConnectButton();
             Assert.True(WaitForStatus("Connected to USB dongle successfully.", 20000), Status);
+        }
+
+        /// <summary>Disconnects through the toolbar, unless already disconnected.</summary>
+        public void Disconnect()
+        {
+            if (!Ui(() => Field<RPSerialPort>("m_RPSerialPort").DonglePort.IsOpen))
+                return;
+            ClickConnectButton();
+            Assert.True(WaitForStatus("Disconnected from USB dongle!", 10000), Status);
+        }
+
+        /// <summary>Clicks Connect/Disconnect once the form takes clicks again after its last job.</summary>
+        private void ClickConnectButton()
+        {
+            Assert.True(WaitFor(() => Ui(() => Field<ToolStripItem>("m_ToolStripButtonConnect").Enabled), 30000), "the form stayed busy");
+            Click("m_ToolStripButtonConnect");
         }
 
         /// <summary>
@@ -137,11 +153,7 @@ namespace RenviLio.Tests
         /// </summary>
         public void UseDongle(params string[] l_aNodeFileLines)
         {
-            if (Ui(() => Field<RPSerialPort>("m_RPSerialPort").DonglePort.IsOpen))
-            {
-                Click("m_ToolStripButtonConnect");
-                Assert.True(WaitForStatus("Disconnected from USB dongle!", 10000), Status);
-            }
+            Disconnect();
             string l_sFile = Path.Combine(RepoDir, "stubs", "dongle", "nodes.txt");
             if (l_aNodeFileLines.Length > 0)
             {
