@@ -21,29 +21,6 @@ namespace RenviLio.Tests
             m_Program = l_Program;
         }
 
-        /// <summary>A private field of an object, declared on its class or a base class.</summary>
-        private static T Member<T>(object l_Object, string l_sName)
-        {
-            Type l_Type = l_Object.GetType();
-            while (l_Type.GetField(l_sName, BindingFlags.NonPublic | BindingFlags.Instance) == null)
-                l_Type = l_Type.BaseType;
-            return (T)l_Type.GetField(l_sName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(l_Object);
-        }
-
-        /// <summary>Clicks a main-form item that shows a modal dialog, and returns the dialog.</summary>
-        private T OpenDialog<T>(string l_sItem) where T : Form
-        {
-            m_Program.Form.BeginInvoke((Action)(() => m_Program.Field<ToolStripItem>(l_sItem).PerformClick()));
-            T l_Dialog = null;
-            Assert.True(ProgramHarness.WaitFor(() => (l_Dialog = m_Program.Ui(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible))) != null, 10000), l_sItem);
-            return l_Dialog;
-        }
-
-        private void Press(Form l_Dialog, string l_sButton)
-        {
-            m_Program.Ui(() => Member<Button>(l_Dialog, l_sButton).PerformClick());
-        }
-
         private string Text(Control l_Control)
         {
             return m_Program.Ui(() => l_Control.Text);
@@ -65,25 +42,25 @@ namespace RenviLio.Tests
                         l_Node.EnableMoveSelect();
                 }
             });
-            FrmSetDateTime l_Form = OpenDialog<FrmSetDateTime>("m_SetDateTimeToolStripMenuItem");
-            Label l_Status = Member<Label>(l_Form, "FrmSetDateTimeLabelStatusInfo");
+            FrmSetDateTime l_Form = m_Program.OpenDialog<FrmSetDateTime>("m_SetDateTimeToolStripMenuItem");
+            Label l_Status = ProgramHarness.Private<Label>(l_Form, "FrmSetDateTimeLabelStatusInfo");
             try
             {
                 m_Program.Ui(() =>
                 {
-                    Member<TextBox>(l_Form, "FrmSetDateTimeTextBoxMacAddressByteOne").Text = "00";
-                    Member<TextBox>(l_Form, "FrmSetDateTimeTextBoxMacAddressByteTwo").Text = "1C";
-                    Member<TextBox>(l_Form, "FrmSetDateTimeTextBoxMacAddressByteThree").Text = "2C";
+                    ProgramHarness.Private<TextBox>(l_Form, "FrmSetDateTimeTextBoxMacAddressByteOne").Text = "00";
+                    ProgramHarness.Private<TextBox>(l_Form, "FrmSetDateTimeTextBoxMacAddressByteTwo").Text = "1C";
+                    ProgramHarness.Private<TextBox>(l_Form, "FrmSetDateTimeTextBoxMacAddressByteThree").Text = "2C";
                     l_Form.DatePickerDateTime = new DateTime(2021, 3, 4, 5, 6, 7);
                 });
-                Press(l_Form, "FrmSetDateTimeButtonApply");
+                m_Program.Ui(() => ProgramHarness.Press(l_Form, "FrmSetDateTimeButtonApply"));
                 Assert.True(ProgramHarness.WaitFor(() => Text(l_Status) == "Node clock set.", 15000), Text(l_Status));
-                Press(l_Form, "FrmSetDateTimeButtonRead");
+                m_Program.Ui(() => ProgramHarness.Press(l_Form, "FrmSetDateTimeButtonRead"));
                 Assert.True(ProgramHarness.WaitFor(() => Text(l_Status).StartsWith("Node clock: 04/03/2021, 5:06:"), 15000), Text(l_Status));
             }
             finally
             {
-                Press(l_Form, "FrmSetDateTimeButtonClose");
+                m_Program.Ui(() => ProgramHarness.Press(l_Form, "FrmSetDateTimeButtonClose"));
             }
         }
 
@@ -108,7 +85,7 @@ namespace RenviLio.Tests
             try
             {
                 m_Program.Connect();
-                FrmUploadScript l_Form = OpenDialog<FrmUploadScript>("m_UploadScriptToolStripMenuItem");
+                FrmUploadScript l_Form = m_Program.OpenDialog<FrmUploadScript>("m_UploadScriptToolStripMenuItem");
                 try
                 {
                     m_Program.Ui(() =>
@@ -116,30 +93,30 @@ namespace RenviLio.Tests
                         string[] l_Bytes = { "00", "1C", "2C", "00", "00", "0A", "1B", "2C" };
                         string[] l_Boxes = { "One", "Two", "Three", "Four", "Five", "Six", "Seven", "Eight" };
                         for (int i = 0; i < 8; i++)
-                            Member<TextBox>(l_Form, "FrmUploadScriptTextBoxMacAddressByte" + l_Boxes[i]).Text = l_Bytes[i];
+                            ProgramHarness.Private<TextBox>(l_Form, "FrmUploadScriptTextBoxMacAddressByte" + l_Boxes[i]).Text = l_Bytes[i];
                         l_Form.ChannelUpDownValue = 4;
                     });
                     // Open shows the file dialog; pick the file as a user types it there
-                    FileDialog l_FileDialog = Member<OpenFileDialog>(l_Form, "FrmUploadScriptOpenFileDialog");
-                    l_Form.BeginInvoke((Action)(() => Member<Button>(l_Form, "FrmUploadScriptButtonOpen").PerformClick()));
-                    Assert.True(ProgramHarness.WaitFor(() => m_Program.Ui(() => Member<Form>(l_FileDialog, "form").Visible), 10000), "no file dialog");
+                    FileDialog l_FileDialog = ProgramHarness.Private<OpenFileDialog>(l_Form, "FrmUploadScriptOpenFileDialog");
+                    l_Form.BeginInvoke((Action)(() => ProgramHarness.Private<Button>(l_Form, "FrmUploadScriptButtonOpen").PerformClick()));
+                    Assert.True(ProgramHarness.WaitFor(() => m_Program.Ui(() => ProgramHarness.Private<Form>(l_FileDialog, "form").Visible), 10000), "no file dialog");
                     m_Program.Ui(() =>
                     {
-                        Member<ComboBox>(l_FileDialog, "fileNameComboBox").Text = l_sFile;
-                        Member<Button>(l_FileDialog, "openSaveButton").PerformClick();
+                        ProgramHarness.Private<ComboBox>(l_FileDialog, "fileNameComboBox").Text = l_sFile;
+                        ProgramHarness.Private<Button>(l_FileDialog, "openSaveButton").PerformClick();
                     });
                     Assert.True(ProgramHarness.WaitFor(() => m_Program.Ui(() => l_Form.CRCLabelInfoText) == "0x04BE", 10000), m_Program.Ui(() => l_Form.CRCLabelInfoText));
                     Assert.Equal("script.bin", m_Program.Ui(() => l_Form.ScriptNameLabelText));
                     Assert.Equal("File length: 200 bytes", m_Program.Ui(() => l_Form.StatusLabelText));
 
-                    Press(l_Form, "FrmUploadScriptButtonUpload");
+                    m_Program.Ui(() => ProgramHarness.Press(l_Form, "FrmUploadScriptButtonUpload"));
                     Assert.True(ProgramHarness.WaitFor(() => m_Program.Ui(() => l_Form.StatusLabelText.StartsWith("Upload ")), 30000), m_Program.Ui(() => l_Form.StatusLabelText));
                     Assert.StartsWith("Upload Complete!", m_Program.Ui(() => l_Form.StatusLabelText));
                 }
                 finally
                 {
                     Assert.True(ProgramHarness.WaitFor(() => m_Program.Ui(() => l_Form.ButtonCloseEnabled), 30000));
-                    Press(l_Form, "FrmUploadScriptButtonClose");
+                    m_Program.Ui(() => ProgramHarness.Press(l_Form, "FrmUploadScriptButtonClose"));
                 }
             }
             finally

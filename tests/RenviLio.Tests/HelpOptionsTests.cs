@@ -27,11 +27,6 @@ namespace RenviLio.Tests
             m_Program = l_Program;
         }
 
-        private static T Get<T>(object l_Object, string l_sField)
-        {
-            return (T)l_Object.GetType().GetField(l_sField, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(l_Object);
-        }
-
         private Form WaitForForm(Func<Form, bool> l_IsIt)
         {
             Form l_Form = null;
@@ -46,26 +41,21 @@ namespace RenviLio.Tests
             return WaitForForm(l_IsIt);
         }
 
-        private void Press(Form l_Form, string l_sButton)
-        {
-            m_Program.Ui(() => Get<Button>(l_Form, l_sButton).PerformClick());
-        }
-
         [Fact]
         public void IndicatorCodesDecodesTheClickedLights()
         {
             Form l_Dialog = Open("m_IndicatorCodesToolStripMenuItem", f => f is FrmIndicatorErrorCodes);
             try
             {
-                SLIndicatorPanel l_Panel = Get<SLIndicatorPanel>(l_Dialog, "m_LEDPanel");
+                SLIndicatorPanel l_Panel = ProgramHarness.Private<SLIndicatorPanel>(l_Dialog, "m_LEDPanel");
                 m_Program.Ui(() => IndicatorPanelTests.ClickLights(l_Panel, 66, 173));
-                Press(l_Dialog, "ErrorCodesFindButton");
+                m_Program.Ui(() => ProgramHarness.Press(l_Dialog, "ErrorCodesFindButton"));
                 Assert.Equal("Reader response error.\nDiagnostic scanning was last antenna state.\n",
-                    m_Program.Ui(() => Get<RichTextBox>(l_Dialog, "ErrorCodesResultRichTextBox").Text));
+                    m_Program.Ui(() => ProgramHarness.Private<RichTextBox>(l_Dialog, "ErrorCodesResultRichTextBox").Text));
             }
             finally
             {
-                Press(l_Dialog, "ErrorCodesOkButton");
+                m_Program.Ui(() => ProgramHarness.Press(l_Dialog, "ErrorCodesOkButton"));
             }
         }
 
@@ -76,12 +66,12 @@ namespace RenviLio.Tests
             try
             {
                 Assert.Equal(new[] { "1.6", "Dec  1 2025", "Contoso Systems Ltd." }, m_Program.Ui(() =>
-                    new[] { "m_AboutVersionInfoLabel", "m_AboutBuildDateInfoLabel", "m_AboutAuthorInfoLabel" }.Select(n => Get<Label>(l_About, n).Text).ToArray()));
-                Assert.NotNull(m_Program.Ui(() => Get<GroupBox>(l_About, "m_AboutInfoGroupBox").BackgroundImage));
+                    new[] { "m_AboutVersionInfoLabel", "m_AboutBuildDateInfoLabel", "m_AboutAuthorInfoLabel" }.Select(n => ProgramHarness.Private<Label>(l_About, n).Text).ToArray()));
+                Assert.NotNull(m_Program.Ui(() => ProgramHarness.Private<GroupBox>(l_About, "m_AboutInfoGroupBox").BackgroundImage));
             }
             finally
             {
-                Press(l_About, "m_AboutOkButton");
+                m_Program.Ui(() => ProgramHarness.Press(l_About, "m_AboutOkButton"));
             }
         }
 
@@ -96,7 +86,7 @@ namespace RenviLio.Tests
                 Form l_Window = WaitForForm(f => f is FrmMessageWindow);
                 Assert.True(m_Program.Ui(() => m_Program.Field<ToolStripMenuItem>("m_DebugWindowToolStripMenuItem").Checked));
                 m_Program.Connect();
-                Assert.Contains("->Rx Data: ", m_Program.Ui(() => Get<RichTextBox>(l_Window, "FrmMessageWindowRichTextBox").Text));
+                Assert.Contains("->Rx Data: ", m_Program.Ui(() => ProgramHarness.Private<RichTextBox>(l_Window, "FrmMessageWindowRichTextBox").Text));
                 // It keeps the last 100 lines and goes on writing.
                 System.Threading.Tasks.Task l_Fill = System.Threading.Tasks.Task.Run(() =>
                 {
@@ -105,7 +95,7 @@ namespace RenviLio.Tests
                 });
                 l_bResponsive = l_Fill.Wait(30000);
                 Assert.True(l_bResponsive, "the message window stopped writing at 100 lines");
-                string[] l_Lines = m_Program.Ui(() => Get<RichTextBox>(l_Window, "FrmMessageWindowRichTextBox").Lines);
+                string[] l_Lines = m_Program.Ui(() => ProgramHarness.Private<RichTextBox>(l_Window, "FrmMessageWindowRichTextBox").Lines);
                 Assert.Equal(100, l_Lines.Length);
                 Assert.Equal("->line 149", l_Lines[99]);
             }
@@ -158,12 +148,12 @@ namespace RenviLio.Tests
             Form l_Dialog = Open("m_CheckForUpdatesToolStripMenuItem", f => f is FrmAutoUpdater);
             try
             {
-                Assert.True(ProgramHarness.WaitFor(() => m_Program.Ui(() => Get<Label>(l_Dialog, "UpdaterStatusInfoLabel").Text) == "Click 'Ok' to install updates.", 30000),
-                    m_Program.Ui(() => Get<Label>(l_Dialog, "UpdaterStatusInfoLabel").Text));
+                Assert.True(ProgramHarness.WaitFor(() => m_Program.Ui(() => ProgramHarness.Private<Label>(l_Dialog, "UpdaterStatusInfoLabel").Text) == "Click 'Ok' to install updates.", 30000),
+                    m_Program.Ui(() => ProgramHarness.Private<Label>(l_Dialog, "UpdaterStatusInfoLabel").Text));
             }
             finally
             {
-                Press(l_Dialog, "UpdaterAcceptButton");
+                m_Program.Ui(() => ProgramHarness.Press(l_Dialog, "UpdaterAcceptButton"));
             }
             Process l_Self = Process.GetCurrentProcess();
             string l_sExpected = string.Format(" {0} {1} {2}", l_Self.ProcessName.Replace(' ', '*'),

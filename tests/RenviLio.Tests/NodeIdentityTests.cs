@@ -12,11 +12,6 @@ namespace RenviLio.Tests
     [Collection("Program")]
     public class NodeIdentityTests
     {
-        private static T Field<T>(ElriRenNode l_Node, string l_sName)
-        {
-            return (T)typeof(ElriRenNode).GetField(l_sName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(l_Node);
-        }
-
         private static ElriRenNode WithFirmware(string l_sReply, out bool l_bParsed)
         {
             ElriRenNode l_Node = new ElriRenNode();
@@ -80,8 +75,8 @@ namespace RenviLio.Tests
             l_Node.m_NVScriptName.m_sParamValue = l_sName;
 
             Assert.True(l_Node.ParseScriptVersionInfo());
-            Assert.Equal(l_sVersion, Field<System.Version>(l_Node, "m_ScriptVersion").ToString());
-            Assert.Equal(l_Config, Field<ElriRenNode.SLHardwareConfigType>(l_Node, "m_HardwareConfigType"));
+            Assert.Equal(l_sVersion, ProgramHarness.Private<System.Version>(l_Node, "m_ScriptVersion").ToString());
+            Assert.Equal(l_Config, ProgramHarness.Private<ElriRenNode.SLHardwareConfigType>(l_Node, "m_HardwareConfigType"));
             Assert.Equal(l_Region, l_Node.RegionType);
         }
 
@@ -101,8 +96,8 @@ namespace RenviLio.Tests
             l_Node.m_NVScriptName.m_sParamValue = l_sName;
 
             Assert.False(l_Node.ParseScriptVersionInfo());
-            Assert.Null(Field<System.Version>(l_Node, "m_ScriptVersion"));
-            Assert.Equal(ElriRenNode.SLHardwareConfigType.UNKNOWN, Field<ElriRenNode.SLHardwareConfigType>(l_Node, "m_HardwareConfigType"));
+            Assert.Null(ProgramHarness.Private<System.Version>(l_Node, "m_ScriptVersion"));
+            Assert.Equal(ElriRenNode.SLHardwareConfigType.UNKNOWN, ProgramHarness.Private<ElriRenNode.SLHardwareConfigType>(l_Node, "m_HardwareConfigType"));
             Assert.Equal(ElriRenNode.SLRegionType.UNKNOWN, l_Node.RegionType);
         }
     }

@@ -23,11 +23,6 @@ namespace RenviLio.Tests
             m_Program = l_Program;
         }
 
-        private static T Get<T>(object l_Object, string l_sField)
-        {
-            return (T)l_Object.GetType().GetField(l_sField, ANY).GetValue(l_Object);
-        }
-
         private static object Call(object l_Object, string l_sMethod, object[] l_Args)
         {
             return l_Object.GetType().GetMethod(l_sMethod, ANY).Invoke(l_Object, l_Args);
@@ -76,26 +71,18 @@ namespace RenviLio.Tests
         /// <summary>A tab read is over when its first icon shows valid and Accept is back.</summary>
         private void WaitRead(FrmNodeSettings l_Dialog, ValidationPicBox l_Icon)
         {
-            Assert.True(ProgramHarness.WaitFor(() => m_Program.Ui(() => l_Icon.ValidationStatus && Get<Button>(l_Dialog, "FrmNodeSettingsButtonAccept").Enabled), 20000), "the tab was not read");
+            Assert.True(ProgramHarness.WaitFor(() => m_Program.Ui(() => l_Icon.ValidationStatus && ProgramHarness.Private<Button>(l_Dialog, "FrmNodeSettingsButtonAccept").Enabled), 20000), "the tab was not read");
         }
 
         private void SelectTab(FrmNodeSettings l_Dialog, string l_sPage, ValidationPicBox l_Icon)
         {
-            m_Program.Ui(() => l_Dialog.FrmNodeSettingsTabs.SelectedTab = Get<TabPage>(l_Dialog, l_sPage));
+            m_Program.Ui(() => l_Dialog.FrmNodeSettingsTabs.SelectedTab = ProgramHarness.Private<TabPage>(l_Dialog, l_sPage));
             WaitRead(l_Dialog, l_Icon);
-        }
-
-        /// <summary>Clicks a button of the dialog as the mouse does, which first focuses it.</summary>
-        private static void Press(FrmNodeSettings l_Dialog, string l_sButton)
-        {
-            Button l_Button = Get<Button>(l_Dialog, l_sButton);
-            l_Button.Focus();
-            l_Button.PerformClick();
         }
 
         private void Cancel(FrmNodeSettings l_Dialog)
         {
-            m_Program.Ui(() => { if (l_Dialog.Visible) Press(l_Dialog, "FrmNodeSettingsButtonCancel"); });
+            m_Program.Ui(() => { if (l_Dialog.Visible) ProgramHarness.Press(l_Dialog, "FrmNodeSettingsButtonCancel"); });
             Assert.True(ProgramHarness.WaitFor(() => !m_Program.Ui(() => l_Dialog.Visible) && Ready, 10000), "Node Properties did not close");
         }
 
@@ -116,18 +103,18 @@ namespace RenviLio.Tests
             {
                 m_Program.Ui(() =>
                 {
-                    Assert.Equal(4m, Get<NumericUpDown>(l_Dialog, "FrmNodeSettingsNumericUpDownChannelValue").Value);
-                    Assert.Equal("1C", Get<TextBox>(l_Dialog, "FrmNodeSettingsTextBoxNetworkIDValueLowByte").Text);
-                    Assert.Equal("2C", Get<TextBox>(l_Dialog, "FrmNodeSettingsTextBoxMacAddressByteEight").Text);
+                    Assert.Equal(4m, ProgramHarness.Private<NumericUpDown>(l_Dialog, "FrmNodeSettingsNumericUpDownChannelValue").Value);
+                    Assert.Equal("1C", ProgramHarness.Private<TextBox>(l_Dialog, "FrmNodeSettingsTextBoxNetworkIDValueLowByte").Text);
+                    Assert.Equal("2C", ProgramHarness.Private<TextBox>(l_Dialog, "FrmNodeSettingsTextBoxMacAddressByteEight").Text);
                     // an antenna has no comm-error beep: the icon shows unused
                     Assert.False(l_Dialog.FrmNodeSettingsPicBoxCommErrorBeepInputValid.Enabled);
                 });
                 SelectTab(l_Dialog, "FrmNodeSettingsOperationTabPage", l_Dialog.FrmNodeSettingsPicBoxCurrentFrequencyValid);
-                Assert.Equal("915.00 MHz", m_Program.Ui(() => Get<Label>(l_Dialog, "FrmNodeSettingsLabelCurrentFrequencyValue").Text));
+                Assert.Equal("915.00 MHz", m_Program.Ui(() => ProgramHarness.Private<Label>(l_Dialog, "FrmNodeSettingsLabelCurrentFrequencyValue").Text));
                 SelectTab(l_Dialog, "FrmNodeSettingsDiagnosticTabPage", l_Dialog.FrmNodeSettingsPicBoxDiagnosticThresholdValid);
                 // the Universal ID refresh asks getLastBlueTagUID; a 28-character UID shows its last 16
-                m_Program.Ui(() => Press(l_Dialog, "FrmNodeSettingsButtonDiagnosticUIDRefresh"));
-                TextBox l_Uid = Get<TextBox>(l_Dialog, "FrmNodeSettingsTextBoxDiagnosticUID");
+                m_Program.Ui(() => ProgramHarness.Press(l_Dialog, "FrmNodeSettingsButtonDiagnosticUIDRefresh"));
+                TextBox l_Uid = ProgramHarness.Private<TextBox>(l_Dialog, "FrmNodeSettingsTextBoxDiagnosticUID");
                 Assert.True(ProgramHarness.WaitFor(() => m_Program.Ui(() => l_Uid.Text) == "6000020A1B2C3D4E", 10000), m_Program.Ui(() => l_Uid.Text));
             }
             finally
@@ -140,7 +127,7 @@ namespace RenviLio.Tests
         public void UpdateWritesTheChangedPowerLevelAndTheNodeKeepsIt()
         {
             FrmNodeSettings l_Dialog = OpenNode(ANTENNA);
-            TrackBar l_Power = Get<TrackBar>(l_Dialog, "FrmNodeSettingsTrackBarPowerLevelPortZero");
+            TrackBar l_Power = ProgramHarness.Private<TrackBar>(l_Dialog, "FrmNodeSettingsTrackBarPowerLevelPortZero");
             int l_iPower;
             try
             {
@@ -148,7 +135,7 @@ namespace RenviLio.Tests
                 // 110 is 21.00 dBm (hex A0), 100 is 20.00 dBm (hex 96): each run changes the value
                 l_iPower = m_Program.Ui(() => l_Power.Value) == 110 ? 100 : 110;
                 m_Program.Ui(() => l_Power.Value = l_iPower);
-                m_Program.Ui(() => Press(l_Dialog, "FrmNodeSettingsButtonAccept"));
+                m_Program.Ui(() => ProgramHarness.Press(l_Dialog, "FrmNodeSettingsButtonAccept"));
                 Assert.True(ProgramHarness.WaitFor(() => !m_Program.Ui(() => l_Dialog.Visible) && Ready, 10000), "Accept did not close the dialog");
             }
             finally
@@ -166,7 +153,7 @@ namespace RenviLio.Tests
             {
                 SelectTab(l_Dialog, "FrmNodeSettingsOperationTabPage", l_Dialog.FrmNodeSettingsPicBoxPowerLevelPortZeroValid);
                 Assert.Equal(l_iPower, m_Program.Ui(() => l_Power.Value));
-                Assert.Equal(l_iPower == 110 ? "21.00 dBm" : "20.00 dBm", m_Program.Ui(() => Get<Label>(l_Dialog, "FrmNodeSettingsLabelPowerLevelPortZeroValue").Text));
+                Assert.Equal(l_iPower == 110 ? "21.00 dBm" : "20.00 dBm", m_Program.Ui(() => ProgramHarness.Private<Label>(l_Dialog, "FrmNodeSettingsLabelPowerLevelPortZeroValue").Text));
             }
             finally
             {
@@ -184,12 +171,12 @@ namespace RenviLio.Tests
             FrmNodeSettings l_Dialog = OpenNode(ANTENNA);
             try
             {
-                m_Program.Ui(() => l_Dialog.FrmNodeSettingsTabs.SelectedTab = Get<TabPage>(l_Dialog, l_sPage));
-                Assert.True(ProgramHarness.WaitFor(() => m_Program.Ui(() => Get<Button>(l_Dialog, "FrmNodeSettingsButtonAccept").Enabled), 20000), "the tab was not read");
-                TextBox l_Box = Get<TextBox>(l_Dialog, l_sBox);
+                m_Program.Ui(() => l_Dialog.FrmNodeSettingsTabs.SelectedTab = ProgramHarness.Private<TabPage>(l_Dialog, l_sPage));
+                Assert.True(ProgramHarness.WaitFor(() => m_Program.Ui(() => ProgramHarness.Private<Button>(l_Dialog, "FrmNodeSettingsButtonAccept").Enabled), 20000), "the tab was not read");
+                TextBox l_Box = ProgramHarness.Private<TextBox>(l_Dialog, l_sBox);
                 // entering the key box empties it, as a user starting a new key
                 m_Program.Ui(() => { l_Box.Focus(); l_Box.Text = l_sText; });
-                m_Program.Form.BeginInvoke(new Action(() => Press(l_Dialog, "FrmNodeSettingsButtonAccept")));
+                m_Program.Form.BeginInvoke(new Action(() => ProgramHarness.Press(l_Dialog, "FrmNodeSettingsButtonAccept")));
                 CloseMessageBox(l_sCaption);
                 Assert.True(m_Program.Ui(() => l_Dialog.Visible && l_Dialog.DialogResult != DialogResult.OK));
             }
@@ -233,7 +220,7 @@ namespace RenviLio.Tests
         {
             object[] l_Args = WithForm(l_Form =>
             {
-                Get<NVParameter>(l_Form.m_Node, l_sParam).m_sParamValue = l_sValue;
+                ProgramHarness.Private<NVParameter>(l_Form.m_Node, l_sParam).m_sParamValue = l_sValue;
                 MethodInfo l_Method = typeof(FrmNodeSettings).GetMethod(l_sVerify, ANY);
                 object[] l_Out = l_Method.GetParameters().Select(p => p.ParameterType.GetElementType().IsValueType ? Activator.CreateInstance(p.ParameterType.GetElementType()) : null).ToArray();
                 l_Method.Invoke(l_Form, l_Out);
@@ -257,7 +244,7 @@ namespace RenviLio.Tests
                 l_Form.m_Node.m_NVReverseInput.m_sParamValue = "1";
                 l_Form.m_Node.m_NVCommErrBeep.m_sParamValue = "2";
                 l_Form.UpdateConfigurationTabInfo();
-                ValidationPicBox l_Icon = Get<ValidationPicBox>(l_Form, l_sIcon);
+                ValidationPicBox l_Icon = ProgramHarness.Private<ValidationPicBox>(l_Form, l_sIcon);
                 return l_Icon.Enabled ? (l_Icon.ValidationStatus ? "VALID" : "INVALID") : "UNUSED";
             });
             Assert.Equal(l_sState, l_sShown);

@@ -176,7 +176,7 @@ namespace RenviLio.Tests
         {
             Form.BeginInvoke(new Action(() => Field<ToolStripItem>(l_sItem).PerformClick()));
             T l_Dialog = null;
-            Assert.True(WaitFor(() => (l_Dialog = OpenForm<T>(f => true)) != null, 10000), typeof(T).Name + " did not open");
+            Assert.True(WaitFor(() => (l_Dialog = OpenForm<T>(f => f.Visible)) != null, 10000), typeof(T).Name + " did not open");
             return l_Dialog;
         }
 
@@ -195,12 +195,20 @@ namespace RenviLio.Tests
             return Ui(() => Application.OpenForms.OfType<T>().FirstOrDefault(l_Match));
         }
 
-        /// <summary>A private field of any object (Mono's message box keeps its text in one).</summary>
+        /// <summary>Clicks a dialog's button as the mouse does, which first focuses it.</summary>
+        public static void Press(Form l_Dialog, string l_sButton)
+        {
+            Button l_Button = Private<Button>(l_Dialog, l_sButton);
+            l_Button.Focus();
+            l_Button.PerformClick();
+        }
+
+        /// <summary>A field of any object, declared on its class or a base class (Mono's message box keeps its text in one).</summary>
         public static T Private<T>(object l_Object, string l_sName)
         {
             for (Type l_Type = l_Object.GetType(); l_Type != null; l_Type = l_Type.BaseType)
             {
-                FieldInfo l_Field = l_Type.GetField(l_sName, BindingFlags.NonPublic | BindingFlags.Instance);
+                FieldInfo l_Field = l_Type.GetField(l_sName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
                 if (l_Field != null)
                     return (T)l_Field.GetValue(l_Object);
             }
