@@ -157,8 +157,9 @@ namespace RenviLio
             Helper_ForceProgressBarValue((ushort)m_ToolStripProgressBar.Maximum);
             CrossThread_UpdateRenviLioMouseCursors(Cursors.Arrow, Cursors.Arrow, Cursors.Arrow);
             // Runs only after the last read, when every parameter holds either the node's value or
-            // an empty string.
-            m_FrmNodeSettings.UpdateConfigurationTabInfo();
+            // an empty string. Each tab fill runs on the form's thread: it sets some controls
+            // directly, and under Mono a control changed from this thread paints from it too.
+            m_FrmNodeSettings.Invoke(new MethodInvoker(m_FrmNodeSettings.UpdateConfigurationTabInfo));
             CrossThread_UpdateRenviLioMouseCursors(Cursors.Arrow, Cursors.Arrow, Cursors.Arrow);
             // Every worker ends its log output with this FORMATTING entry, passing null text and
             // source.
@@ -212,7 +213,7 @@ namespace RenviLio
             Helper_PerformProgressBarStep();
             // Here the tab is filled before the bar is forced to Maximum, so the tab shows the
             // values read above.
-            m_FrmNodeSettings.UpdateDiagnosticTabInfo();
+            m_FrmNodeSettings.Invoke(new MethodInvoker(m_FrmNodeSettings.UpdateDiagnosticTabInfo));
             Helper_ForceProgressBarValue((ushort)m_ToolStripProgressBar.Maximum);
             CrossThread_UpdateRenviLioMouseCursors(Cursors.Arrow, Cursors.Arrow, Cursors.Arrow);
             FrmMessageWindow.WriteLine(null, null, FrmMessageWindow.messageType.FORMATTING);
@@ -266,7 +267,7 @@ namespace RenviLio
             // This worker performs one step against a step size of 3. The forced Maximum below
             // completes the bar.
             Helper_PerformProgressBarStep();
-            m_FrmNodeSettings.UpdateDiagnosticTabInfo();
+            m_FrmNodeSettings.Invoke(new MethodInvoker(m_FrmNodeSettings.UpdateDiagnosticTabInfo));
             Helper_ForceProgressBarValue((ushort)m_ToolStripProgressBar.Maximum);
             CrossThread_UpdateRenviLioMouseCursors(Cursors.Arrow, Cursors.Arrow, Cursors.Arrow);
             Helper_ResetProgressBarStatus();
@@ -319,7 +320,7 @@ namespace RenviLio
             }
             // The service notes read takes no step of its own, and forcing the bar to Maximum next
             // completes it.
-            m_FrmNodeSettings.UpdateInstallationTabInfo();
+            m_FrmNodeSettings.Invoke(new MethodInvoker(m_FrmNodeSettings.UpdateInstallationTabInfo));
             Helper_ForceProgressBarValue((ushort)m_ToolStripProgressBar.Maximum);
             CrossThread_UpdateRenviLioMouseCursors(Cursors.Arrow, Cursors.Arrow, Cursors.Arrow);
             FrmMessageWindow.WriteLine(null, null, FrmMessageWindow.messageType.FORMATTING);
@@ -405,7 +406,7 @@ namespace RenviLio
             }
             // The center frequency read takes no step of its own, and the forced Maximum below
             // completes the bar.
-            m_FrmNodeSettings.UpdateOperationTabInfo();
+            m_FrmNodeSettings.Invoke(new MethodInvoker(m_FrmNodeSettings.UpdateOperationTabInfo));
             Helper_ForceProgressBarValue((ushort)m_ToolStripProgressBar.Maximum);
             CrossThread_UpdateRenviLioMouseCursors(Cursors.Arrow, Cursors.Arrow, Cursors.Arrow);
             FrmMessageWindow.WriteLine(null, null, FrmMessageWindow.messageType.FORMATTING);
@@ -425,7 +426,7 @@ namespace RenviLio
             // The key field is set locally to ten '0' characters and is not read from the node.
             m_ElriRenNode.m_NVNetworkKey.m_sParamValue = new string('0', 10);
             Helper_PerformProgressBarStep();
-            m_FrmNodeSettings.UpdateSecurityTabInfo();
+            m_FrmNodeSettings.Invoke(new MethodInvoker(m_FrmNodeSettings.UpdateSecurityTabInfo));
             Helper_ForceProgressBarValue((ushort)m_ToolStripProgressBar.Maximum);
             CrossThread_UpdateRenviLioMouseCursors(Cursors.Arrow, Cursors.Arrow, Cursors.Arrow);
             FrmMessageWindow.WriteLine(null, null, FrmMessageWindow.messageType.FORMATTING);
