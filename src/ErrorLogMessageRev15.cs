@@ -93,7 +93,7 @@ namespace RenviLio
 
         /// <summary>
         /// Older-style entries use the base row unchanged. New-style entries add subsystem and
-        /// error columns after it.
+        /// error columns after the time and type columns.
         /// </summary>
         public override string BuildCSVMsg()
         {
@@ -110,7 +110,7 @@ namespace RenviLio
                 }
                 else
                 {
-                    l_sBuf = base.BuildCSVMsg();
+                    l_sBuf = BuildCSVMsg10();
 
                     // Add error specific fields
                     switch (m_SubSystemCode)
@@ -178,7 +178,7 @@ namespace RenviLio
                 }
                 else
                 {
-                    l_sBuf = base.BuildReadableMsg();
+                    l_sBuf = BuildReadableMsg10();
 
                     // Add error specific fields
                     switch (m_SubSystemCode)

@@ -96,7 +96,7 @@ namespace RenviLio
                 }
                 else 
                 {
-                    l_sCSV = base.BuildCSVMsg();
+                    l_sCSV = BuildCSVMsg10();
 
                     switch ((byte)m_InfoCode)
                     {                            
@@ -137,7 +137,7 @@ namespace RenviLio
                 }
                 else
                 {
-                    l_sReadable = base.BuildReadableMsg();
+                    l_sReadable = BuildReadableMsg10();
 
                     switch ((byte)m_InfoCode)
                     {

@@ -35,6 +35,9 @@ namespace RenviLio.Tests
         [InlineData("03" + Time + Tag + "52" + "16C00000" + "DA600000", "15/03/2024 10:20:30 - Apparel: " + Tag + " entered zone at lat:45.5000000, long:-75.2500000 on multiplexer channel 2", ",Apparel entered field," + Tag + ",45.5000000,-75.2500000,2,")]
         [InlineData("03" + Time + Tag + "01" + "80000000" + "00000000", "entered zone at lat:N/A, long:N/A on multiplexer channel 1", "," + Tag + ",N/A,N/A,1,")]
         [InlineData("04" + Time + Tag + "03", "15/03/2024 10:20:30 - Apparel: " + Tag + " exited zone on multiplexer channel 3", ",Apparel exited field," + Tag + ",3,")]
+        // Codes new in 1.5 (info 0x11, crypto subsystem 9) print only the time and their own text.
+        [InlineData("027C830E0906301100", "0: 14/03/2024 09:06:48 - System Info: Encryption keys created", "0,14/03/2024 09:06:48,Time valid,System info code,Encryption keys created,")]
+        [InlineData("017C830E090720090200", "0: 14/03/2024 09:07:32 - Error Code: Cryptographic system - Missing remote keys error", "0,14/03/2024 09:07:32,Time valid,Error code,Cryptographic system,Missing remote keys error,")]
         [InlineData("07" + Time, "Unknown Message Type, Cannot Decode Message", "Unknown Message Type, Cannot Decode Message")]
         [InlineData("01" + Time + "0305", "Log Error (Could not decode error message)", "Log Error (Could not decode error message)")]
         public void DownloadedRecordIsWrittenRawReadableAndCsv(string l_sRecord, string l_sReadable, string l_sCsv)
