@@ -456,12 +456,12 @@ namespace RenviLio
                 // Only a complete 8-character address from the masked box starts a search.
                 if (l_sMacAddress.Length == 8)
                 {
+                    m_bAbortMultiChannelPing = false;
                     if (l_sChannel == String.Format("All"))
                     {
                         // This replaces the busy state set above so the multi-channel control
                         // stays active.
                         Helper_SetFormBusyMultiChannelPingState();
-                        m_bAbortMultiChannelPing = false;
                         CrossThread_UpdateRenviLioFormStatusLabel(String.Format("Searching For Node - Please Wait."));
 
                         for (l_iChannel = 0; l_iChannel < 16 && l_iNodesFound == 0; l_iChannel++)

@@ -111,6 +111,19 @@ namespace RenviLio.Tests
         }
 
         [Fact]
+        public void AddNodeOnOneChannelAfterAStoppedAllScanReportsItsOwnResult()
+        {
+            m_Program.Connect();
+            m_Program.Ui(() => m_Program.Field<ToolStripComboBox>("m_ToolStripComboBoxChannelFilter").SelectedIndex = 0);
+            m_Program.ClickAndWait("m_ToolStripButtonPing", "Discovering Nodes - Please Wait.", 10000);
+            m_Program.Click("m_ToolStripButtonStop");
+            Assert.True(m_Program.WaitForStatus("Multi Channel Scan Cancelled!", 30000), m_Program.Status);
+            Map.SelectChannel(m_Program, "4");
+            m_Program.Ui(() => m_Program.Field<MaskedTextBox>("m_ToolStripNodeAddressMaskedTextBox").Text = "0A-1B-2C");
+            m_Program.ClickAndWait("m_ToolStripAddNodeButton", "Found Specified Node!", 30000);
+        }
+
+        [Fact]
         public void AddNodeRefusesAShortAddress()
         {
             m_Program.Connect();
