@@ -245,11 +245,11 @@ namespace RenviLio
                     // Get high byte from 16 bit unsigned number.
                     l_iNetworkIDUInt16HighByte = (ushort)(l_iNetworkIDUInt16 >> 8);
                     // Convert to hex string.
-                    l_sNetworkIDHighByte = Convert.ToString(l_iNetworkIDUInt16HighByte, 16);
+                    l_sNetworkIDHighByte = l_iNetworkIDUInt16HighByte.ToString("X2");
                     // Get low byte from 16 bit unsigned number.
                     l_iNetworkIDUInt16LowByte = (ushort)(l_iNetworkIDUInt16 & 0x00FF);
                     // Convert to hex string.
-                    l_sNetworkIDLowByte = Convert.ToString(l_iNetworkIDUInt16LowByte, 16);
+                    l_sNetworkIDLowByte = l_iNetworkIDUInt16LowByte.ToString("X2");
                     // Always return upper case string to caller.
                     l_sNetworkIDHighByte = l_sNetworkIDHighByte.ToUpper();
                     l_sNetworkIDLowByte = l_sNetworkIDLowByte.ToUpper();

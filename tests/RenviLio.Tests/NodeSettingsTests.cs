@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -158,6 +159,45 @@ namespace RenviLio.Tests
             finally
             {
                 Cancel(l_Dialog);
+            }
+        }
+
+        [Fact]
+        public void AcceptWithNoEditKeepsANetworkIDWhoseBytesAreBelow0x10()
+        {
+            // the sample nodes with network ID 2565 (0x0A05)
+            m_Program.UseDongle(File.ReadAllLines(Path.Combine(ProgramHarness.RepoDir, "stubs", "dongle", "nodes.txt")).Select(l => l == "nv 3 7196" ? "nv 3 2565" : l).ToArray());
+            Func<FrmNodeSettings, string> l_NetworkID = d => m_Program.Ui(() => ProgramHarness.Private<TextBox>(d, "FrmNodeSettingsTextBoxNetworkIDValueHighByte").Text + ProgramHarness.Private<TextBox>(d, "FrmNodeSettingsTextBoxNetworkIDValueLowByte").Text);
+            try
+            {
+                FrmNodeSettings l_Dialog = OpenNode(ANTENNA);
+                try
+                {
+                    Assert.Equal("0A05", l_NetworkID(l_Dialog));
+                    m_Program.Ui(() => ProgramHarness.Press(l_Dialog, "FrmNodeSettingsButtonAccept"));
+                    Assert.True(ProgramHarness.WaitFor(() => !m_Program.Ui(() => l_Dialog.Visible) && Ready, 10000), "Accept did not close the dialog");
+                }
+                finally
+                {
+                    Cancel(l_Dialog);
+                }
+                m_Program.Click("m_ToolStripButtonUpdate");
+                Assert.Equal("Update Successful", CloseMessageBox("Update Successful", "Update Failed"));
+                Assert.True(ProgramHarness.WaitFor(() => Ready, 20000), m_Program.Status);
+
+                l_Dialog = OpenNode(ANTENNA);
+                try
+                {
+                    Assert.Equal("0A05", l_NetworkID(l_Dialog));
+                }
+                finally
+                {
+                    Cancel(l_Dialog);
+                }
+            }
+            finally
+            {
+                m_Program.UseDongle();
             }
         }
 
