@@ -452,11 +452,11 @@ namespace RenviLio
                 Helper_SetFormBusyState();
                 l_sChannel = CrossThread_GetComboChannelFilter();
                 l_sMacAddress = CrossThread_GetAddNodeMacAddress();
+                m_bAbortMultiChannelPing = false;
 
                 // Only a complete 8-character address from the masked box starts a search.
                 if (l_sMacAddress.Length == 8)
                 {
-                    m_bAbortMultiChannelPing = false;
                     if (l_sChannel == String.Format("All"))
                     {
                         // This replaces the busy state set above so the multi-channel control
