@@ -755,6 +755,7 @@ namespace RenviLio
                //    ALLOW ACCESS TO UPDATER METHODS
                //
                MarkRunStatusSet();
+               m_UpdaterState = UpdaterStates.BEGIN_SEQUENCE;
                while (l_bContinueStateMachine)
                {
                   if (Interlocked.CompareExchange(ref m_iIsCancelled, 0, 1) != 0)
