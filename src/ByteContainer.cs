@@ -287,6 +287,10 @@ public abstract class ByteContainer : IDisposable
             l_ulDecVal = 0;
             l_iIndex = 0;
             l_iMaxBitIndex = 0;
+            if (m_ByteArr.Length > 8)
+            {
+               return( ToDecimalString( m_ByteArr ) );
+            }
             for ( l_iIndex = 0; l_iIndex < m_ByteArr.Length ;l_iIndex++)
             {
                l_ulDecVal = l_ulDecVal | ((ulong)m_ByteArr[l_iIndex] << l_iMaxBitIndex);
@@ -650,6 +654,30 @@ public abstract class ByteContainer : IDisposable
             System.Array.Copy(this.m_TmpByteArr,this.m_ByteArr, this.m_ByteArr.Length);
          }
          return( l_bOpSuccess );
+      }
+
+      private static string ToDecimalString( byte[] l_Bytes )
+      {
+         byte[] l_Work = (byte[])l_Bytes.Clone();
+         StringBuilder l_sbDigits = new StringBuilder();
+         bool l_bNonZero = true;
+         while (l_bNonZero)
+         {
+            int l_iRem = 0;
+            l_bNonZero = false;
+            for (int l_iIdx = l_Work.Length - 1; l_iIdx >= 0; l_iIdx--)
+            {
+               int l_iCur = (l_iRem << 8) | l_Work[l_iIdx];
+               l_Work[l_iIdx] = (byte)(l_iCur / 10);
+               l_iRem = l_iCur % 10;
+               if (l_Work[l_iIdx] != 0)
+               {
+                  l_bNonZero = true;
+               }
+            }
+            l_sbDigits.Insert(0, (char)('0' + l_iRem));
+         }
+         return l_sbDigits.ToString();
       }
 
       private void ReleaseManaged()
