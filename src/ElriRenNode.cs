@@ -964,7 +964,7 @@ namespace RenviLio
     /// <summary>
     /// Converts a dash-separated hex tuple to the same shape in decimal, for example "0A-1B-FF"
     /// becomes "10-27-255". Callers treat an empty result as a failed conversion. On an exception
-    /// the error is logged and whatever was built before the failing element is returned.
+    /// the error is logged and an empty string is returned.
     /// </summary>
     public static string ConvertHexTupleToDecStr(string l_sTuple)
     {
@@ -987,6 +987,7 @@ namespace RenviLio
       }
       catch (Exception ex)
       {
+        l_sResult = string.Empty;
         object[] objArray = new object[0];
         FrmMessageWindow.WriteLine(ex.Message, string.Format("Helper_ConvertHexTupleToDecStrStr()", objArray), FrmMessageWindow.messageType.EXCEPTION);
       }
