@@ -545,11 +545,10 @@ namespace RenviLio
                 spaceChar[0] = ' ';
                 iIndex = -1;
 
-                // This tests the node name read from the dongle, not the edited text. A space at
-                // index 0 gives 0 and is not caught by the > 0 test.
-                iIndex = (Int16)m_sNodeName.IndexOfAny(spaceChar);
+                // This tests the edited text for a space at any index.
+                iIndex = (Int16)m_sNodeNameNew.IndexOfAny(spaceChar);
 
-                if (iIndex > 0)
+                if (iIndex > -1)
                 {
                     bRetVal = true;
                     // On failure the new name falls back to the current one, so no name write is
