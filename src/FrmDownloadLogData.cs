@@ -454,6 +454,29 @@ namespace RenviLio
             return (l_bHexChar);
         }
 
+        /// <summary>
+        /// Accepts hex digit keys, numpad digit keys and the editing keys Backspace, Delete and
+        /// the arrows.
+        /// </summary>
+        private static bool CheckMacKey(Keys l_KeyCode)
+        {
+            if ((l_KeyCode >= Keys.NumPad0) && (l_KeyCode <= Keys.NumPad9))
+            {
+                return (true);
+            }
+            switch (l_KeyCode)
+            {
+                case Keys.Back:
+                case Keys.Delete:
+                case Keys.Left:
+                case Keys.Right:
+                case Keys.Up:
+                case Keys.Down:
+                    return (true);
+            }
+            return (CheckHexChar((char)l_KeyCode));
+        }
+
         #region User Interface Events
         //Click_FrmDownloadLogDataButtonCancel(
         //  object l_Sender,
@@ -878,12 +901,11 @@ namespace RenviLio
             if (!l_EventArgs.Control && !l_EventArgs.Alt && !l_EventArgs.Shift)
             { //no stupid key combinations
                 // KeyCode is a key, not a typed character: letter keys map to uppercase codes and
-                // digit keys to '0'..'9'. Numpad 1..6 share codes with 'a'..'f', so they also pass
-                // the check. Lowercase input is covered by CharacterCasing.Upper on the boxes.
-                if (CheckHexChar((char)l_EventArgs.KeyCode) == false)
+                // digit keys to '0'..'9'. Numpad digits and editing keys are also let through.
+                // Lowercase input is covered by CharacterCasing.Upper on the boxes.
+                if (CheckMacKey(l_EventArgs.KeyCode) == false)
                 {
-                    // Every key that is not a hex digit is swallowed by this filter, including
-                    // editing keys.
+                    // Every other key is swallowed by this filter.
                     l_EventArgs.SuppressKeyPress = true;
                 }
             }
@@ -902,7 +924,7 @@ namespace RenviLio
         {
             if (!l_EventArgs.Control && !l_EventArgs.Alt && !l_EventArgs.Shift)
             { //no stupid key combinations
-                if (CheckHexChar((char)l_EventArgs.KeyCode) == false)
+                if (CheckMacKey(l_EventArgs.KeyCode) == false)
                 {
                     l_EventArgs.SuppressKeyPress = true;
                 }
@@ -922,7 +944,7 @@ namespace RenviLio
         {
             if (!l_EventArgs.Control && !l_EventArgs.Alt && !l_EventArgs.Shift)
             { //no stupid key combinations
-                if (CheckHexChar((char)l_EventArgs.KeyCode) == false)
+                if (CheckMacKey(l_EventArgs.KeyCode) == false)
                 {
                     l_EventArgs.SuppressKeyPress = true;
                 }
@@ -943,7 +965,7 @@ namespace RenviLio
         {
             if (!l_EventArgs.Control && !l_EventArgs.Alt && !l_EventArgs.Shift)
             { //no stupid key combinations
-                if (CheckHexChar((char)l_EventArgs.KeyCode) == false)
+                if (CheckMacKey(l_EventArgs.KeyCode) == false)
                 {
                     l_EventArgs.SuppressKeyPress = true;
                 }
@@ -963,7 +985,7 @@ namespace RenviLio
         {
             if (!l_EventArgs.Control && !l_EventArgs.Alt && !l_EventArgs.Shift)
             { //no stupid key combinations
-                if (CheckHexChar((char)l_EventArgs.KeyCode) == false)
+                if (CheckMacKey(l_EventArgs.KeyCode) == false)
                 {
                     l_EventArgs.SuppressKeyPress = true;
                 }
@@ -983,7 +1005,7 @@ namespace RenviLio
         {
             if (!l_EventArgs.Control && !l_EventArgs.Alt && !l_EventArgs.Shift)
             { //no stupid key combinations
-                if (CheckHexChar((char)l_EventArgs.KeyCode) == false)
+                if (CheckMacKey(l_EventArgs.KeyCode) == false)
                 {
                     l_EventArgs.SuppressKeyPress = true;
                 }
@@ -1003,7 +1025,7 @@ namespace RenviLio
         {
             if (!l_EventArgs.Control && !l_EventArgs.Alt && !l_EventArgs.Shift)
             { //no stupid key combinations
-                if (CheckHexChar((char)l_EventArgs.KeyCode) == false)
+                if (CheckMacKey(l_EventArgs.KeyCode) == false)
                 {
                     l_EventArgs.SuppressKeyPress = true;
                 }
@@ -1023,7 +1045,7 @@ namespace RenviLio
         {
             if (!l_EventArgs.Control && !l_EventArgs.Alt && !l_EventArgs.Shift)
             { //no stupid key combinations
-                if (CheckHexChar((char)l_EventArgs.KeyCode) == false)
+                if (CheckMacKey(l_EventArgs.KeyCode) == false)
                 {
                     l_EventArgs.SuppressKeyPress = true;
                 }
