@@ -594,6 +594,12 @@ namespace RenviLio
 
                     FrmMessageWindow.WriteLine(String.Format("Changed channel to update node."), String.Format("Worker_ClearLogData()"), FrmMessageWindow.messageType.INFO);
                 }
+                else
+                {
+                    l_bCancel = true;
+                    l_sStatusMessage = String.Format("Error - Dongle not connected!");
+                    FrmMessageWindow.WriteLine(l_sStatusMessage, String.Format("Worker_ClearLogData()"), FrmMessageWindow.messageType.INFO);
+                }
             }
             catch (Exception e)
             {
