@@ -69,6 +69,12 @@ namespace RenviLio
                     Helper_UpdateChannel(strChannel);
                     FrmMessageWindow.WriteLine("Changed channel to update node.", "Worker_DownloadLogData()", FrmMessageWindow.messageType.INFO);
                 }
+                else
+                {
+                    bSuccess = false;
+                    strErrorMessage = "Error - Channel not changed!";
+                    FrmMessageWindow.WriteLine(strErrorMessage, "Worker_DownloadLogData()", FrmMessageWindow.messageType.FAULT);
+                }
             }
             catch (Exception ex)
             {
@@ -114,6 +120,8 @@ namespace RenviLio
                     //start wait
                     m_FrmDownloadLogData.CrossThread_UpdateDownloadLogDataFormControls("Awaiting status reply!",
                         false, true, false, false, false, false, false, false, false);
+                    try
+                    {
                     // Dongle firmware at or above 1.1.1 takes the forwarded message as a text
                     // line. Older firmware takes the binary form built by BuildFwdRS485MsgBin. The
                     // same split is repeated for every entry read.
@@ -133,8 +141,6 @@ namespace RenviLio
                     // WaitOne returns false on timeout. A signal with an empty pool is still
                     // treated as a timeout below.
                     bSendStatusMsgSuccess = m_RPSerialPort.SerialPortAutoResetEvent.WaitOne((int)CONST_SLDCFG.CONST_RSRSP_TIMEOUT, false);
-                    try
-                    {
                         if (bSendStatusMsgSuccess == true && m_RPSerialPort.MessagePool.Count > 0)
                         {
                             // Only the first pooled reply is decoded. The length is set to the
@@ -329,7 +335,7 @@ namespace RenviLio
                                                                             if (bUnpackSuccess == true)
                                                                             {
                                                                                 // Bit 0 of the status marks a valid entry. An entry
-                                                                                // without this bit neither advances the index nor
+                                                                                // without this bit does not advance the index and
                                                                                 // counts as a retry.
                                                                                 if ((msgLogEntry.LogEntryArgs.LogEntryStatus & (byte)LogEntryDataArgs.LogStatusBitMasks.ENTRY_RETURNED_FLAG) == 0x01)
                                                                                 {
@@ -350,6 +356,10 @@ namespace RenviLio
                                                                                             "Worker_DownloadLogData()", FrmMessageWindow.messageType.FAULT);
                                                                                         ushtCurrentRetryAttempt++;
                                                                                     }
+                                                                                }
+                                                                                else
+                                                                                {
+                                                                                    ushtCurrentRetryAttempt++;
                                                                                 }
                                                                                 // Bit 1 is the end-reached flag, and it is shifted
                                                                                 // down so it compares with 0.
