@@ -452,6 +452,9 @@ namespace RenviLio
             // Lock out the form and tell the user that this action is not something that can be cancelled.
             Helper_SetFormBusyState();
 
+            try
+            {
+
             NodeParamsFailedList = new List<String>();
             NodesToBeRemoved = new List<ElriRenNode>();
 
@@ -623,8 +626,16 @@ namespace RenviLio
             Helper_ForceProgressBarValue((UInt16)m_ToolStripProgressBar.Maximum);
             Helper_ResetProgressBarStatus();
 
-            // Restore the form's state
-            Helper_SetFormReadyState();
+            }
+            catch (Exception e_update)
+            {
+                FrmMessageWindow.WriteLine(e_update.Message, String.Format("Worker_UpdateParameter()"), FrmMessageWindow.messageType.EXCEPTION);
+            }
+            finally
+            {
+                // Restore the form's state
+                Helper_SetFormReadyState();
+            }
         }
 
         #endregion
