@@ -126,6 +126,8 @@ namespace RenviLio
 
 		private void ReleaseManagedResources()
 		{
+			this.m_SerialPort.Dispose();
+			this.m_SerialPortAutoResetEvent.Close();
 		}
 
 		public void Initialize_SerialPort(string l_sComName)
@@ -229,6 +231,7 @@ namespace RenviLio
 				// if message hasn't been cut off, keep storing.
 				if (messageCount >= 128)
 				{
+					m_iReadIndex = tempReadValue;
 					sr = 0;
 					break;
 				}

@@ -193,6 +193,14 @@ namespace System.IO.Ports
 		}
 
 		/// <summary>
+		/// Closes the port.
+		/// </summary>
+		public void Dispose()
+		{
+			this.Close();
+		}
+
+		/// <summary>
 		/// Waits up to ReadTimeout for the first byte, then takes as many as are there, up to count.
 		/// </summary>
 		public int Read(byte[] buffer, int offset, int count)
