@@ -638,17 +638,6 @@ namespace RenviLio
         #endregion
 
         #region Form Events
-        private static Boolean CheckHexChar(Char l_KeyPress)
-        {
-            Boolean bRetVal = false;
-
-            bRetVal = (((l_KeyPress >= '0') && (l_KeyPress <= '9')) ||
-                   ((l_KeyPress >= 'a') && (l_KeyPress <= 'f')) ||
-                   ((l_KeyPress >= 'A') && (l_KeyPress <= 'F')));
-
-            return bRetVal;
-        }
-
         private void Click_AcceptButton(Object l_Sender, EventArgs l_EventArgs)
         {
             const Boolean bTrue = true;
@@ -1014,9 +1003,9 @@ namespace RenviLio
                 l_EventArgs.Alt == false &&
                 l_EventArgs.Shift == false)
             {
-                // KeyCode cast to char only matches letters and the digit row; numpad digits,
-                // Backspace and Delete are blocked as well. Any modifier blocks the key.
-                if (CheckHexChar((Char)l_EventArgs.KeyCode) == false)
+                // Hex digit keys, numpad digits and the editing keys pass. Any modifier blocks
+                // the key.
+                if (FrmDownloadLogData.CheckMacKey(l_EventArgs.KeyCode) == false)
                 {
                     l_EventArgs.SuppressKeyPress = true;
                 }
@@ -1033,7 +1022,7 @@ namespace RenviLio
                 l_EventArgs.Alt == false &&
                 l_EventArgs.Shift == false)
             {
-                if (CheckHexChar((Char)l_EventArgs.KeyCode) == false)
+                if (FrmDownloadLogData.CheckMacKey(l_EventArgs.KeyCode) == false)
                 {
                     l_EventArgs.SuppressKeyPress = true;
                 }
@@ -1050,7 +1039,7 @@ namespace RenviLio
                 l_EventArgs.Alt == false &&
                 l_EventArgs.Shift == false)
             {
-                if (CheckHexChar((Char)l_EventArgs.KeyCode) == false)
+                if (FrmDownloadLogData.CheckMacKey(l_EventArgs.KeyCode) == false)
                 {
                     l_EventArgs.SuppressKeyPress = true;
                 }
@@ -1067,7 +1056,7 @@ namespace RenviLio
                 l_EventArgs.Alt == false &&
                 l_EventArgs.Shift == false)
             {
-                if (CheckHexChar((Char)l_EventArgs.KeyCode) == false)
+                if (FrmDownloadLogData.CheckMacKey(l_EventArgs.KeyCode) == false)
                 {
                     l_EventArgs.SuppressKeyPress = true;
                 }
@@ -1084,7 +1073,7 @@ namespace RenviLio
                 l_EventArgs.Alt == false &&
                 l_EventArgs.Shift == false)
             {
-                if (CheckHexChar((Char)l_EventArgs.KeyCode) == false)
+                if (FrmDownloadLogData.CheckMacKey(l_EventArgs.KeyCode) == false)
                 {
                     l_EventArgs.SuppressKeyPress = true;
                 }
@@ -1101,7 +1090,7 @@ namespace RenviLio
                 l_EventArgs.Alt == false &&
                 l_EventArgs.Shift == false)
             {
-                if (CheckHexChar((Char)l_EventArgs.KeyCode) == false)
+                if (FrmDownloadLogData.CheckMacKey(l_EventArgs.KeyCode) == false)
                 {
                     l_EventArgs.SuppressKeyPress = true;
                 }
@@ -1118,7 +1107,7 @@ namespace RenviLio
                 l_EventArgs.Alt == false &&
                 l_EventArgs.Shift == false)
             {
-                if (CheckHexChar((Char)l_EventArgs.KeyCode) == false)
+                if (FrmDownloadLogData.CheckMacKey(l_EventArgs.KeyCode) == false)
                 {
                     l_EventArgs.SuppressKeyPress = true;
                 }
@@ -1135,7 +1124,7 @@ namespace RenviLio
                 l_EventArgs.Alt == false &&
                 l_EventArgs.Shift == false)
             {
-                if (CheckHexChar((Char)l_EventArgs.KeyCode) == false)
+                if (FrmDownloadLogData.CheckMacKey(l_EventArgs.KeyCode) == false)
                 {
                     l_EventArgs.SuppressKeyPress = true;
                 }
@@ -1152,7 +1141,7 @@ namespace RenviLio
                 l_EventArgs.Alt == false &&
                 l_EventArgs.Shift == false)
             {
-                if (CheckHexChar((Char)l_EventArgs.KeyCode) == false)
+                if (FrmDownloadLogData.CheckMacKey(l_EventArgs.KeyCode) == false)
                 {
                     l_EventArgs.SuppressKeyPress = true;
                 }
@@ -1169,7 +1158,7 @@ namespace RenviLio
                 l_EventArgs.Alt == false &&
                 l_EventArgs.Shift == false)
             {
-                if (CheckHexChar((Char)l_EventArgs.KeyCode) == false)
+                if (FrmDownloadLogData.CheckMacKey(l_EventArgs.KeyCode) == false)
                 {
                     l_EventArgs.SuppressKeyPress = true;
                 }

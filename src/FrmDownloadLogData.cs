@@ -458,7 +458,7 @@ namespace RenviLio
         /// Accepts hex digit keys, numpad digit keys and the editing keys Backspace, Delete and
         /// the arrows.
         /// </summary>
-        private static bool CheckMacKey(Keys l_KeyCode)
+        internal static bool CheckMacKey(Keys l_KeyCode)
         {
             if ((l_KeyCode >= Keys.NumPad0) && (l_KeyCode <= Keys.NumPad9))
             {

@@ -414,19 +414,6 @@ namespace RenviLio
 			CrossThread_UpdateStopUpdateButtonEnableDisableStatus(res.DISABLE);
 		} // End function UpdateSecurityTabInfo
 
-		//--------------------------------------------------
-		// General purpose functions
-		//--------------------------------------------------
-		[return: MarshalAs(UnmanagedType.U1)]
-		static bool CheckHexChar([MarshalAs(UnmanagedType.U2)] char l_KeyPress)
-		{
-			// Accepts only the hexadecimal digits 0-9, a-f and A-F. For example, 'c' returns true
-			// and 'g' returns false.
-			return ((l_KeyPress >= '0') && (l_KeyPress <= '9') ||
-				(l_KeyPress >= 'a') && (l_KeyPress <= 'f') ||
-				(l_KeyPress >= 'A') && (l_KeyPress <= 'F'));
-		} // end function CheckHexChar
-
 
 		//--------------------------------------------------
 		// Event Handlers

@@ -504,7 +504,7 @@ namespace RenviLio
             {
                 l_EventArgs.SuppressKeyPress = true;
             }
-            else if (!CheckHexChar((char) ((sbyte) l_EventArgs.KeyCode)))
+            else if (!FrmDownloadLogData.CheckMacKey(l_EventArgs.KeyCode))
             {
                 l_EventArgs.SuppressKeyPress = true;
             }
@@ -516,7 +516,7 @@ namespace RenviLio
             {
                 l_EventArgs.SuppressKeyPress = true;
             }
-            else if (!CheckHexChar((char) ((sbyte) l_EventArgs.KeyCode)))
+            else if (!FrmDownloadLogData.CheckMacKey(l_EventArgs.KeyCode))
             {
                 l_EventArgs.SuppressKeyPress = true;
             }

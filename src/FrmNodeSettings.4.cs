@@ -60,11 +60,9 @@ namespace RenviLio
             // field is blocked here.
             if (l_EventArgs.Control == false && l_EventArgs.Alt == false && l_EventArgs.Shift == false)
             {
-                // The KeyCode is cast straight to a char. For the top-row digits and the letter
-                // keys this gives '0' to '9' and 'A' to 'Z'. Other keys give whatever char their
-                // code maps to, so CheckHexChar alone decides whether editing keys such as Back
-                // pass.
-                if (CheckHexChar((char)l_EventArgs.KeyCode) == false)
+                // Hex digit keys, numpad digits and the editing keys Backspace, Delete and the
+                // arrows pass.
+                if (FrmDownloadLogData.CheckMacKey(l_EventArgs.KeyCode) == false)
                 {
                     l_EventArgs.SuppressKeyPress = true;
                 }
@@ -90,11 +88,11 @@ namespace RenviLio
         // ***********************************************************************
         private void KeyDown_FrmNodeSettingsTextBoxMacAddressByteTwo(object l_Sender, KeyEventArgs l_EventArgs)
         {
-            // Same rule as byte one: any modifier rejects the key, and CheckHexChar decides the
+            // Same rule as byte one: any modifier rejects the key, and CheckMacKey decides the
             // rest.
             if (l_EventArgs.Control == false && l_EventArgs.Alt == false && l_EventArgs.Shift == false)
             {
-                if (CheckHexChar((char)l_EventArgs.KeyCode) == false)
+                if (FrmDownloadLogData.CheckMacKey(l_EventArgs.KeyCode) == false)
                 {
                     l_EventArgs.SuppressKeyPress = true;
                 }
@@ -118,11 +116,11 @@ namespace RenviLio
         // ***********************************************************************
         private void KeyDown_FrmNodeSettingsTextBoxMacAddressByteThree(object l_Sender, KeyEventArgs l_EventArgs)
         {
-            // Same rule as byte one: any modifier rejects the key, and CheckHexChar decides the
+            // Same rule as byte one: any modifier rejects the key, and CheckMacKey decides the
             // rest.
             if (l_EventArgs.Control == false && l_EventArgs.Alt == false && l_EventArgs.Shift == false)
             {
-                if (CheckHexChar((char)l_EventArgs.KeyCode) == false)
+                if (FrmDownloadLogData.CheckMacKey(l_EventArgs.KeyCode) == false)
                 {
                     l_EventArgs.SuppressKeyPress = true;
                 }
@@ -146,11 +144,11 @@ namespace RenviLio
         // ***********************************************************************
         private void KeyDown_FrmNodeSettingsTextBoxMacAddressByteFour(object l_Sender, KeyEventArgs l_EventArgs)
         {
-            // Same rule as byte one: any modifier rejects the key, and CheckHexChar decides the
+            // Same rule as byte one: any modifier rejects the key, and CheckMacKey decides the
             // rest.
             if (l_EventArgs.Control == false && l_EventArgs.Alt == false && l_EventArgs.Shift == false)
             {
-                if (CheckHexChar((char)l_EventArgs.KeyCode) == false)
+                if (FrmDownloadLogData.CheckMacKey(l_EventArgs.KeyCode) == false)
                 {
                     l_EventArgs.SuppressKeyPress = true;
                 }
@@ -174,11 +172,11 @@ namespace RenviLio
         // ***********************************************************************
         private void KeyDown_FrmNodeSettingsTextBoxMacAddressByteFive(object l_Sender, KeyEventArgs l_EventArgs)
         {
-            // Same rule as byte one: any modifier rejects the key, and CheckHexChar decides the
+            // Same rule as byte one: any modifier rejects the key, and CheckMacKey decides the
             // rest.
             if (l_EventArgs.Control == false && l_EventArgs.Alt == false && l_EventArgs.Shift == false)
             {
-                if (CheckHexChar((char)l_EventArgs.KeyCode) == false)
+                if (FrmDownloadLogData.CheckMacKey(l_EventArgs.KeyCode) == false)
                 {
                     l_EventArgs.SuppressKeyPress = true;
                 }
@@ -202,11 +200,11 @@ namespace RenviLio
         // ***********************************************************************
         private void KeyDown_FrmNodeSettingsTextBoxMacAddressByteSix(object l_Sender, KeyEventArgs l_EventArgs)
         {
-            // Same rule as byte one: any modifier rejects the key, and CheckHexChar decides the
+            // Same rule as byte one: any modifier rejects the key, and CheckMacKey decides the
             // rest.
             if (l_EventArgs.Control == false && l_EventArgs.Alt == false && l_EventArgs.Shift == false)
             {
-                if (CheckHexChar((char)l_EventArgs.KeyCode) == false)
+                if (FrmDownloadLogData.CheckMacKey(l_EventArgs.KeyCode) == false)
                 {
                     l_EventArgs.SuppressKeyPress = true;
                 }
@@ -230,11 +228,11 @@ namespace RenviLio
         // ***********************************************************************
         private void KeyDown_FrmNodeSettingsTextBoxMacAddressByteSeven(object l_Sender, KeyEventArgs l_EventArgs)
         {
-            // Same rule as byte one: any modifier rejects the key, and CheckHexChar decides the
+            // Same rule as byte one: any modifier rejects the key, and CheckMacKey decides the
             // rest.
             if (l_EventArgs.Control == false && l_EventArgs.Alt == false && l_EventArgs.Shift == false)
             {
-                if (CheckHexChar((char)l_EventArgs.KeyCode) == false)
+                if (FrmDownloadLogData.CheckMacKey(l_EventArgs.KeyCode) == false)
                 {
                     l_EventArgs.SuppressKeyPress = true;
                 }
@@ -258,11 +256,11 @@ namespace RenviLio
         // ***********************************************************************
         private void KeyDown_FrmNodeSettingsTextBoxMacAddressByteEight(object l_Sender, KeyEventArgs l_EventArgs)
         {
-            // Same rule as byte one: any modifier rejects the key, and CheckHexChar decides the
+            // Same rule as byte one: any modifier rejects the key, and CheckMacKey decides the
             // rest.
             if (l_EventArgs.Control == false && l_EventArgs.Alt == false && l_EventArgs.Shift == false)
             {
-                if (CheckHexChar((char)l_EventArgs.KeyCode) == false)
+                if (FrmDownloadLogData.CheckMacKey(l_EventArgs.KeyCode) == false)
                 {
                     l_EventArgs.SuppressKeyPress = true;
                 }

@@ -677,24 +677,6 @@ namespace RenviLio
 
         #region Private Methods
         /// <summary>
-        /// Determines if a character is has a valid
-        /// hexadecimal value.
-        /// </summary>
-        /// <param name="l_KeyPress">See description above</param>
-        /// <returns>See description above</returns>
-        /// <remarks>
-        /// 1. True = allow character into control, False = don't.
-        /// </remarks>
-        private static bool CheckHexChar(char l_KeyPress)
-        {
-            // Set return value
-            // 1
-            return ((l_KeyPress >= '0') && (l_KeyPress <= '9')) ||
-                    ((l_KeyPress >= 'a') && (l_KeyPress <= 'f')) ||
-                    ((l_KeyPress >= 'A') && (l_KeyPress <= 'F'));
-        }
-
-        /// <summary>
         /// Cancel loading of a script event.
         /// </summary>
         /// <param name="l_Sender">Source of the event caller.</param>
@@ -1170,10 +1152,9 @@ namespace RenviLio
                 (l_EventArgs.Alt == false) &&
                 (l_EventArgs.Shift == false))
             {
-                // KeyCode is cast straight to char: digit keys map to '0'..'9' and letter keys to
-                // 'A'..'Z', so only the main-row digits and A–F get through. Keypad digits,
-                // Backspace, Delete and the arrow keys have other codes and are suppressed.
-                if (CheckHexChar((char)l_EventArgs.KeyCode) == false)
+                // Only hex digit keys, numpad digits, Backspace, Delete and the arrow keys get
+                // through.
+                if (FrmDownloadLogData.CheckMacKey(l_EventArgs.KeyCode) == false)
                 {
                     l_EventArgs.SuppressKeyPress = true;
                 }
@@ -1203,7 +1184,7 @@ namespace RenviLio
                 (l_EventArgs.Alt == false) &&
                 (l_EventArgs.Shift == false))
             {
-                if (CheckHexChar((char)l_EventArgs.KeyCode) == false)
+                if (FrmDownloadLogData.CheckMacKey(l_EventArgs.KeyCode) == false)
                 {
                     l_EventArgs.SuppressKeyPress = true;
                 }
@@ -1233,7 +1214,7 @@ namespace RenviLio
                 (l_EventArgs.Alt == false) &&
                 (l_EventArgs.Shift == false))
             {
-                if (CheckHexChar((char)l_EventArgs.KeyCode) == false)
+                if (FrmDownloadLogData.CheckMacKey(l_EventArgs.KeyCode) == false)
                 {
                     l_EventArgs.SuppressKeyPress = true;
                 }
@@ -1263,7 +1244,7 @@ namespace RenviLio
                 (l_EventArgs.Alt == false) &&
                 (l_EventArgs.Shift == false))
             {
-                if (CheckHexChar((char)l_EventArgs.KeyCode) == false)
+                if (FrmDownloadLogData.CheckMacKey(l_EventArgs.KeyCode) == false)
                 {
                     l_EventArgs.SuppressKeyPress = true;
                 }
@@ -1293,7 +1274,7 @@ namespace RenviLio
                 (l_EventArgs.Alt == false) &&
                 (l_EventArgs.Shift == false))
             {
-                if (CheckHexChar((char)l_EventArgs.KeyCode) == false)
+                if (FrmDownloadLogData.CheckMacKey(l_EventArgs.KeyCode) == false)
                 {
                     l_EventArgs.SuppressKeyPress = true;
                 }
@@ -1323,7 +1304,7 @@ namespace RenviLio
                 (l_EventArgs.Alt == false) &&
                 (l_EventArgs.Shift == false))
             {
-                if (CheckHexChar((char)l_EventArgs.KeyCode) == false)
+                if (FrmDownloadLogData.CheckMacKey(l_EventArgs.KeyCode) == false)
                 {
                     l_EventArgs.SuppressKeyPress = true;
                 }
@@ -1353,7 +1334,7 @@ namespace RenviLio
                 (l_EventArgs.Alt == false) &&
                 (l_EventArgs.Shift == false))
             {
-                if (CheckHexChar((char)l_EventArgs.KeyCode) == false)
+                if (FrmDownloadLogData.CheckMacKey(l_EventArgs.KeyCode) == false)
                 {
                     l_EventArgs.SuppressKeyPress = true;
                 }
@@ -1383,7 +1364,7 @@ namespace RenviLio
                 (l_EventArgs.Alt == false) &&
                 (l_EventArgs.Shift == false))
             {
-                if (CheckHexChar((char)l_EventArgs.KeyCode) == false)
+                if (FrmDownloadLogData.CheckMacKey(l_EventArgs.KeyCode) == false)
                 {
                     l_EventArgs.SuppressKeyPress = true;
                 }
