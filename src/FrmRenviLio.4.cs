@@ -806,6 +806,12 @@ namespace RenviLio
 
                     FrmMessageWindow.WriteLine(String.Format("Changed channel to update node."), l_sMethodName, FrmMessageWindow.messageType.INFO);
                 }
+                else
+                {
+                    l_bCancel = true;
+                    l_sStatusMessage = String.Format("Error - Dongle not connected!");
+                    FrmMessageWindow.WriteLine(l_sStatusMessage, l_sMethodName, FrmMessageWindow.messageType.INFO);
+                }
             }
             catch (Exception e)
             {
