@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -79,6 +80,46 @@ namespace RenviLio.Tests
             Assert.Equal("Please correct the following parameters before proceeding:\nMAC Address\n", m_Program.CloseMessageBox("Parameter Entry Error"));
             Assert.False(l_Dialog.IsDisposed);
             Cancel(l_Dialog);
+        }
+
+        [Fact]
+        public void ConfigurationSettingsTakeANewNameWhenTheDongleNameHasASpace()
+        {
+            m_Program.UseDongle(Map.Dongle("ZIC2410_USB_DONGLE", "2.1").Select(l => l == "name BaseDongle" ? "name Base Dongle" : l).ToArray());
+            try
+            {
+                m_Program.Connect();
+                FrmDongleSettings l_Dialog = OpenSettings();
+                l_Dialog.Invoke(new Action(() => Box(l_Dialog, "m_NodeNameTextBox").Text = "YARD2"));
+                l_Dialog.BeginInvoke(new Action(() => ProgramHarness.Private<Button>(l_Dialog, "m_AcceptButton").PerformClick()));
+                Assert.Equal("Dongle configuration updated!", m_Program.CloseMessageBox("Dongle Updated"));
+                Assert.True(ProgramHarness.WaitFor(() => l_Dialog.IsDisposed, 10000), "the dialog stayed open");
+            }
+            finally
+            {
+                m_Program.UseDongle();
+            }
+        }
+
+        [Fact]
+        public void ANameLongerThanAReplyLineFailsItsReadAndTheDongleGoesOn()
+        {
+            m_Program.UseDongle(File.ReadAllLines(Path.Combine(ProgramHarness.RepoDir, "stubs", "dongle", "nodes.txt")).Select(l => l == "name BaseDongle" ? "name " + new string('N', 140) : l).ToArray());
+            try
+            {
+                m_Program.Connect();
+                FrmDongleSettings l_Dialog = m_Program.OpenDialog<FrmDongleSettings>("m_RadioRateToolStripMenuItem");
+                // the reply is cut into two lines after 128 characters, so the read fails and only
+                // Cancel is left
+                Assert.True(ProgramHarness.WaitFor(() => (bool)l_Dialog.Invoke(new Func<bool>(() => ProgramHarness.Private<Button>(l_Dialog, "m_CancelButton").Enabled)), 20000), "the dongle was not read");
+                Cancel(l_Dialog);
+                Map.SelectChannel(m_Program, "4");
+                m_Program.ClickAndWait("m_ToolStripButtonPing", "Found Nodes Successfully!", 30000);
+            }
+            finally
+            {
+                m_Program.UseDongle();
+            }
         }
 
         /// <summary>Dongle -> Configuration Settings, once it has read the dongle.</summary>

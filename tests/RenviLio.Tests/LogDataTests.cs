@@ -103,6 +103,31 @@ namespace RenviLio.Tests
             }
         }
 
+        [Fact]
+        public void DownloadAndClearWithTheDongleGoneReportIt()
+        {
+            FrmDownloadLogData l_Dialog = OpenLogDataManager("10-27-44");
+            try
+            {
+                FillAddressAndOutputs(l_Dialog);
+                Save(l_Dialog, Path.Combine(m_sDir, "gone.log"), "Create File?");
+                m_Program.StopDongle();
+                Assert.True(ProgramHarness.WaitFor(() => !m_Program.Ui(() => m_Program.Field<RPSerialPort>("m_RPSerialPort").DonglePort.IsOpen), 10000), "the port stayed open");
+                Click(l_Dialog, "FrmDownloadLogDataButtonDownload");
+                Assert.True(WaitForDialogStatus(l_Dialog, "Error - Channel not changed!", 30000), DialogStatus(l_Dialog));
+                Click(l_Dialog, "FrmDownloadLogDataButtonClear", false);
+                Answer("Clear Log Data", DialogResult.Yes);
+                Assert.True(WaitForDialogStatus(l_Dialog, "Error - Dongle not connected!", 30000), DialogStatus(l_Dialog));
+                Click(l_Dialog, "FrmDownloadLogDataButtonClose");
+            }
+            finally
+            {
+                m_Program.StartDongle(Path.Combine(ProgramHarness.RepoDir, "stubs", "dongle", "nodes.txt"));
+                // the form still counts as connected, so its Connect button disconnects
+                m_Program.ClickAndWait("m_ToolStripButtonConnect", "Disconnected from USB dongle!", 10000);
+            }
+        }
+
         [Theory]
         [InlineData(null, "Select Node")]
         [InlineData("10-27-45", "Invalid Node")]

@@ -163,6 +163,47 @@ namespace RenviLio.Tests
         }
 
         [Fact]
+        public void UpdateWithTheDongleGoneLeavesTheFormReadyToUpdateAgain()
+        {
+            m_Program.UseDongle();
+            FrmNodeSettings l_Dialog = OpenNode(ANTENNA);
+            try
+            {
+                SelectTab(l_Dialog, "FrmNodeSettingsOperationTabPage", l_Dialog.FrmNodeSettingsPicBoxPowerLevelPortZeroValid);
+                m_Program.Ui(() => ProgramHarness.Private<TrackBar>(l_Dialog, "FrmNodeSettingsTrackBarPowerLevelPortZero").Value = 110);
+                m_Program.Ui(() => ProgramHarness.Press(l_Dialog, "FrmNodeSettingsButtonAccept"));
+                Assert.True(ProgramHarness.WaitFor(() => !m_Program.Ui(() => l_Dialog.Visible) && Ready, 10000), "Accept did not close the dialog");
+            }
+            finally
+            {
+                Cancel(l_Dialog);
+            }
+            m_Program.StopDongle();
+            Assert.True(ProgramHarness.WaitFor(() => !m_Program.Ui(() => m_Program.Field<RPSerialPort>("m_RPSerialPort").DonglePort.IsOpen), 10000), "the port stayed open");
+            m_Program.Click("m_ToolStripButtonUpdate");
+            System.Threading.Thread.Sleep(1000);
+            Assert.True(ProgramHarness.WaitFor(() => Ready, 10000), "the form stayed busy");
+
+            m_Program.StartDongle(Path.Combine(ProgramHarness.RepoDir, "stubs", "dongle", "nodes.txt"));
+            m_Program.ClickAndWait("m_ToolStripButtonConnect", "Disconnected from USB dongle!", 10000);
+            m_Program.Connect();
+            m_Program.Click("m_ToolStripButtonUpdate");
+            Assert.Equal("Update Successful", CloseMessageBox("Update Successful", "Update Failed"));
+            Assert.True(ProgramHarness.WaitFor(() => Ready, 20000), m_Program.Status);
+
+            l_Dialog = OpenNode(ANTENNA);
+            try
+            {
+                SelectTab(l_Dialog, "FrmNodeSettingsOperationTabPage", l_Dialog.FrmNodeSettingsPicBoxPowerLevelPortZeroValid);
+                Assert.Equal(110, m_Program.Ui(() => ProgramHarness.Private<TrackBar>(l_Dialog, "FrmNodeSettingsTrackBarPowerLevelPortZero").Value));
+            }
+            finally
+            {
+                Cancel(l_Dialog);
+            }
+        }
+
+        [Fact]
         public void AcceptWithNoEditKeepsANetworkIDWhoseBytesAreBelow0x10()
         {
             // the sample nodes with network ID 2565 (0x0A05)
