@@ -1,6 +1,6 @@
-// Stand-in for the USB radio dongle and the nodes behind it (PLAN.md stand-in 3), used because the
+// Stand-in for the USB radio dongle and the nodes behind it, used because the
 // dongle and its nodes are radio hardware that is not here. It speaks the dongle's serial protocol
-// (shared PROTOCOL.md sections 1-6, as the program's own code sends and parses it) on standard input
+// (as the program's own code sends and parses it) on standard input
 // and output, and is run behind a pseudo-terminal:
 //   socat pty,raw,echo=0,link=/dev/ttyUSB0 EXEC:"mono stubs/dongle/bin/Release/net48/Dongle.exe stubs/dongle/nodes.txt"
 // The dongle and its nodes come from the text file named on the command line (the format is

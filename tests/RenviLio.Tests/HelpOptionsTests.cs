@@ -15,7 +15,7 @@ using Xunit;
 namespace RenviLio.Tests
 {
     /// <summary>
-    /// The Help and Options menus (JOBS.md 13-18) and the -cleanup start-up switch.
+    /// The Help and Options menus and the -cleanup start-up switch.
     /// </summary>
     [Collection("Program")]
     public class HelpOptionsTests

@@ -8,7 +8,7 @@ using Xunit;
 namespace RenviLio.Tests
 {
     /// <summary>
-    /// Node properties (JOBS.md jobs 6 and 7): the node's settings dialog as a double click on the
+    /// Node properties: the node's settings dialog as a double click on the
     /// panel opens it, its tab reads and the toolbar Update against the dongle stand-in, then the
     /// rules the dialog rests on.
     /// </summary>

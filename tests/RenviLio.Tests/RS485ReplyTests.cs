@@ -5,7 +5,7 @@ using Xunit;
 namespace RenviLio.Tests
 {
     /// <summary>
-    /// The checks the log workers make on a forwarded reply line (PROTOCOL.md section 5), fed the
+    /// The checks the log workers make on a forwarded reply line, fed the
     /// line as the serial port pools it: checksum over the whole line, then the node address fields
     /// dropped so the header starts at byte 1, then the header and the payload.
     /// </summary>
