@@ -77,7 +77,7 @@ namespace RenviLio
         private void Helper_ForceProgressBarValue(ushort l_iProgressValue)
         {
             CrossThread_UpdateRenviLioFormProgressBarValue(l_iProgressValue, false);
-            Thread.Sleep(250);
+            Thread.Sleep((int)CONST_SLDCFG.THREAD_EVENT_PROCESS_TIME);
         }
 
         /// <summary>
@@ -618,8 +618,8 @@ namespace RenviLio
                 if ((l_Node.NodeType == ElriRenNode.SLNodeType.HMI_CONTROLLER) || l_Node.SetRemoteFwdRS485MsgState(m_RPSerialPort))
                 {
                     l_TxRS485Message = new RS485Message();
-                    l_TxRS485Message.SendDestinationAddress = 32;
-                    l_TxRS485Message.SendSourceAddress = 0;
+                    l_TxRS485Message.SendDestinationAddress = (byte)RS485Message.RS485MsgNodes.DONGLE;
+                    l_TxRS485Message.SendSourceAddress = (byte)RS485Message.RS485MsgNodes.NMS;
                     // The sequence number is truncated to a byte, and the reply must echo this
                     // value.
                     l_TxRS485Message.SendMessageNumber = (byte)Helper_GetNextSequenceNumber();
@@ -644,7 +644,7 @@ namespace RenviLio
                         m_RPSerialPort.DonglePort.Write(l_aUpdateScript, 0, l_aUpdateScript.Length);
                     }
 
-                    l_bTimeOut = m_RPSerialPort.SerialPortAutoResetEvent.WaitOne(3000, false);
+                    l_bTimeOut = m_RPSerialPort.SerialPortAutoResetEvent.WaitOne((int)CONST_SLDCFG.CONST_RSRSP_TIMEOUT, false);
                     try
                     {
                         if ((l_bTimeOut == l_bTest) && (m_RPSerialPort.MessagePool.Count > 0))
@@ -661,7 +661,7 @@ namespace RenviLio
                                 // 2-character hex tuples. For example, "0A", "1B" and "2C" become
                                 // "0A-1B-2C", which is then converted to decimal for the
                                 // comparison.
-                                l_sMacAddress = String.Format("{0}-{1}-{2}", System.Text.Encoding.UTF8.GetString(l_RxRS485Message.MessageFrame.RS485MessageFrameBuffer, 1, 2), System.Text.Encoding.UTF8.GetString(l_RxRS485Message.MessageFrame.RS485MessageFrameBuffer, 3, 2), System.Text.Encoding.UTF8.GetString(l_RxRS485Message.MessageFrame.RS485MessageFrameBuffer, 5, 2));
+                                l_sMacAddress = String.Format("{0}-{1}-{2}", System.Text.Encoding.UTF8.GetString(l_RxRS485Message.MessageFrame.RS485MessageFrameBuffer, (int)RS485MessageFrame.FrameBufferIndices.DEVICE_ADDR1_RS485_SERIAL_PORT_INDEX, 2), System.Text.Encoding.UTF8.GetString(l_RxRS485Message.MessageFrame.RS485MessageFrameBuffer, (int)RS485MessageFrame.FrameBufferIndices.DEVICE_ADDR2_RS485_SERIAL_PORT_INDEX, 2), System.Text.Encoding.UTF8.GetString(l_RxRS485Message.MessageFrame.RS485MessageFrameBuffer, (int)RS485MessageFrame.FrameBufferIndices.DEVICE_ADDR3_RS485_SERIAL_PORT_INDEX, 2));
 
                                 if (l_Node.OperatingMacAddress.GetDecString('-') == Helper_ConvertHexTupleToDecStr(l_sMacAddress))
                                 {
@@ -669,7 +669,7 @@ namespace RenviLio
                                     // right after byte 0, as GetMessageHeaderInfo expects.
                                     // Example: a length of 20 copies 13 bytes from index 7 to
                                     // index 1, and the length becomes 14.
-                                    Array.Copy(l_RxRS485Message.MessageFrame.RS485MessageFrameBuffer, 7, l_RxRS485Message.MessageFrame.RS485MessageFrameBuffer, 1, (l_RxRS485Message.MessageFrame.BuiltMessageInFrameBufferLength - 7));
+                                    Array.Copy(l_RxRS485Message.MessageFrame.RS485MessageFrameBuffer, (int)RS485MessageFrame.FrameBufferIndices.TO_ADDR1_RS485_SERIAL_PORT_INDEX, l_RxRS485Message.MessageFrame.RS485MessageFrameBuffer, 1, (l_RxRS485Message.MessageFrame.BuiltMessageInFrameBufferLength - (int)RS485MessageFrame.FrameBufferIndices.TO_ADDR1_RS485_SERIAL_PORT_INDEX));
                                     l_RxRS485Message.MessageFrame.BuiltMessageInFrameBufferLength -= 6;
                                     l_RxRS485Message.GetMessageHeaderInfo();
 

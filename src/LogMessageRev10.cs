@@ -66,7 +66,7 @@ namespace RenviLio
             {
                 // The type is two hex characters, so "03" gives APPAREL_ENTERED_FIELD_MESSAGE. A
                 // string shorter than 2 or with non-hex text throws and yields UNKNOWN.
-                returnLogMessageType = (LogMessageType)Convert.ToByte(l_LogMessage.Substring(0, 2), 16);
+                returnLogMessageType = (LogMessageType)Convert.ToByte(l_LogMessage.Substring((int)LogFieldOffsets.LOG_MESSAGE_TYPE_OS, (int)LogFieldSizes.LOG_MESSAGE_TYPE_FS), 16);
 
                 // A value that parses but has no enum member, such as "7A", maps to UNKNOWN so it
                 // never indexes past the end of the type string table.
@@ -180,7 +180,7 @@ namespace RenviLio
 
             try
             {
-                returnLogMessageType = (LogMessageType15)Convert.ToByte(l_LogMessage.Substring(0, 2), 16);
+                returnLogMessageType = (LogMessageType15)Convert.ToByte(l_LogMessage.Substring((int)LogFieldOffsets.LOG_MESSAGE_TYPE_OS, (int)LogFieldSizes.LOG_MESSAGE_TYPE_FS), 16);
 
                 if (!Enum.IsDefined(typeof(LogMessageType15), returnLogMessageType))
                 {
