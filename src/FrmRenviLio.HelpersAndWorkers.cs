@@ -13,19 +13,19 @@ namespace RenviLio
         /// <summary>
         /// Sends the erase-script command and retries until the dongle confirms it. Returns true
         /// only when a reply arrives whose first field is "0" and whose second field, a hex tuple,
-        /// converts to this node's decimal address. bJobsAreDone is true while work remains, so the
+        /// converts to this node's decimal address. bReplyPending is true until such a reply, so the
         /// loop runs until success or 5 attempts, whichever comes first.
         /// </summary>
         private bool Helper_EraseScript(NVParameter.statusCode l_eStatusCode, ElriRenNode l_RemoteNode)
         {
             ushort l_iNumRetries = 0;
-            bool bTimedOut = false;
-            bool bJobsAreDone = true;
+            bool bSignalled = false;
+            bool bReplyPending = true;
             Exception l_Ex = null;
 
             // At most 5 sends in total. The counter rises after every attempt, including ones that
             // threw.
-            while ((bJobsAreDone == true) && (l_iNumRetries < 5))
+            while ((bReplyPending == true) && (l_iNumRetries < 5))
             {
                 try
                 {
@@ -36,26 +36,25 @@ namespace RenviLio
                     m_RPSerialPort.ReadySerialPort(2);
                     m_RPSerialPort.DonglePort.WriteLine(DongleMsgBuilder.BuildEraseScriptMsg(l_RemoteNode.OperatingMacAddress.GetDecString('-'), (ushort)l_eStatusCode));
 
-                    // WaitOne returns true when the event was signalled, meaning a reply was
-                    // received. So bTimedOut being true means the dongle answered within the 2000
-                    // ms limit.
-                    bTimedOut = m_RPSerialPort.SerialPortAutoResetEvent.WaitOne(2000, false);
-                    if ((bTimedOut == true) && (m_RPSerialPort.MessagePool.Count > 0))
+                    // WaitOne returns true when the event was signalled, meaning the dongle
+                    // answered within the 2000 ms limit.
+                    bSignalled = m_RPSerialPort.SerialPortAutoResetEvent.WaitOne(2000, false);
+                    if ((bSignalled == true) && (m_RPSerialPort.MessagePool.Count > 0))
                     {
                         // Reads MessagePool[1] as well as [0], so the reply must carry at least
                         // two fields. A shorter reply throws and is counted as a failed attempt.
                         if ((String.Compare((string)m_RPSerialPort.MessagePool[0], "0") == 0) && (String.Compare(Helper_ConvertHexTupleToDecStr((string)m_RPSerialPort.MessagePool[1]), l_RemoteNode.OperatingMacAddress.GetDecString('-')) == 0))
                         {
-                            bJobsAreDone = false;
+                            bReplyPending = false;
                         }
                         else
                         {
-                            bJobsAreDone = true;
+                            bReplyPending = true;
                         }
                     }
                     else
                     {
-                        bJobsAreDone = true;
+                        bReplyPending = true;
                     }
                     l_iNumRetries++;
                 }
@@ -63,12 +62,12 @@ namespace RenviLio
                 {
                     l_Ex = ex;
                     FrmMessageWindow.WriteLine(l_Ex.Message, String.Format("Helper_EraseScript(()"), FrmMessageWindow.messageType.EXCEPTION);
-                    bJobsAreDone = true;
+                    bReplyPending = true;
                     l_iNumRetries++;
                 }
             }
-            // bJobsAreDone is false only after a matching reply, so this is true on success.
-            return (bJobsAreDone == false);
+            // bReplyPending is false only after a matching reply, so this is true on success.
+            return (bReplyPending == false);
         }
 
         /// <summary>
@@ -209,12 +208,12 @@ namespace RenviLio
         /// </summary>
         private bool Helper_StartVirtualMachine(NVParameter.statusCode l_eStatusCode, ElriRenNode l_RemoteNode)
         {
-            bool l_bJobsAreDone = true;
+            bool l_bReplyPending = true;
             ushort l_iNumRetries = 0;
-            bool bTimedOut = false;
+            bool bSignalled = false;
             Exception l_Ex = null;
 
-            while ((l_bJobsAreDone == true) && (l_iNumRetries <= 5))
+            while ((l_bReplyPending == true) && (l_iNumRetries <= 5))
             {
                 try
                 {
@@ -222,32 +221,32 @@ namespace RenviLio
                     m_RPSerialPort.ReadySerialPort(1);
                     m_RPSerialPort.DonglePort.WriteLine(DongleMsgBuilder.BuildStartVirtualMachineMsg(l_RemoteNode.OperatingMacAddress.GetDecString('-'), (ushort)l_eStatusCode));
 
-                    bTimedOut = m_RPSerialPort.SerialPortAutoResetEvent.WaitOne(2000, false);
-                    if ((bTimedOut == true) && (m_RPSerialPort.MessagePool.Count > 0))
+                    bSignalled = m_RPSerialPort.SerialPortAutoResetEvent.WaitOne(2000, false);
+                    if ((bSignalled == true) && (m_RPSerialPort.MessagePool.Count > 0))
                     {
                         if ((String.Compare((string)m_RPSerialPort.MessagePool[0], "1") == 0))
                         {
-                            l_bJobsAreDone = false;
+                            l_bReplyPending = false;
                         }
                         else
                         {
-                            l_bJobsAreDone = true;
+                            l_bReplyPending = true;
                         }
                     }
                     else
                     {
-                        l_bJobsAreDone = true;
+                        l_bReplyPending = true;
                     }
                 }
                 catch (Exception ex)
                 {
                     l_Ex = ex;
                     FrmMessageWindow.WriteLine(l_Ex.Message, String.Format("Helper_StartVirtualMachine()"), FrmMessageWindow.messageType.EXCEPTION);
-                    l_bJobsAreDone = true;
+                    l_bReplyPending = true;
                 }
             }
             // True only when a "1" reply was received.
-            return (l_bJobsAreDone == false);
+            return (l_bReplyPending == false);
         }
 
         /// <summary>
@@ -256,31 +255,31 @@ namespace RenviLio
         /// </summary>
         private void Helper_StopVirtualMachine(NVParameter.statusCode l_eStatusCode, ElriRenNode l_RemoteNode)
         {
-            bool l_bJobsAreDone = true;
-            bool bTimedOut = false;
+            bool l_bReplyPending = true;
+            bool bSignalled = false;
             Exception l_Ex = null;
             
-            l_bJobsAreDone = false;
+            l_bReplyPending = false;
             m_RPSerialPort.ReadySerialPort(1);
             m_RPSerialPort.DonglePort.WriteLine(DongleMsgBuilder.BuildStopVirtualMachineMsg(l_RemoteNode.OperatingMacAddress.GetDecString('-'), (ushort)l_eStatusCode));
 
-            bTimedOut = m_RPSerialPort.SerialPortAutoResetEvent.WaitOne(2000, false);
+            bSignalled = m_RPSerialPort.SerialPortAutoResetEvent.WaitOne(2000, false);
             try
             {
-                if ((bTimedOut == true) && (m_RPSerialPort.MessagePool.Count > 0))
+                if ((bSignalled == true) && (m_RPSerialPort.MessagePool.Count > 0))
                 {
-                    l_bJobsAreDone = false;
+                    l_bReplyPending = false;
                 }
                 else
                 {
-                    l_bJobsAreDone = true;
+                    l_bReplyPending = true;
                 }
             }
             catch (Exception ex)
             {
                 l_Ex = ex;
                 FrmMessageWindow.WriteLine(l_Ex.Message, String.Format("Helper_StopVirtualMachine(()"), FrmMessageWindow.messageType.EXCEPTION);
-                l_bJobsAreDone = true;
+                l_bReplyPending = true;
             }
         }
 
@@ -568,7 +567,7 @@ namespace RenviLio
             l_aUpdateScript = null;
             l_Ex = null;
 
-            bool l_bTimeOut;
+            bool l_bSignalled;
             bool l_bFormatsMatch = false;
             bool l_bCancel = false;
 
@@ -644,10 +643,10 @@ namespace RenviLio
                         m_RPSerialPort.DonglePort.Write(l_aUpdateScript, 0, l_aUpdateScript.Length);
                     }
 
-                    l_bTimeOut = m_RPSerialPort.SerialPortAutoResetEvent.WaitOne((int)CONST_SLDCFG.CONST_RSRSP_TIMEOUT, false);
+                    l_bSignalled = m_RPSerialPort.SerialPortAutoResetEvent.WaitOne((int)CONST_SLDCFG.CONST_RSRSP_TIMEOUT, false);
                     try
                     {
-                        if ((l_bTimeOut == l_bTest) && (m_RPSerialPort.MessagePool.Count > 0))
+                        if ((l_bSignalled == l_bTest) && (m_RPSerialPort.MessagePool.Count > 0))
                         {
                             // The reply string is re-encoded into the frame buffer and decoded
                             // with the full allocated length.
@@ -787,7 +786,7 @@ namespace RenviLio
             string l_sChannel = String.Empty;
             byte[] l_aRS485MsgBin = null;
             System.Version l_UpDnBase = null;
-            bool l_bTimeOut;
+            bool l_bSignalled;
             bool l_bFormatsMatch = false;
             bool l_bCancel = false;
 
@@ -847,10 +846,10 @@ namespace RenviLio
                         m_RPSerialPort.DonglePort.Write(l_aRS485MsgBin, 0, l_aRS485MsgBin.Length);
                     }
 
-                    l_bTimeOut = m_RPSerialPort.SerialPortAutoResetEvent.WaitOne((int)CONST_SLDCFG.CONST_RSRSP_TIMEOUT, false);
+                    l_bSignalled = m_RPSerialPort.SerialPortAutoResetEvent.WaitOne((int)CONST_SLDCFG.CONST_RSRSP_TIMEOUT, false);
                     try
                     {
-                        if ((l_bTimeOut == l_bTest) && (m_RPSerialPort.MessagePool.Count > 0))
+                        if ((l_bSignalled == l_bTest) && (m_RPSerialPort.MessagePool.Count > 0))
                         {
                             l_RxRS485Message.MessageFrame.RS485MessageFrameBuffer = System.Text.Encoding.UTF8.GetBytes((string)m_RPSerialPort.MessagePool[0]);
                             l_RxRS485Message.MessageFrame.BuiltMessageInFrameBufferLength = l_RxRS485Message.MessageFrame.AllocatedRS485FrameBufferBytes;
