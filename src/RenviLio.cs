@@ -132,11 +132,10 @@ namespace RenviLio
 
 		public void Initialize_SerialPort(string l_sComName)
 		{
-			var b = true;
 			FrmMessageWindow.WriteLine(string.Format("Initializing serial port on {0}.", l_sComName), string.Format("Initialize_SerialPort()"), FrmMessageWindow.messageType.INFO);
 			// SerialPort throws if PortName is changed while open, so the port is closed first. It
 			// is not reopened here.
-			if (this.m_SerialPort.IsOpen == b)
+			if (this.m_SerialPort.IsOpen)
 			{
 				this.m_SerialPort.Close();
 			}
@@ -167,10 +166,9 @@ namespace RenviLio
 		
 		private void FlushRS232RingBuffer()
 		{
-			var b = true;
 			// Making read equal write discards every unparsed byte, including any partial line.
 			this.m_iReadIndex = this.m_iWriteIndex;
-			if (this.m_bOverFlow == b)
+			if (this.m_bOverFlow)
 			{
 				this.ClearRS232RingBufferOverflow();
 			}
@@ -183,75 +181,74 @@ namespace RenviLio
 		/// </summary>
 		private ushort GetRS232Message()
 		{
-			var b = true;
-			ushort tempReadValue, messageCount;
-			var str = default(string);
-			str = string.Empty;
-			messageCount = 0;
-			ushort sr = messageCount;
-			tempReadValue = m_iReadIndex;
-			bool isMalformedMessage = true;
+			ushort l_iReadPos, l_iLineBytes;
+			var l_sLine = default(string);
+			l_sLine = string.Empty;
+			l_iLineBytes = 0;
+			ushort l_iLineLength = l_iLineBytes;
+			l_iReadPos = m_iReadIndex;
+			bool l_bAtLineStart = true;
 			// get everything in the buffer until see a carriage return.
-			while (tempReadValue != m_iWriteIndex)
+			while (l_iReadPos != m_iWriteIndex)
 			{
 				// ignore linefeeds.
-				if (isMalformedMessage == b)
+				if (l_bAtLineStart)
 				{
-					if (this.m_DataBuffer[tempReadValue] == 10)
+					if (this.m_DataBuffer[l_iReadPos] == 10)
 					{
-						tempReadValue = (ushort)(tempReadValue + 1u);
-						if (tempReadValue >= this.m_DataBuffer.Length)
+						l_iReadPos = (ushort)(l_iReadPos + 1u);
+						if (l_iReadPos >= this.m_DataBuffer.Length)
 						{
-							tempReadValue = 0;
+							l_iReadPos = 0;
 						}
 						continue;
 					}
 				}
-				// sync m_iReadIndex with the tempReadValue such that when exiting, it's set
+				// sync m_iReadIndex with the l_iReadPos such that when exiting, it's set
 				// to the presumable index of the starting <LF> of the next response.
-				if (isMalformedMessage == b)
+				if (l_bAtLineStart)
 				{
 					// Read index moves to the first non-LF byte, so the skipped LFs are consumed
 					// even if no CR follows.
-					m_iReadIndex = tempReadValue;
-					isMalformedMessage = false;
+					m_iReadIndex = l_iReadPos;
+					l_bAtLineStart = false;
 				}
 				// found CR, stop collecting message data.
-				if (this.m_DataBuffer[tempReadValue] == 13)
+				if (this.m_DataBuffer[l_iReadPos] == 13)
 				{
-					tempReadValue = (ushort)(tempReadValue + 1u);
-					if (tempReadValue >= this.m_DataBuffer.Length)
+					l_iReadPos = (ushort)(l_iReadPos + 1u);
+					if (l_iReadPos >= this.m_DataBuffer.Length)
 					{
-						tempReadValue = 0;
+						l_iReadPos = 0;
 					}
-					m_iReadIndex = tempReadValue;
-					sr = messageCount;
+					m_iReadIndex = l_iReadPos;
+					l_iLineLength = l_iLineBytes;
 					break;
 				}
 				// if message hasn't been cut off, keep storing.
-				if (messageCount >= 128)
+				if (l_iLineBytes >= 128)
 				{
-					m_iReadIndex = tempReadValue;
-					sr = 0;
+					m_iReadIndex = l_iReadPos;
+					l_iLineLength = 0;
 					break;
 				}
 				else
 				{
 					// Each byte is decoded on its own, so only single-byte characters arrive
 					// unchanged.
-					var tempGetString = this.m_UTF8Encoding.GetString(this.m_DataBuffer, tempReadValue, 1);
-					str = str + tempGetString;
-					messageCount = (ushort)(messageCount + 1u);
-					tempReadValue = (ushort)(tempReadValue + 1u);
-					if (tempReadValue >= this.m_DataBuffer.Length)
+					var l_sByteText = this.m_UTF8Encoding.GetString(this.m_DataBuffer, l_iReadPos, 1);
+					l_sLine = l_sLine + l_sByteText;
+					l_iLineBytes = (ushort)(l_iLineBytes + 1u);
+					l_iReadPos = (ushort)(l_iReadPos + 1u);
+					if (l_iReadPos >= this.m_DataBuffer.Length)
 					{
-						tempReadValue = 0;
+						l_iReadPos = 0;
 					}
 				}
 			}
-			this.m_MessagePool.Add(str);
-			FrmMessageWindow.WriteLine(string.Format("Rx Data: {0}", str), string.Format("GetRS232Message()", new object[0]), FrmMessageWindow.messageType.DATA_RECEIVED);
-			return sr;
+			this.m_MessagePool.Add(l_sLine);
+			FrmMessageWindow.WriteLine(string.Format("Rx Data: {0}", l_sLine), string.Format("GetRS232Message()", new object[0]), FrmMessageWindow.messageType.DATA_RECEIVED);
+			return l_iLineLength;
 		}
 		
 		/// <summary>
@@ -260,19 +257,19 @@ namespace RenviLio
 		private bool IsRS232MessageWaiting()
 		{
 			var result = false;
-			int tempReadValue = m_iReadIndex;
+			int l_iReadPos = m_iReadIndex;
 			// loop through buffer searching for CR.
-			while (tempReadValue != m_iWriteIndex)
+			while (l_iReadPos != m_iWriteIndex)
 			{
-				if (this.m_DataBuffer[tempReadValue] == 13)
+				if (this.m_DataBuffer[l_iReadPos] == 13)
 				{
 					result = true;
 					break;
 				}
-				tempReadValue = tempReadValue + 1;
-				if (tempReadValue >= this.m_DataBuffer.Length)
+				l_iReadPos = l_iReadPos + 1;
+				if (l_iReadPos >= this.m_DataBuffer.Length)
 				{
-					tempReadValue = 0;
+					l_iReadPos = 0;
 				}
 			}
 			return result;
@@ -283,15 +280,14 @@ namespace RenviLio
 		/// </summary>
 		private void SerialPort_ReceiveData(object l_Sender, SerialDataReceivedEventArgs l_SerialDataEventArgs)
 		{
-			var b = true;
-			ushort tempWriteValue;
+			ushort l_iWritePos;
 			int i = 0;
 			int numBytesToRead = 0;
-			var receievedCR = false;
+			var l_bReceivedCR = false;
 			Exception ex = null;
 			i = 0;
 			numBytesToRead = 0;
-			receievedCR = false;
+			l_bReceivedCR = false;
 			try
 			{
 				numBytesToRead = this.m_SerialPort.BytesToRead;
@@ -299,27 +295,27 @@ namespace RenviLio
 				while (i < numBytesToRead)
 				{
 					i = i + 1;
-					// start the read from the tempWriteValue index
-					tempWriteValue = this.m_iWriteIndex;
+					// start the read from the l_iWritePos index
+					l_iWritePos = this.m_iWriteIndex;
 					// read while retaining the data received order.
-					this.m_SerialPort.Read(this.m_DataBuffer, tempWriteValue, 1);
+					this.m_SerialPort.Read(this.m_DataBuffer, l_iWritePos, 1);
 					// The byte is written at the current write index before the full check. While
 					// the ring is full, each new byte overwrites that same slot.
-					if (this.m_DataBuffer[tempWriteValue] == 13)
+					if (this.m_DataBuffer[l_iWritePos] == 13)
 					{
-						receievedCR = true;
+						l_bReceivedCR = true;
 					}
-					tempWriteValue = (ushort)(tempWriteValue + 1u);
-					if (tempWriteValue >= this.m_DataBuffer.Length)
+					l_iWritePos = (ushort)(l_iWritePos + 1u);
+					if (l_iWritePos >= this.m_DataBuffer.Length)
 					{
-						tempWriteValue = 0;
+						l_iWritePos = 0;
 					}
 					// have not overflowed the buffer.
-					if (tempWriteValue != this.m_iReadIndex)
+					if (l_iWritePos != this.m_iReadIndex)
 					{
 						// One slot always stays empty: read equal to write means empty, so write
 						// may never catch up to read.
-						this.m_iWriteIndex = tempWriteValue;
+						this.m_iWriteIndex = l_iWritePos;
 						this.m_bOverFlow = false;
 					}
 					else
@@ -328,14 +324,14 @@ namespace RenviLio
 					}
 				}
 				// Lines are parsed only when a CR has arrived or the buffer filled up.
-				if (receievedCR == b || this.m_bOverFlow == b)
+				if (l_bReceivedCR || this.m_bOverFlow)
 				{
 					while (this.IsRS232MessageWaiting())
 					{
 						this.GetRS232Message();
 					}
 					// left overflow check and buffer cleanup for after sequence.
-					if (this.m_bOverFlow == b)
+					if (this.m_bOverFlow)
 					{
 						// After an overflow, everything not yet taken as a line is dropped.
 						this.FlushRS232RingBuffer();
