@@ -19,25 +19,22 @@ namespace RenviLio
         {
             // Starts as true meaning "not connected yet". It is cleared only on a matching
             // handshake, and the result is its inverse.
-            bool flag = true;
-            ushort num;
+            bool l_bNotConnected = true;
+            ushort l_iPortIndex;
             string[] portNames = null;
             portNames = SerialPort.GetPortNames();
             if (portNames.Length > 0)
             {
                 // A ushort index is enough because GetPortNames returns far fewer than 65535
                 // names. Comparing it against an int length widens it, so the loop stays correct.
-                num = 0;
-                while (num < portNames.Length)
+                l_iPortIndex = 0;
+                while (l_iPortIndex < portNames.Length)
                 {
-                    object[] objArray3;
-                    object[] objArray4;
-                    object[] args = new object[0];
                     FrmMessageWindow.WriteLine(null, null, FrmMessageWindow.messageType.FORMATTING);
-                    FrmMessageWindow.WriteLine(string.Format("Trying to connect to USB dongle on {0}", portNames[num].ToString()), string.Format("Worker_ConnectToDongle()", args), FrmMessageWindow.messageType.INFO);
+                    FrmMessageWindow.WriteLine(string.Format("Trying to connect to USB dongle on {0}", portNames[l_iPortIndex]), string.Format("Worker_ConnectToDongle()"), FrmMessageWindow.messageType.INFO);
                     try
                     {
-                        this.m_RPSerialPort.Initialize_SerialPort(portNames[num].ToString());
+                        this.m_RPSerialPort.Initialize_SerialPort(portNames[l_iPortIndex]);
                         this.m_RPSerialPort.DonglePort.Open();
                         // Prepares the port to collect a four-part reply before the handshake
                         // request is sent. The count of 4 matches the MessagePool size checked
@@ -52,14 +49,12 @@ namespace RenviLio
                             // handshake, even if data arrived.
                             if (this.m_RPSerialPort.MessagePool.Count == 4)
                             {
-                                object[] objArray1 = new object[0];
                                 // The first reply part must name one of the four accepted dongle
                                 // types exactly. The comparison is case-sensitive.
-                                if (((this.m_RPSerialPort.MessagePool[0].ToString() == string.Format("ZIC2410_USB_DONGLE", objArray1)) || (this.m_RPSerialPort.MessagePool[0].ToString() == string.Format("SS200_USB_DONGLE", new object[0]))) || ((this.m_RPSerialPort.MessagePool[0].ToString() == string.Format("RF200_USB_DONGLE", new object[0])) || (this.m_RPSerialPort.MessagePool[0].ToString() == string.Format("SN220_USB_DONGLE", new object[0]))))
+                                if (((this.m_RPSerialPort.MessagePool[0].ToString() == string.Format("ZIC2410_USB_DONGLE")) || (this.m_RPSerialPort.MessagePool[0].ToString() == string.Format("SS200_USB_DONGLE"))) || ((this.m_RPSerialPort.MessagePool[0].ToString() == string.Format("RF200_USB_DONGLE")) || (this.m_RPSerialPort.MessagePool[0].ToString() == string.Format("SN220_USB_DONGLE"))))
                                 {
-                                    flag = false;
-                                    object[] connectedArgs = new object[0];
-                                    FrmMessageWindow.WriteLine(string.Format("Connected to USB dongle on {0}.", portNames[num].ToString()), string.Format("Worker_ConnectToDongle()", connectedArgs), FrmMessageWindow.messageType.INFO);
+                                    l_bNotConnected = false;
+                                    FrmMessageWindow.WriteLine(string.Format("Connected to USB dongle on {0}.", portNames[l_iPortIndex]), string.Format("Worker_ConnectToDongle()"), FrmMessageWindow.messageType.INFO);
                                     // The second part must parse as a Version, such as "1.2.3". A
                                     // malformed value throws here, after the success message has
                                     // been logged, so the catch block closes the port and the scan
@@ -71,61 +66,51 @@ namespace RenviLio
                                     // on this open port.
                                     break;
                                 }
-                                flag = true;
+                                l_bNotConnected = true;
                                 // The port is closed before trying the next name. Otherwise
                                 // Initialize_SerialPort would run while this port was still held
                                 // open.
                                 this.m_RPSerialPort.DonglePort.Close();
-                                object[] objArray2 = new object[0];
-                                FrmMessageWindow.WriteLine(string.Format("Could not connect to USB dongle on {0}, did not receive proper handshake.", portNames[num].ToString()), string.Format("Worker_ConnectToDongle()", objArray2), FrmMessageWindow.messageType.FAULT);
-                                objArray3 = new object[0];
-                                FrmMessageWindow.WriteLine(string.Format("Received: {0}", this.m_RPSerialPort.MessagePool[0].ToString()), string.Format("Worker_ConnectToDongle()", objArray3), FrmMessageWindow.messageType.INFO);
+                                FrmMessageWindow.WriteLine(string.Format("Could not connect to USB dongle on {0}, did not receive proper handshake.", portNames[l_iPortIndex]), string.Format("Worker_ConnectToDongle()"), FrmMessageWindow.messageType.FAULT);
+                                FrmMessageWindow.WriteLine(string.Format("Received: {0}", this.m_RPSerialPort.MessagePool[0].ToString()), string.Format("Worker_ConnectToDongle()"), FrmMessageWindow.messageType.INFO);
                             }
                             else
                             {
-                                flag = true;
+                                l_bNotConnected = true;
                                 this.m_RPSerialPort.DonglePort.Close();
-                                objArray4 = new object[0];
-                                FrmMessageWindow.WriteLine(string.Format("Could not connect to USB dongle on {0}, did not receive proper handshake.", portNames[num].ToString()), string.Format("Worker_ConnectToDongle()", objArray4), FrmMessageWindow.messageType.FAULT);
-                                object[] objArray7 = new object[0];
-                                object[] objArray8 = new object[0];
-                                FrmMessageWindow.WriteLine(string.Format("No Data Received", objArray8), string.Format("Worker_ConnectToDongle()", objArray7), FrmMessageWindow.messageType.INFO);
+                                FrmMessageWindow.WriteLine(string.Format("Could not connect to USB dongle on {0}, did not receive proper handshake.", portNames[l_iPortIndex]), string.Format("Worker_ConnectToDongle()"), FrmMessageWindow.messageType.FAULT);
+                                FrmMessageWindow.WriteLine(string.Format("No Data Received"), string.Format("Worker_ConnectToDongle()"), FrmMessageWindow.messageType.INFO);
                             }
                         }
                         else
                         {
-                            flag = true;
+                            l_bNotConnected = true;
                             this.m_RPSerialPort.DonglePort.Close();
-                            object[] objArray5 = new object[0];
-                            FrmMessageWindow.WriteLine(string.Format("Could not connect to USB dongle on {0}, timed out waiting for handshake data.", portNames[num].ToString()), string.Format("Worker_ConnectToDongle()", objArray5), FrmMessageWindow.messageType.FAULT);
+                            FrmMessageWindow.WriteLine(string.Format("Could not connect to USB dongle on {0}, timed out waiting for handshake data.", portNames[l_iPortIndex]), string.Format("Worker_ConnectToDongle()"), FrmMessageWindow.messageType.FAULT);
                         }
                     }
-                    catch (Exception exception1)
+                    catch (Exception ex)
                     {
-                        Exception ex = exception1;
-                        flag = true;
+                        l_bNotConnected = true;
                         // Close also runs when Open itself failed. A second exception thrown here
                         // would leave this method uncaught.
                         this.m_RPSerialPort.DonglePort.Close();
-                        object[] objArray6 = new object[0];
-                        FrmMessageWindow.WriteLine(ex.Message, string.Format("Worker_ConnectToDongle()", objArray6), FrmMessageWindow.messageType.EXCEPTION);
+                        FrmMessageWindow.WriteLine(ex.Message, string.Format("Worker_ConnectToDongle()"), FrmMessageWindow.messageType.EXCEPTION);
                     }
                     // The index advances after the catch block, so one bad port never ends the
                     // scan early.
-                    num = (ushort) (num + 1);
+                    l_iPortIndex = (ushort) (l_iPortIndex + 1);
                 }
             }
             else
             {
-                flag = true;
-                object[] objArray1 = new object[0];
-                object[] objArray2 = new object[0];
-                FrmMessageWindow.WriteLine(string.Format("Could not enumerate any COM ports!", objArray2), string.Format("Worker_ConnectToDongle()", objArray1), FrmMessageWindow.messageType.FAULT);
+                l_bNotConnected = true;
+                FrmMessageWindow.WriteLine(string.Format("Could not enumerate any COM ports!"), string.Format("Worker_ConnectToDongle()"), FrmMessageWindow.messageType.FAULT);
             }
             // A formatting line frames the block of scan messages in the log, pairing with the one
             // written at the start of each port attempt.
             FrmMessageWindow.WriteLine(null, null, FrmMessageWindow.messageType.FORMATTING);
-            return !flag;
+            return !l_bNotConnected;
         }
 
         /// <summary>
@@ -135,29 +120,24 @@ namespace RenviLio
         [return: MarshalAs(UnmanagedType.U1)]
         private bool Worker_DisconnectFromDongle()
         {
-            bool flag = true;
-            bool flag2 = false;
-            if (this.m_RPSerialPort.DonglePort.IsOpen == flag)
+            bool l_bCloseFailed = false;
+            if (this.m_RPSerialPort.DonglePort.IsOpen)
             {
                 try
                 {
                     this.m_RPSerialPort.DonglePort.Close();
                 }
-                catch (Exception exception1)
+                catch (Exception ex)
                 {
-                    Exception ex = exception1;
-                    flag2 = true;
-                    object[] args = new object[0];
-                    FrmMessageWindow.WriteLine(ex.Message, string.Format("Worker_DisconnectFromDongle()", args), FrmMessageWindow.messageType.EXCEPTION);
+                    l_bCloseFailed = true;
+                    FrmMessageWindow.WriteLine(ex.Message, string.Format("Worker_DisconnectFromDongle()"), FrmMessageWindow.messageType.EXCEPTION);
                 }
             }
             else
             {
-                object[] objArray1 = new object[0];
-                object[] objArray2 = new object[0];
-                FrmMessageWindow.WriteLine(string.Format("Already disconnected from USB dongle.", objArray2), string.Format("Worker_DisconnectFromDongle()", objArray1), FrmMessageWindow.messageType.INFO);
+                FrmMessageWindow.WriteLine(string.Format("Already disconnected from USB dongle."), string.Format("Worker_DisconnectFromDongle()"), FrmMessageWindow.messageType.INFO);
             }
-            return !flag2;
+            return !l_bCloseFailed;
         }
 
 		/// <summary>
@@ -167,20 +147,16 @@ namespace RenviLio
 		private void Worker_DongleConnect(object l_Sender)
 		{
 			this.Helper_SetFormBusyState();
-			object[] args = new object[0];
-			object[] objArray2 = new object[0];
-			FrmMessageWindow.WriteLine(string.Format("Trying to connect to USB dongle.", objArray2), string.Format("Worker_CheckDongleConnectionStatus()", args), FrmMessageWindow.messageType.INFO);
+			FrmMessageWindow.WriteLine(string.Format("Trying to connect to USB dongle."), string.Format("Worker_CheckDongleConnectionStatus()"), FrmMessageWindow.messageType.INFO);
 			if (this.Worker_ConnectToDongle())
 			{
 				this.Helper_SetFormReadyState();
-				object[] objArray3 = new object[0];
-				this.CrossThread_UpdateRenviLioFormStatusLabel(string.Format("Connected to USB dongle successfully.", objArray3));
+				this.CrossThread_UpdateRenviLioFormStatusLabel(string.Format("Connected to USB dongle successfully."));
 			}
 			else
 			{
 				this.Helper_SetFormDisconnectedState();
-				object[] objArray4 = new object[0];
-				this.CrossThread_UpdateRenviLioFormStatusLabel(string.Format("Could not connect to USB dongle.", objArray4));
+				this.CrossThread_UpdateRenviLioFormStatusLabel(string.Format("Could not connect to USB dongle."));
 			}
 		}
 
@@ -191,24 +167,16 @@ namespace RenviLio
 		private void Worker_DongleDisconnect(object l_Sender)
 		{
 			this.Helper_SetFormBusyState();
-			object[] args = new object[0];
-			object[] objArray2 = new object[0];
-			FrmMessageWindow.WriteLine(string.Format("Trying to disconnect from USB dongle.", objArray2), string.Format("Worker_CheckDongleConnectionStatus()", args), FrmMessageWindow.messageType.INFO);
+			FrmMessageWindow.WriteLine(string.Format("Trying to disconnect from USB dongle."), string.Format("Worker_CheckDongleConnectionStatus()"), FrmMessageWindow.messageType.INFO);
 			if (this.Worker_DisconnectFromDongle())
 			{
-				object[] objArray3 = new object[0];
-				this.CrossThread_UpdateRenviLioFormStatusLabel(string.Format("Disconnected from USB dongle!", objArray3));
-				object[] objArray1 = new object[0];
-				object[] objArray5 = new object[0];
-				FrmMessageWindow.WriteLine(string.Format("Disconnected from USB dongle successfully.", objArray5), string.Format("Worker_CheckDongleConnectionStatus()", objArray1), FrmMessageWindow.messageType.INFO);
+				this.CrossThread_UpdateRenviLioFormStatusLabel(string.Format("Disconnected from USB dongle!"));
+				FrmMessageWindow.WriteLine(string.Format("Disconnected from USB dongle successfully."), string.Format("Worker_CheckDongleConnectionStatus()"), FrmMessageWindow.messageType.INFO);
 			}
 			else
 			{
-				object[] objArray4 = new object[0];
-				this.CrossThread_UpdateRenviLioFormStatusLabel(string.Format("Could not disconnect from the USB dongle!", objArray4));
-				object[] objArray6 = new object[0];
-				object[] objArray3 = new object[0];
-				FrmMessageWindow.WriteLine(string.Format("Could not disconnect from the USB dongle!.", objArray3), string.Format("Worker_CheckDongleConnectionStatus()", objArray6), FrmMessageWindow.messageType.INFO);
+				this.CrossThread_UpdateRenviLioFormStatusLabel(string.Format("Could not disconnect from the USB dongle!"));
+				FrmMessageWindow.WriteLine(string.Format("Could not disconnect from the USB dongle!."), string.Format("Worker_CheckDongleConnectionStatus()"), FrmMessageWindow.messageType.INFO);
 			}
 			this.Helper_SetFormDisconnectedState();
 			FrmMessageWindow.WriteLine(null, null, FrmMessageWindow.messageType.FORMATTING);
