@@ -322,17 +322,14 @@ public abstract class ByteContainer : IDisposable
 			l_HexFormat = string.Empty;
          try
 			{
-				object[] l_args;
 				if(l_bUpperCase)
 				{
-               l_args = new object[]{};
                // The format string has no placeholders, so the result is simply "X2".
-               l_HexFormat = string.Format( "X2", l_args);
+               l_HexFormat = string.Format( "X2");
 				}
 				else
 				{
-               l_args = new object[]{};
-               l_HexFormat = string.Format( "x2", l_args);
+               l_HexFormat = string.Format( "x2");
 				}
                // Multiplying by 8 and dividing again cancels out, so the loop starts at the last
                // byte index.

@@ -956,8 +956,7 @@ namespace RenviLio
       catch (Exception ex)
       {
         l_fPercent = -1f;
-        object[] objArray = new object[0];
-        FrmMessageWindow.WriteLine(ex.Message, string.Format("Convert_dBmToPercent()", objArray), FrmMessageWindow.messageType.EXCEPTION);
+        FrmMessageWindow.WriteLine(ex.Message, string.Format("Convert_dBmToPercent()"), FrmMessageWindow.messageType.EXCEPTION);
       }
       return Convert.ToString(l_fPercent);
     }
@@ -988,8 +987,7 @@ namespace RenviLio
       catch (Exception ex)
       {
         l_sResult = string.Empty;
-        object[] objArray = new object[0];
-        FrmMessageWindow.WriteLine(ex.Message, string.Format("Helper_ConvertHexTupleToDecStrStr()", objArray), FrmMessageWindow.messageType.EXCEPTION);
+        FrmMessageWindow.WriteLine(ex.Message, string.Format("Helper_ConvertHexTupleToDecStrStr()"), FrmMessageWindow.messageType.EXCEPTION);
       }
       return l_sResult;
     }
@@ -1033,14 +1031,12 @@ namespace RenviLio
         {
           this.m_NVFirmwareVersion.m_bCancelUpdate = false;
           l_bSerialPortEvent = false;
-          object[] objArray = new object[0];
-          FrmMessageWindow.WriteLine(string.Format("\t->Cancelled Transaction...", objArray), (string) null, FrmMessageWindow.messageType.INFO);
+          FrmMessageWindow.WriteLine(string.Format("\t->Cancelled Transaction..."), (string) null, FrmMessageWindow.messageType.INFO);
           break;
         }
         if ((int) l_iAttempt >= 1)
         {
-          object[] objArray = new object[0];
-          FrmMessageWindow.WriteLine(string.Format("\t->Retrying...", objArray), (string) null, FrmMessageWindow.messageType.INFO);
+          FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), (string) null, FrmMessageWindow.messageType.INFO);
         }
         ushort nextSequenceNumber = this.GetNextSequenceNumber();
         l_RPSerialPort.ReadySerialPort(this.m_NVFirmwareVersion.m_iNumExpRetMsgs);
@@ -1063,8 +1059,7 @@ namespace RenviLio
             {
               l_bSerialPortEvent = false;
               l_bValidReply = false;
-              object[] objArray = new object[0];
-              FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("GetFirmwareVersion()", objArray), FrmMessageWindow.messageType.EXCEPTION);
+              FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("GetFirmwareVersion()"), FrmMessageWindow.messageType.EXCEPTION);
             }
           }
           else
@@ -1091,14 +1086,12 @@ namespace RenviLio
         {
           this.m_NVDiagnosticUIDLastReadValue.m_bCancelUpdate = false;
           l_bSerialPortEvent = false;
-          object[] objArray = new object[0];
-          FrmMessageWindow.WriteLine(string.Format("\t->Cancelled Transaction...", objArray), (string) null, FrmMessageWindow.messageType.INFO);
+          FrmMessageWindow.WriteLine(string.Format("\t->Cancelled Transaction..."), (string) null, FrmMessageWindow.messageType.INFO);
           break;
         }
         if ((int) l_iAttempt >= 1)
         {
-          object[] objArray = new object[0];
-          FrmMessageWindow.WriteLine(string.Format("\t->Retrying...", objArray), (string) null, FrmMessageWindow.messageType.INFO);
+          FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), (string) null, FrmMessageWindow.messageType.INFO);
         }
         ushort nextSequenceNumber = this.GetNextSequenceNumber();
         l_RPSerialPort.ReadySerialPort(this.m_NVDiagnosticUIDLastReadValue.m_iNumExpRetMsgs);
@@ -1117,8 +1110,7 @@ namespace RenviLio
             {
               l_bSerialPortEvent = false;
               l_bValidReply = false;
-              object[] objArray = new object[0];
-              FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("GetLastDiagnosticUID()", objArray), FrmMessageWindow.messageType.EXCEPTION);
+              FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("GetLastDiagnosticUID()"), FrmMessageWindow.messageType.EXCEPTION);
             }
           }
           else
@@ -1147,14 +1139,12 @@ namespace RenviLio
           this.m_NVNetworkID.m_bCancelUpdate = false;
           this.m_NVChannel.m_bCancelUpdate = false;
           l_bSerialPortEvent = false;
-          object[] objArray = new object[0];
-          FrmMessageWindow.WriteLine(string.Format("\t->Cancelled Transaction...", objArray), (string) null, FrmMessageWindow.messageType.INFO);
+          FrmMessageWindow.WriteLine(string.Format("\t->Cancelled Transaction..."), (string) null, FrmMessageWindow.messageType.INFO);
           break;
         }
         if ((int) l_iAttempt >= 1)
         {
-          object[] objArray = new object[0];
-          FrmMessageWindow.WriteLine(string.Format("\t->Retrying...", objArray), (string) null, FrmMessageWindow.messageType.INFO);
+          FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), (string) null, FrmMessageWindow.messageType.INFO);
         }
         ushort nextSequenceNumber = this.GetNextSequenceNumber();
         l_RPSerialPort.ReadySerialPort(this.m_NVNetworkID.m_iNumExpRetMsgs);
@@ -1174,8 +1164,7 @@ namespace RenviLio
             {
               l_bSerialPortEvent = false;
               l_bValidReply = false;
-              object[] objArray = new object[0];
-              FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("GetNetworkIDChannel()", objArray), FrmMessageWindow.messageType.EXCEPTION);
+              FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("GetNetworkIDChannel()"), FrmMessageWindow.messageType.EXCEPTION);
             }
           }
           else
@@ -1202,14 +1191,12 @@ namespace RenviLio
         {
           l_NVParam.m_bCancelUpdate = false;
           l_bSerialPortEvent = false;
-          object[] objArray = new object[0];
-          FrmMessageWindow.WriteLine(string.Format("\t->Cancelled Transaction...", objArray), (string) null, FrmMessageWindow.messageType.INFO);
+          FrmMessageWindow.WriteLine(string.Format("\t->Cancelled Transaction..."), (string) null, FrmMessageWindow.messageType.INFO);
           break;
         }
         if ((int) l_iAttempt >= 1)
         {
-          object[] objArray = new object[0];
-          FrmMessageWindow.WriteLine(string.Format("\t->Retrying...", objArray), (string) null, FrmMessageWindow.messageType.INFO);
+          FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), (string) null, FrmMessageWindow.messageType.INFO);
         }
         ushort nextSequenceNumber = this.GetNextSequenceNumber();
         l_RPSerialPort.ReadySerialPort(l_NVParam.m_iNumExpRetMsgs);
@@ -1228,8 +1215,7 @@ namespace RenviLio
             {
               l_bSerialPortEvent = false;
               l_bValidReply = false;
-              object[] objArray = new object[0];
-              FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("GetNVParameter()", objArray), FrmMessageWindow.messageType.EXCEPTION);
+              FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("GetNVParameter()"), FrmMessageWindow.messageType.EXCEPTION);
             }
           }
           else
@@ -1257,14 +1243,12 @@ namespace RenviLio
           this.m_NVScriptName.m_bCancelUpdate = false;
           this.m_NVLinkQuality.m_bCancelUpdate = false;
           l_bSerialPortEvent = false;
-          object[] objArray = new object[0];
-          FrmMessageWindow.WriteLine(string.Format("\t->Cancelled Transaction...", objArray), (string) null, FrmMessageWindow.messageType.INFO);
+          FrmMessageWindow.WriteLine(string.Format("\t->Cancelled Transaction..."), (string) null, FrmMessageWindow.messageType.INFO);
           break;
         }
         if ((int) l_iAttempt >= 1)
         {
-          object[] objArray = new object[0];
-          FrmMessageWindow.WriteLine(string.Format("\t->Retrying...", objArray), (string) null, FrmMessageWindow.messageType.INFO);
+          FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), (string) null, FrmMessageWindow.messageType.INFO);
         }
         ushort nextSequenceNumber = this.GetNextSequenceNumber();
         l_RPSerialPort.ReadySerialPort(this.m_NVScriptName.m_iNumExpRetMsgs);
@@ -1288,8 +1272,7 @@ namespace RenviLio
             {
               l_bSerialPortEvent = false;
               l_bValidReply = false;
-              object[] objArray = new object[0];
-              FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("GetNetworkIDChannel()", objArray), FrmMessageWindow.messageType.EXCEPTION);
+              FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("GetNetworkIDChannel()"), FrmMessageWindow.messageType.EXCEPTION);
             }
           }
           else
@@ -1333,8 +1316,7 @@ namespace RenviLio
           catch (Exception ex)
           {
             l_bError = true;
-            object[] objArray = new object[0];
-            FrmMessageWindow.WriteLine(string.Format("Could not parse firmware version - {0}", (object) ex.Message), string.Format("ParseFirmwareVersionInfo()", objArray), FrmMessageWindow.messageType.EXCEPTION);
+            FrmMessageWindow.WriteLine(string.Format("Could not parse firmware version - {0}", (object) ex.Message), string.Format("ParseFirmwareVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
           }
           try
           {
@@ -1346,8 +1328,7 @@ namespace RenviLio
           catch (Exception ex)
           {
             l_bError = true;
-            object[] objArray = new object[0];
-            FrmMessageWindow.WriteLine(string.Format("Could not parse firmware build date - {0}", (object) ex.Message), string.Format("ParseFirmwareVersionInfo()", objArray), FrmMessageWindow.messageType.EXCEPTION);
+            FrmMessageWindow.WriteLine(string.Format("Could not parse firmware build date - {0}", (object) ex.Message), string.Format("ParseFirmwareVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
           }
           try
           {
@@ -1364,8 +1345,7 @@ namespace RenviLio
           catch (Exception ex)
           {
             l_bError = true;
-            object[] objArray = new object[0];
-            FrmMessageWindow.WriteLine(string.Format("Could not parse firmware type - {0}", (object) ex.Message), string.Format("ParseFirmwareVersionInfo()", objArray), FrmMessageWindow.messageType.EXCEPTION);
+            FrmMessageWindow.WriteLine(string.Format("Could not parse firmware type - {0}", (object) ex.Message), string.Format("ParseFirmwareVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
           }
           try
           {
@@ -1380,8 +1360,7 @@ namespace RenviLio
           catch (Exception ex)
           {
             l_bError = true;
-            object[] objArray = new object[0];
-            FrmMessageWindow.WriteLine(string.Format("Could not parse supported encryption type - {0}", (object) ex.Message), string.Format("ParseFirmwareVersionInfo()", objArray), FrmMessageWindow.messageType.EXCEPTION);
+            FrmMessageWindow.WriteLine(string.Format("Could not parse supported encryption type - {0}", (object) ex.Message), string.Format("ParseFirmwareVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
           }
           try
           {
@@ -1396,8 +1375,7 @@ namespace RenviLio
           catch (Exception ex)
           {
             l_bError = true;
-            object[] objArray = new object[0];
-            FrmMessageWindow.WriteLine(string.Format("Could not parse processor type - {0}", (object) ex.Message), string.Format("ParseFirmwareVersionInfo()", objArray), FrmMessageWindow.messageType.EXCEPTION);
+            FrmMessageWindow.WriteLine(string.Format("Could not parse processor type - {0}", (object) ex.Message), string.Format("ParseFirmwareVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
           }
           try
           {
@@ -1412,8 +1390,7 @@ namespace RenviLio
           catch (Exception ex)
           {
             l_bError = true;
-            object[] objArray = new object[0];
-            FrmMessageWindow.WriteLine(string.Format("Could not parse platform type - {0}", (object) ex.Message), string.Format("ParseFirmwareVersionInfo()", objArray), FrmMessageWindow.messageType.EXCEPTION);
+            FrmMessageWindow.WriteLine(string.Format("Could not parse platform type - {0}", (object) ex.Message), string.Format("ParseFirmwareVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
           }
         }
         else
@@ -1422,8 +1399,7 @@ namespace RenviLio
       catch (Exception ex)
       {
         l_bError = true;
-        object[] objArray = new object[0];
-        FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("ParseFirmwareVersionInfo()", objArray), FrmMessageWindow.messageType.EXCEPTION);
+        FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("ParseFirmwareVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
       }
       // Clearing every parsed field on error means a node never keeps a version from one reply
       // alongside a platform from an earlier one.
@@ -1482,8 +1458,7 @@ namespace RenviLio
           catch (Exception ex)
           {
             l_bError = true;
-            object[] objArray = new object[0];
-            FrmMessageWindow.WriteLine(string.Format("Could not parse build version - {0}", (object) ex.Message), string.Format("ParseScriptVersionInfo()", objArray), FrmMessageWindow.messageType.EXCEPTION);
+            FrmMessageWindow.WriteLine(string.Format("Could not parse build version - {0}", (object) ex.Message), string.Format("ParseScriptVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
           }
           try
           {
@@ -1499,8 +1474,7 @@ namespace RenviLio
           catch (Exception ex)
           {
             l_bError = true;
-            object[] objArray = new object[0];
-            FrmMessageWindow.WriteLine(string.Format("Could not parse minor version - {0}", (object) ex.Message), string.Format("ParseScriptVersionInfo()", objArray), FrmMessageWindow.messageType.EXCEPTION);
+            FrmMessageWindow.WriteLine(string.Format("Could not parse minor version - {0}", (object) ex.Message), string.Format("ParseScriptVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
           }
           try
           {
@@ -1516,8 +1490,7 @@ namespace RenviLio
           catch (Exception ex)
           {
             l_bError = true;
-            object[] objArray = new object[0];
-            FrmMessageWindow.WriteLine(string.Format("Could not parse major version - {0}", (object) ex.Message), string.Format("ParseScriptVersionInfo()", objArray), FrmMessageWindow.messageType.EXCEPTION);
+            FrmMessageWindow.WriteLine(string.Format("Could not parse major version - {0}", (object) ex.Message), string.Format("ParseScriptVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
           }
           try
           {
@@ -1528,8 +1501,7 @@ namespace RenviLio
           catch (Exception ex)
           {
             l_bError = true;
-            object[] objArray = new object[0];
-            FrmMessageWindow.WriteLine(string.Format("Could not build version string - {0}", (object) ex.Message), string.Format("ParseScriptVersionInfo()", objArray), FrmMessageWindow.messageType.EXCEPTION);
+            FrmMessageWindow.WriteLine(string.Format("Could not build version string - {0}", (object) ex.Message), string.Format("ParseScriptVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
           }
           try
           {
@@ -1551,8 +1523,7 @@ namespace RenviLio
           catch (Exception ex)
           {
             l_bError = true;
-            object[] objArray = new object[0];
-            FrmMessageWindow.WriteLine(string.Format("Could not parse region code - {0}", (object) ex.Message), string.Format("ParseScriptVersionInfo()", objArray), FrmMessageWindow.messageType.EXCEPTION);
+            FrmMessageWindow.WriteLine(string.Format("Could not parse region code - {0}", (object) ex.Message), string.Format("ParseScriptVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
           }
         }
         else
@@ -1561,8 +1532,7 @@ namespace RenviLio
       catch (Exception ex)
       {
         l_bError = true;
-        object[] objArray = new object[0];
-        FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("ParseScriptVersionInfo()", objArray), FrmMessageWindow.messageType.EXCEPTION);
+        FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("ParseScriptVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
       }
       // Any error clears the script version, region and hardware config, so the Supports* checks
       // that need a script version all report false.
@@ -1584,14 +1554,13 @@ namespace RenviLio
       bool l_bSerialPortEvent = false;
       using (NVParameter nvParameter = new NVParameter((NVParameter.statusCode) (ushort) 10, false, false, string.Empty, (ushort) 3, (NVParameter.UpdateParamDelegate) null))
       {
-        nvParameter.m_sNewParamValue = !this.SupportsStateChangeRequestBools ? string.Format("FWD_RS485_MSGS", new object[0]) : string.Format("True", new object[0]);
+        nvParameter.m_sNewParamValue = !this.SupportsStateChangeRequestBools ? string.Format("FWD_RS485_MSGS") : string.Format("True");
         ushort l_iAttempt = 0;
         for (; !l_bSerialPortEvent && (int) l_iAttempt < 3; l_iAttempt = (ushort) ((uint) l_iAttempt + 1U))
         {
           if ((int) l_iAttempt >= 1)
           {
-            object[] objArray = new object[0];
-            FrmMessageWindow.WriteLine(string.Format("\t->Retrying...", objArray), (string) null, FrmMessageWindow.messageType.INFO);
+            FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), (string) null, FrmMessageWindow.messageType.INFO);
           }
           ushort nextSequenceNumber = this.GetNextSequenceNumber();
           l_RPSerialPort.ReadySerialPort(nvParameter.NumExpectedReturnMessages);
@@ -1610,8 +1579,7 @@ namespace RenviLio
               catch (Exception ex)
               {
                 l_bSerialPortEvent = false;
-                object[] objArray = new object[0];
-                FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("SetRemoteFwdRS485MsgState()", objArray), FrmMessageWindow.messageType.EXCEPTION);
+                FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("SetRemoteFwdRS485MsgState()"), FrmMessageWindow.messageType.EXCEPTION);
               }
             }
             else
@@ -1620,9 +1588,7 @@ namespace RenviLio
           else
           {
             l_bSerialPortEvent = false;
-            object[] objArray1 = new object[0];
-            object[] objArray2 = new object[0];
-            FrmMessageWindow.WriteLine(string.Format("Timed out/or no data returned, while requesting set RS485 forward message state!", objArray2), string.Format("SetRemoteFwdRS485MsgState()", objArray1), FrmMessageWindow.messageType.FAULT);
+            FrmMessageWindow.WriteLine(string.Format("Timed out/or no data returned, while requesting set RS485 forward message state!"), string.Format("SetRemoteFwdRS485MsgState()"), FrmMessageWindow.messageType.FAULT);
           }
         }
       }
@@ -1636,8 +1602,7 @@ namespace RenviLio
       {
         if ((int) l_iAttempt >= 1)
         {
-          object[] objArray = new object[0];
-          FrmMessageWindow.WriteLine(string.Format("\t->Retrying...", objArray), (string) null, FrmMessageWindow.messageType.INFO);
+          FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), (string) null, FrmMessageWindow.messageType.INFO);
         }
         l_RPSerialPort.ReadySerialPort(1);
         l_RPSerialPort.DonglePort.WriteLine(DongleMsgBuilder.BuildSetRemoteNVParamNetworkIDMsg(this.m_MacAddr.GetDecString('-'), (ushort) l_NVParam.m_NVParamValue, l_NVParam.m_sNewParamValue));
@@ -1659,8 +1624,7 @@ namespace RenviLio
             catch (Exception ex)
             {
               l_bSerialPortEvent = false;
-              object[] objArray = new object[0];
-              FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("SetRemoteNVParamDiagnosticThreshold()", objArray), FrmMessageWindow.messageType.EXCEPTION);
+              FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("SetRemoteNVParamDiagnosticThreshold()"), FrmMessageWindow.messageType.EXCEPTION);
             }
           }
           else
@@ -1669,16 +1633,13 @@ namespace RenviLio
         else
         {
           l_bSerialPortEvent = false;
-          object[] objArray1 = new object[0];
-          object[] objArray2 = new object[0];
-          FrmMessageWindow.WriteLine(string.Format("Timed out/or no data returned, while requesting return data to verify update write!", objArray2), string.Format("SetRemoteNVParamDiagnosticThreshold()", objArray1), FrmMessageWindow.messageType.FAULT);
+          FrmMessageWindow.WriteLine(string.Format("Timed out/or no data returned, while requesting return data to verify update write!"), string.Format("SetRemoteNVParamDiagnosticThreshold()"), FrmMessageWindow.messageType.FAULT);
         }
         l_iAttempt = (ushort) ((uint) l_iAttempt + 1U);
       }
       if (!l_bSerialPortEvent)
       {
-        object[] objArray = new object[0];
-        FrmMessageWindow.WriteLine(string.Format("Failed to update NVParameter within {0} retries.", (object) l_iAttempt), string.Format("SetRemoteNVParamDiagnosticThreshold()", objArray), FrmMessageWindow.messageType.INFO);
+        FrmMessageWindow.WriteLine(string.Format("Failed to update NVParameter within {0} retries.", (object) l_iAttempt), string.Format("SetRemoteNVParamDiagnosticThreshold()"), FrmMessageWindow.messageType.INFO);
       }
       return l_bSerialPortEvent;
     }
@@ -1696,8 +1657,7 @@ namespace RenviLio
       {
         if ((int) l_iAttempt >= 1)
         {
-          object[] objArray = new object[0];
-          FrmMessageWindow.WriteLine(string.Format("\t->Retrying...", objArray), (string) null, FrmMessageWindow.messageType.INFO);
+          FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), (string) null, FrmMessageWindow.messageType.INFO);
         }
         l_sMacAddress = ElriRenNode.ConvertHexTupleToDecStr(l_NVParam.m_sNewParamValue);
         if (string.Compare(l_sMacAddress, string.Empty) != 0)
@@ -1722,8 +1682,7 @@ namespace RenviLio
               catch (Exception ex)
               {
                 l_bSerialPortEvent = false;
-                object[] objArray = new object[0];
-                FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("SetRemoteNVParamMacAddress()", objArray), FrmMessageWindow.messageType.EXCEPTION);
+                FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("SetRemoteNVParamMacAddress()"), FrmMessageWindow.messageType.EXCEPTION);
               }
             }
             else
@@ -1732,9 +1691,7 @@ namespace RenviLio
           else
           {
             l_bSerialPortEvent = false;
-            object[] objArray1 = new object[0];
-            object[] objArray2 = new object[0];
-            FrmMessageWindow.WriteLine(string.Format("Timed out/or no data returned, while requesting return data to verify update write!", objArray2), string.Format("SetRemoteNVParamMacAddress()", objArray1), FrmMessageWindow.messageType.FAULT);
+            FrmMessageWindow.WriteLine(string.Format("Timed out/or no data returned, while requesting return data to verify update write!"), string.Format("SetRemoteNVParamMacAddress()"), FrmMessageWindow.messageType.FAULT);
           }
         }
         else
@@ -1743,8 +1700,7 @@ namespace RenviLio
       }
       if (!l_bSerialPortEvent)
       {
-        object[] objArray = new object[0];
-        FrmMessageWindow.WriteLine(string.Format("Failed to update NVParameter within {0} retries.", (object) l_iAttempt), string.Format("SetRemoteNVParamMacAddress()", objArray), FrmMessageWindow.messageType.INFO);
+        FrmMessageWindow.WriteLine(string.Format("Failed to update NVParameter within {0} retries.", (object) l_iAttempt), string.Format("SetRemoteNVParamMacAddress()"), FrmMessageWindow.messageType.INFO);
       }
       return l_bSerialPortEvent;
     }
@@ -1762,8 +1718,7 @@ namespace RenviLio
       {
         if ((int) l_iAttempt >= 1)
         {
-          object[] objArray = new object[0];
-          FrmMessageWindow.WriteLine(string.Format("\t->Retrying...", objArray), (string) null, FrmMessageWindow.messageType.INFO);
+          FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), (string) null, FrmMessageWindow.messageType.INFO);
         }
         try
         {
@@ -1771,8 +1726,7 @@ namespace RenviLio
         }
         catch (Exception ex)
         {
-          object[] objArray = new object[0];
-          FrmMessageWindow.WriteLine(string.Format("Network ID could not be converted! - {0}", (object) ex.Message), string.Format("SetRemoteNVParamNetworkID()", objArray), FrmMessageWindow.messageType.EXCEPTION);
+          FrmMessageWindow.WriteLine(string.Format("Network ID could not be converted! - {0}", (object) ex.Message), string.Format("SetRemoteNVParamNetworkID()"), FrmMessageWindow.messageType.EXCEPTION);
           break;
         }
         l_RPSerialPort.ReadySerialPort(1);
@@ -1795,8 +1749,7 @@ namespace RenviLio
             catch (Exception ex)
             {
               l_bSerialPortEvent = false;
-              object[] objArray = new object[0];
-              FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("SetRemoteNVParamNetworkID()", objArray), FrmMessageWindow.messageType.EXCEPTION);
+              FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("SetRemoteNVParamNetworkID()"), FrmMessageWindow.messageType.EXCEPTION);
             }
           }
           else
@@ -1805,16 +1758,13 @@ namespace RenviLio
         else
         {
           l_bSerialPortEvent = false;
-          object[] objArray1 = new object[0];
-          object[] objArray2 = new object[0];
-          FrmMessageWindow.WriteLine(string.Format("Timed out/or no data returned, while requesting return data to verify update write!", objArray2), string.Format("SetRemoteNVParamNetworkID()", objArray1), FrmMessageWindow.messageType.FAULT);
+          FrmMessageWindow.WriteLine(string.Format("Timed out/or no data returned, while requesting return data to verify update write!"), string.Format("SetRemoteNVParamNetworkID()"), FrmMessageWindow.messageType.FAULT);
         }
         l_iAttempt = (ushort) ((uint) l_iAttempt + 1U);
       }
       if (!l_bSerialPortEvent)
       {
-        object[] objArray = new object[0];
-        FrmMessageWindow.WriteLine(string.Format("Failed to update NVParameter within {0} retries.", (object) l_iAttempt), string.Format("SetRemoteNVParamNetworkID()", objArray), FrmMessageWindow.messageType.INFO);
+        FrmMessageWindow.WriteLine(string.Format("Failed to update NVParameter within {0} retries.", (object) l_iAttempt), string.Format("SetRemoteNVParamNetworkID()"), FrmMessageWindow.messageType.INFO);
       }
       return l_bSerialPortEvent;
     }
@@ -1830,8 +1780,7 @@ namespace RenviLio
       {
         if ((int) l_iAttempt >= 1)
         {
-          object[] objArray = new object[0];
-          FrmMessageWindow.WriteLine(string.Format("\t->Retrying...", objArray), (string) null, FrmMessageWindow.messageType.INFO);
+          FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), (string) null, FrmMessageWindow.messageType.INFO);
         }
         ushort nextSequenceNumber = this.GetNextSequenceNumber();
         l_RPSerialPort.ReadySerialPort(l_NVParam.m_iNumExpRetMsgs);
@@ -1844,14 +1793,13 @@ namespace RenviLio
           {
             try
             {
-              if (string.Compare(string.Format("True", new object[0]), (string) l_RPSerialPort.MessagePool[0]) != 0)
+              if (string.Compare(string.Format("True"), (string) l_RPSerialPort.MessagePool[0]) != 0)
                 l_bSerialPortEvent = false;
             }
             catch (Exception ex)
             {
               l_bSerialPortEvent = false;
-              object[] objArray = new object[0];
-              FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("SetRemoteNVParamDiagnosticThreshold()", objArray), FrmMessageWindow.messageType.EXCEPTION);
+              FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("SetRemoteNVParamDiagnosticThreshold()"), FrmMessageWindow.messageType.EXCEPTION);
             }
           }
           else
@@ -1860,16 +1808,13 @@ namespace RenviLio
         else
         {
           l_bSerialPortEvent = false;
-          object[] objArray1 = new object[0];
-          object[] objArray2 = new object[0];
-          FrmMessageWindow.WriteLine(string.Format("Timed out/or no data returned, while requesting return data to verify update write!", objArray2), string.Format("SetRemoteNVParamDiagnosticThreshold()", objArray1), FrmMessageWindow.messageType.FAULT);
+          FrmMessageWindow.WriteLine(string.Format("Timed out/or no data returned, while requesting return data to verify update write!"), string.Format("SetRemoteNVParamDiagnosticThreshold()"), FrmMessageWindow.messageType.FAULT);
         }
         l_iAttempt = (ushort) ((uint) l_iAttempt + 1U);
       }
       if (!l_bSerialPortEvent)
       {
-        object[] objArray = new object[0];
-        FrmMessageWindow.WriteLine(string.Format("Failed to update NVParameter within {0} retries.", (object) l_iAttempt), string.Format("SetRemoteNVParamDiagnosticThreshold()", objArray), FrmMessageWindow.messageType.INFO);
+        FrmMessageWindow.WriteLine(string.Format("Failed to update NVParameter within {0} retries.", (object) l_iAttempt), string.Format("SetRemoteNVParamDiagnosticThreshold()"), FrmMessageWindow.messageType.INFO);
       }
       return l_bSerialPortEvent;
     }
@@ -1886,19 +1831,17 @@ namespace RenviLio
       {
         if ((int) l_iAttempt >= 1)
         {
-          object[] objArray = new object[0];
-          FrmMessageWindow.WriteLine(string.Format("\t->Retrying...", objArray), (string) null, FrmMessageWindow.messageType.INFO);
+          FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), (string) null, FrmMessageWindow.messageType.INFO);
         }
         if (l_NVParam.m_sParamValue == string.Empty)
-          l_sPairedTo = string.Format("0-0-1", new object[0]);
+          l_sPairedTo = string.Format("0-0-1");
         else
           l_sPairedTo = ElriRenNode.ConvertHexTupleToDecStr(l_NVParam.m_sParamValue);
         // An empty conversion result means the stored pairing address was not valid hex, so the
         // write is abandoned without retries.
         if (string.Compare(l_sPairedTo, string.Empty) == 0)
         {
-          object[] objArray = new object[0];
-          FrmMessageWindow.WriteLine(string.Format("Pairing MAC address could not be converted!", objArray), string.Format("SetRemoteNVParamPairing()", objArray), FrmMessageWindow.messageType.EXCEPTION);
+          FrmMessageWindow.WriteLine(string.Format("Pairing MAC address could not be converted!"), string.Format("SetRemoteNVParamPairing()"), FrmMessageWindow.messageType.EXCEPTION);
           break;
         }
         l_RPSerialPort.ReadySerialPort(1);
@@ -1921,8 +1864,7 @@ namespace RenviLio
             catch (Exception ex)
             {
               l_bSerialPortEvent = false;
-              object[] objArray = new object[0];
-              FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("SetRemoteNVParamPairing()", objArray), FrmMessageWindow.messageType.EXCEPTION);
+              FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("SetRemoteNVParamPairing()"), FrmMessageWindow.messageType.EXCEPTION);
             }
           }
           else
@@ -1931,16 +1873,13 @@ namespace RenviLio
         else
         {
           l_bSerialPortEvent = false;
-          object[] objArray1 = new object[0];
-          object[] objArray2 = new object[0];
-          FrmMessageWindow.WriteLine(string.Format("Timed out/or no data returned, while requesting return data to verify update write!", objArray2), string.Format("SetRemoteNVParamPairing()", objArray1), FrmMessageWindow.messageType.FAULT);
+          FrmMessageWindow.WriteLine(string.Format("Timed out/or no data returned, while requesting return data to verify update write!"), string.Format("SetRemoteNVParamPairing()"), FrmMessageWindow.messageType.FAULT);
         }
         l_iAttempt = (ushort) ((uint) l_iAttempt + 1U);
       }
       if (!l_bSerialPortEvent)
       {
-        object[] objArray = new object[0];
-        FrmMessageWindow.WriteLine(string.Format("Failed to update NVParameter within {0} retries.", (object) l_iAttempt), string.Format("SetRemoteNVParamPairing()", objArray), FrmMessageWindow.messageType.INFO);
+        FrmMessageWindow.WriteLine(string.Format("Failed to update NVParameter within {0} retries.", (object) l_iAttempt), string.Format("SetRemoteNVParamPairing()"), FrmMessageWindow.messageType.INFO);
       }
       return l_bSerialPortEvent;
     }
@@ -1958,8 +1897,7 @@ namespace RenviLio
       {
         if ((int) l_iAttempt >= 1)
         {
-          object[] objArray = new object[0];
-          FrmMessageWindow.WriteLine(string.Format("\t->Retrying...", objArray), (string) null, FrmMessageWindow.messageType.INFO);
+          FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), (string) null, FrmMessageWindow.messageType.INFO);
         }
         l_RPSerialPort.ReadySerialPort(1);
         l_RPSerialPort.DonglePort.WriteLine(DongleMsgBuilder.BuildSetRemoteNVParamRegularMsg(this.m_MacAddr.GetDecString('-'), (ushort) l_NVParam.m_NVParamValue, l_NVParam.m_sNewParamValue));
@@ -1983,8 +1921,7 @@ namespace RenviLio
             catch (Exception ex)
             {
               l_bSerialPortEvent = false;
-              object[] objArray = new object[0];
-              FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("SetRemoteNVParamRegular()", objArray), FrmMessageWindow.messageType.EXCEPTION);
+              FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("SetRemoteNVParamRegular()"), FrmMessageWindow.messageType.EXCEPTION);
             }
           }
           else
@@ -1993,16 +1930,13 @@ namespace RenviLio
         else
         {
           l_bSerialPortEvent = false;
-          object[] objArray1 = new object[0];
-          object[] objArray2 = new object[0];
-          FrmMessageWindow.WriteLine(string.Format("Timed out/or no data returned, while requesting return data to verify update write!", objArray2), string.Format("SetRemoteNVParamRegular()", objArray1), FrmMessageWindow.messageType.FAULT);
+          FrmMessageWindow.WriteLine(string.Format("Timed out/or no data returned, while requesting return data to verify update write!"), string.Format("SetRemoteNVParamRegular()"), FrmMessageWindow.messageType.FAULT);
         }
         l_iAttempt = (ushort) ((uint) l_iAttempt + 1U);
       }
       if (!l_bSerialPortEvent)
       {
-        object[] objArray = new object[0];
-        FrmMessageWindow.WriteLine(string.Format("Failed to update NVParameter within {0} retries.", (object) l_iAttempt), string.Format("SetRemoteNVParamRegular()", objArray), FrmMessageWindow.messageType.INFO);
+        FrmMessageWindow.WriteLine(string.Format("Failed to update NVParameter within {0} retries.", (object) l_iAttempt), string.Format("SetRemoteNVParamRegular()"), FrmMessageWindow.messageType.INFO);
       }
       return l_bSerialPortEvent;
     }
@@ -2132,22 +2066,19 @@ namespace RenviLio
           else
           {
             flag = false;
-            object[] objArray = new object[0];
-            FrmMessageWindow.WriteLine(string.Format("Invalid sequence number returned when requesting {0}.", (object) l_NVParam.m_NVParamValue), string.Format("CheckGetNVParamQuery()", objArray), FrmMessageWindow.messageType.FAULT);
+            FrmMessageWindow.WriteLine(string.Format("Invalid sequence number returned when requesting {0}.", (object) l_NVParam.m_NVParamValue), string.Format("CheckGetNVParamQuery()"), FrmMessageWindow.messageType.FAULT);
           }
         }
         catch (Exception ex)
         {
           flag = false;
-          object[] objArray = new object[0];
-          FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("CheckGetNVParamQuery", objArray), FrmMessageWindow.messageType.EXCEPTION);
+          FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("CheckGetNVParamQuery"), FrmMessageWindow.messageType.EXCEPTION);
         }
       }
       else
       {
         flag = false;
-        object[] objArray = new object[0];
-        FrmMessageWindow.WriteLine(string.Format("Unexpected number of elements returned when requesting {0}.", (object) l_NVParam.m_NVParamValue), string.Format("CheckGetNVParamQuery()", objArray), FrmMessageWindow.messageType.FAULT);
+        FrmMessageWindow.WriteLine(string.Format("Unexpected number of elements returned when requesting {0}.", (object) l_NVParam.m_NVParamValue), string.Format("CheckGetNVParamQuery()"), FrmMessageWindow.messageType.FAULT);
       }
       return flag;
     }

@@ -146,8 +146,7 @@ namespace RenviLio
 
                 bError = true;
 
-                object[] oArgs = {};
-                FrmMessageWindow.WriteLine(ex1.Message, String.Format("VerifyNVParamPowerLevel()", oArgs), FrmMessageWindow.messageType.EXCEPTION);
+                FrmMessageWindow.WriteLine(ex1.Message, String.Format("VerifyNVParamPowerLevel()"), FrmMessageWindow.messageType.EXCEPTION);
             }
 
             // Shared fallback for a wrong length, an index out of range and an exception. Ports
@@ -207,8 +206,7 @@ namespace RenviLio
                 l_iModDepthIndex = (short)FrmNodeSettingsTrackbarModulationDepth.Minimum;
                 l_ModDepthValid = ValidIconState.INVALID;
 
-                object[] oArgs = {};
-                FrmMessageWindow.WriteLine(ex1.Message, String.Format("VerifyNVParamModulationDepth()", oArgs), FrmMessageWindow.messageType.EXCEPTION);
+                FrmMessageWindow.WriteLine(ex1.Message, String.Format("VerifyNVParamModulationDepth()"), FrmMessageWindow.messageType.EXCEPTION);
             }
 
         }
@@ -284,8 +282,7 @@ namespace RenviLio
                 l_iStartFreqIndex = (short)FrmNodeSettingsTrackBarStartFrequency.Minimum;
                 l_StartFreqValid = ValidIconState.INVALID;
 
-                object[] oArgs = {};
-                FrmMessageWindow.WriteLine(ex1.Message, String.Format("VerifyNVParamStartFrequency()", oArgs), FrmMessageWindow.messageType.EXCEPTION);
+                FrmMessageWindow.WriteLine(ex1.Message, String.Format("VerifyNVParamStartFrequency()"), FrmMessageWindow.messageType.EXCEPTION);
             }
         }
         #endregion VerifyNVParamStartFrequency
@@ -358,8 +355,7 @@ namespace RenviLio
                 l_iStopFreqIndex = (short)FrmNodeSettingsTrackBarStopFrequency.Maximum;
                 l_StopFreqValid = ValidIconState.INVALID;
 
-                object[] oArgs = {};
-                FrmMessageWindow.WriteLine(ex1.Message, String.Format("VerifyNVParamStopFrequency()", oArgs), FrmMessageWindow.messageType.EXCEPTION);
+                FrmMessageWindow.WriteLine(ex1.Message, String.Format("VerifyNVParamStopFrequency()"), FrmMessageWindow.messageType.EXCEPTION);
             }
         }
         #endregion VerifyNVParamStopFrequency
@@ -431,8 +427,7 @@ namespace RenviLio
                 l_iCurrentFreqIndex = (short)FrmNodeSettingsTrackBarCurrentFrequency.Minimum;
                 l_CurrentFreqValid = ValidIconState.INVALID;
 
-                object[] oArgs = {};
-                FrmMessageWindow.WriteLine(ex1.Message, String.Format("VerifyNVParamCurrentFrequency()", oArgs), FrmMessageWindow.messageType.EXCEPTION);
+                FrmMessageWindow.WriteLine(ex1.Message, String.Format("VerifyNVParamCurrentFrequency()"), FrmMessageWindow.messageType.EXCEPTION);
             }
         }
         #endregion VerifyNVParamCurrentFrequency
@@ -481,10 +476,9 @@ namespace RenviLio
 
                     if (l_iDiagnosticThreshold < 0 || l_iDiagnosticThreshold > 100)
                     {
-                        object[] oArgs = {};
                         // This throw goes to the local catch block, which logs the message and
                         // applies the default of 40.
-                        throw new System.Exception(String.Format("Value is outside the acceptable range!", oArgs));
+                        throw new System.Exception(String.Format("Value is outside the acceptable range!"));
                     }
 
                 }
@@ -498,8 +492,7 @@ namespace RenviLio
                 l_iDiagnosticThreshold = 40;
                 l_DiagnosticThresholdValid = ValidIconState.INVALID;
 
-                object[] oArgs = {};
-                FrmMessageWindow.WriteLine(ex1.Message, String.Format("VerifyNVParamDiagnosticThreshold()", oArgs), FrmMessageWindow.messageType.EXCEPTION);
+                FrmMessageWindow.WriteLine(ex1.Message, String.Format("VerifyNVParamDiagnosticThreshold()"), FrmMessageWindow.messageType.EXCEPTION);
             }
         }
         #endregion VerifyNVParamDiagnosticThreshold
@@ -617,8 +610,7 @@ namespace RenviLio
 
                 bError = true;
 
-                object[] oArgs = {};
-                FrmMessageWindow.WriteLine(ex1.Message, String.Format("VerifyNVParamDiagnosticPowerLevel()", oArgs), FrmMessageWindow.messageType.EXCEPTION);
+                FrmMessageWindow.WriteLine(ex1.Message, String.Format("VerifyNVParamDiagnosticPowerLevel()"), FrmMessageWindow.messageType.EXCEPTION);
             }
 
             if (bError == bTemp)
@@ -654,8 +646,7 @@ namespace RenviLio
                 #region Get Diagnostic UID
                 if (m_Node.m_NVDiagnosticUID.m_sParamValue == String.Empty)
                 {
-                    object[] oArgs = {};
-                    l_iDiagnosticUID = String.Format("-", oArgs);
+                    l_iDiagnosticUID = String.Format("-");
                     l_DiagnosticUIDValid = ValidIconState.INVALID;
                 }
                 else
@@ -680,11 +671,9 @@ namespace RenviLio
 
                 l_DiagnosticUIDValid = ValidIconState.INVALID;
 
-                object[] oArgs1 = { };
-                l_iDiagnosticUID = String.Format("-", oArgs1);
+                l_iDiagnosticUID = String.Format("-");
 
-                object[] oArgs = {};
-                FrmMessageWindow.WriteLine(ex1.Message, String.Format("VerifyNVParamDiagnosticUID()", oArgs), FrmMessageWindow.messageType.EXCEPTION);
+                FrmMessageWindow.WriteLine(ex1.Message, String.Format("VerifyNVParamDiagnosticUID()"), FrmMessageWindow.messageType.EXCEPTION);
             }
         }
         #endregion VerifyNVParamDiagnosticUID
@@ -738,8 +727,7 @@ namespace RenviLio
 
                 l_NetworkKeyValid = ValidIconState.INVALID;
 
-                object[] oArgs = {};
-                FrmMessageWindow.WriteLine(ex1.Message, String.Format("VerifyNVParamNeworkKey()", oArgs), FrmMessageWindow.messageType.EXCEPTION);
+                FrmMessageWindow.WriteLine(ex1.Message, String.Format("VerifyNVParamNeworkKey()"), FrmMessageWindow.messageType.EXCEPTION);
             }
         }
         #endregion VerifyCommonFunctions

@@ -599,7 +599,7 @@ namespace RenviLio
 					MessageBox.Show(
 						string.Format("The MAC address values do not fall within an acceptable range! \n" +
 							"Please correct the value(s) before clicking 'Accept' or click 'Cancel' to discard all changes.", new object[] {}),
-						string.Format("Invalid MAC Address Value", new object[] {}), MessageBoxButtons.OK, MessageBoxIcon.Warning,
+						string.Format("Invalid MAC Address Value"), MessageBoxButtons.OK, MessageBoxIcon.Warning,
 						MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
 					// ensure conf tab selected so that user doesn't have to find error
 					FrmNodeSettingsTabs.SelectTab(FrmNodeSettingsConfigurationTabPage);
@@ -609,7 +609,7 @@ namespace RenviLio
 					MessageBox.Show(
 						string.Format("The Network ID values do not fall within an acceptable range! \n" +
 							"Please correct the value(s) before clicking 'Accept' or click 'Cancel' to discard all changes.", new object[] {}),
-						string.Format("Invalid Network ID Value", new object[] {}), MessageBoxButtons.OK, MessageBoxIcon.Warning,
+						string.Format("Invalid Network ID Value"), MessageBoxButtons.OK, MessageBoxIcon.Warning,
 						MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
 					// ensure conf tab selected so that user doesn't have to find error
 					FrmNodeSettingsTabs.SelectTab(FrmNodeSettingsConfigurationTabPage);
@@ -619,7 +619,7 @@ namespace RenviLio
 					MessageBox.Show(
 						string.Format("The Diagnostic Universal ID (UID) length must be 16 characters! \n" +
 							"Please correct the value before clicking 'Accept' or click 'Cancel' to discard all changes.", new object[] {}),
-						string.Format("Invalid Diagnostic ID Value", new object[] {}), MessageBoxButtons.OK, MessageBoxIcon.Warning,
+						string.Format("Invalid Diagnostic ID Value"), MessageBoxButtons.OK, MessageBoxIcon.Warning,
 						MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
 					// ensure diagnostic tab selected so that user doesn't have to find error
 					FrmNodeSettingsTabs.SelectTab(FrmNodeSettingsDiagnosticTabPage);
@@ -629,7 +629,7 @@ namespace RenviLio
 					MessageBox.Show(
 						string.Format("The Network Key length must be greater than zero characters! \n" +
 							"Please correct the value before clicking 'Accept' or click 'Cancel' to discard all changes.", new object[] {}),
-						string.Format("Invalid Network Key Value", new object[] {}), MessageBoxButtons.OK, MessageBoxIcon.Warning,
+						string.Format("Invalid Network Key Value"), MessageBoxButtons.OK, MessageBoxIcon.Warning,
 						MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
 					// ensure security tab selected so that user doesn't have to find error
 					FrmNodeSettingsTabs.SelectTab(FrmNodeSettingsSecurityTabPage);
@@ -680,29 +680,29 @@ namespace RenviLio
 			
 			// string.Format with no arguments returns the literal unchanged, so this is a plain
 			// text comparison.
-			if(l_CurrentlyActiveTab.Text == string.Format("Configuration", new object[] {}) )
+			if(l_CurrentlyActiveTab.Text == string.Format("Configuration") )
 			{	// Initiate update for Configuration
 				// The demanded flag is cleared before the on-demand call so that the tab is read
 				// again rather than treated as already loaded.
 				m_bDemandedConfigurationInfo = false;
 				OnDemandConfigurationTabInfo(l_Sender, l_EventArgs);
 			}
-			else if(l_CurrentlyActiveTab.Text == string.Format("Installation", new object[] {}) )
+			else if(l_CurrentlyActiveTab.Text == string.Format("Installation") )
 			{	// Initiate update for installation
 				m_bDemandedInstallationInfo = false;
 				OnDemandInstallationTabInfo(l_Sender, l_EventArgs);
 			}
-			else if(l_CurrentlyActiveTab.Text == string.Format("Operation", new object[] {}) )
+			else if(l_CurrentlyActiveTab.Text == string.Format("Operation") )
 			{	// Initiate update for operation
 				m_bDemandedOperationInfo = false;
 				OnDemandOperationTabInfo(l_Sender, l_EventArgs);
 			}
-			else if(l_CurrentlyActiveTab.Text == string.Format("Diagnostics", new object[] {}) )
+			else if(l_CurrentlyActiveTab.Text == string.Format("Diagnostics") )
 			{	// Initiate update for diagnostics
 				m_bDemandedDiagnosticInfo = false;
 				OnDemandDiagnosticTabInfo(l_Sender, l_EventArgs);
 			}
-			else if(l_CurrentlyActiveTab.Text == string.Format("Security", new object[] {}) )
+			else if(l_CurrentlyActiveTab.Text == string.Format("Security") )
 			{	// Initiate update for security
 				m_bDemandedSecurityInfo = false;
 				OnDemandSecurityTabInfo(l_Sender, l_EventArgs);

@@ -467,8 +467,7 @@ namespace RenviLio
             // Out-of-range values raise a plain Exception, so callers must catch Exception itself.
             if ((hzHexString < m_iMinHopSeqFreqDec) || (hzHexString > m_iMaxHopSeqFreqDec))
             {
-                object[] objArray = new object[0];
-                throw new Exception(string.Format("Value is outside the acceptable range!", objArray));
+                throw new Exception(string.Format("Value is outside the acceptable range!"));
             }
             // Dividing by 1000000.0 turns Hz into MHz, e.g. "3689CAC0" = 915000000 Hz gives
             // "915.00". The result is narrowed to float, which still holds the two decimals that

@@ -247,7 +247,7 @@ namespace RenviLio
 				}
 			}
 			this.m_MessagePool.Add(l_sLine);
-			FrmMessageWindow.WriteLine(string.Format("Rx Data: {0}", l_sLine), string.Format("GetRS232Message()", new object[0]), FrmMessageWindow.messageType.DATA_RECEIVED);
+			FrmMessageWindow.WriteLine(string.Format("Rx Data: {0}", l_sLine), string.Format("GetRS232Message()"), FrmMessageWindow.messageType.DATA_RECEIVED);
 			return l_iLineLength;
 		}
 		
@@ -349,13 +349,13 @@ namespace RenviLio
 			{
 				// The exception is logged and swallowed, and the event is not set on this path.
 				ex = ex1;
-				FrmMessageWindow.WriteLine(ex.Message, string.Format("SerialPort_ReceiveError()", new object[0]), FrmMessageWindow.messageType.EXCEPTION);
+				FrmMessageWindow.WriteLine(ex.Message, string.Format("SerialPort_ReceiveError()"), FrmMessageWindow.messageType.EXCEPTION);
 			}
 		}
 
 		private void SerialPort_ReceiveError(object l_Sender, SerialErrorReceivedEventArgs l_SerialErrorEventArgs)
 		{
-			FrmMessageWindow.WriteLine(System.Convert.ToString(l_SerialErrorEventArgs.EventType), string.Format("SerialPort_ReceiveError()", new object[0]), FrmMessageWindow.messageType.EXCEPTION);
+			FrmMessageWindow.WriteLine(System.Convert.ToString(l_SerialErrorEventArgs.EventType), string.Format("SerialPort_ReceiveError()"), FrmMessageWindow.messageType.EXCEPTION);
 		}
 
 		protected virtual void Dispose(bool disposing)
