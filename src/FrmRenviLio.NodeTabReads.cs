@@ -64,16 +64,16 @@ namespace RenviLio
             // The rule for every read in these workers: on failure the parameter is set to an
             // empty string and a FAULT line is logged, then the sequence continues. One failed
             // read never stops the others, and the tab is filled either way.
-            var flag2 = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVChannel);
-            if (flag2 == false)
+            var l_bRead = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVChannel);
+            if (l_bRead == false)
             {
                 m_ElriRenNode.m_NVChannel.m_sParamValue = string.Empty;
                 FrmMessageWindow.WriteLine(string.Format("Operation did not complete successfully - Channel."), string.Format("Worker_GetNodeConfigurationTabInfo()"), FrmMessageWindow.messageType.FAULT);
             }
             Helper_PerformProgressBarStep();
             FrmMessageWindow.WriteLine(string.Format("Getting RS485 address from node."), string.Format("Worker_GetNodeConfigurationTabInfo()"), FrmMessageWindow.messageType.INFO);
-            var flag3 = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVRS485Address);
-            if (flag3 == false)
+            l_bRead = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVRS485Address);
+            if (l_bRead == false)
             {
                 m_ElriRenNode.m_NVRS485Address.m_sParamValue = string.Empty;
                 FrmMessageWindow.WriteLine(string.Format("Operation did not complete successfully - RS485 Address."), string.Format("Worker_GetNodeConfigurationTabInfo()"), FrmMessageWindow.messageType.FAULT);
@@ -82,16 +82,16 @@ namespace RenviLio
             FrmMessageWindow.WriteLine(string.Format("Getting network ID from node."), string.Format("Worker_GetNodeConfigurationTabInfo()"), FrmMessageWindow.messageType.INFO);
             // The network ID comes from its own call rather than GetNVParameter. On failure this
             // method empties m_NVNetworkID, the field the tab shows.
-            var flag4 = m_ElriRenNode.GetNetworkID(m_RPSerialPort);
-            if (flag4 == false)
+            l_bRead = m_ElriRenNode.GetNetworkID(m_RPSerialPort);
+            if (l_bRead == false)
             {
                 m_ElriRenNode.m_NVNetworkID.m_sParamValue = string.Empty;
                 FrmMessageWindow.WriteLine(string.Format("Operation did not complete successfully - Network ID."), string.Format("Worker_GetNodeConfigurationTabInfo()"), FrmMessageWindow.messageType.FAULT);
             }
             Helper_PerformProgressBarStep();
             FrmMessageWindow.WriteLine(string.Format("Getting MAC address from node."), string.Format("Worker_GetNodeConfigurationTabInfo()"), FrmMessageWindow.messageType.INFO);
-            var flag5 = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVMacAddress);
-            if (flag5 == false)
+            l_bRead = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVMacAddress);
+            if (l_bRead == false)
             {
                 m_ElriRenNode.m_NVMacAddress.m_sParamValue = string.Empty;
                 FrmMessageWindow.WriteLine(string.Format("Operation did not complete successfully - Full Mac Address."), string.Format("Worker_GetNodeConfigurationTabInfo()"), FrmMessageWindow.messageType.FAULT);
@@ -100,8 +100,8 @@ namespace RenviLio
             if (m_ElriRenNode.NodeType == ElriRenNode.SLNodeType.ANTENNA || m_ElriRenNode.NodeType == ElriRenNode.SLNodeType.INDICATOR)
             {
                 FrmMessageWindow.WriteLine(string.Format("Getting reverse input status from node."), string.Format("Worker_GetNodeConfigurationTabInfo()"), FrmMessageWindow.messageType.INFO);
-                var flag6 = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVReverseInput);
-                if (flag6 == false)
+                l_bRead = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVReverseInput);
+                if (l_bRead == false)
                 {
                     m_ElriRenNode.m_NVReverseInput.m_sParamValue = string.Empty;
                     FrmMessageWindow.WriteLine(string.Format("Operation did not complete successfully - Reverse Input."), string.Format("Worker_GetNodeConfigurationTabInfo()"), FrmMessageWindow.messageType.FAULT);
@@ -117,8 +117,8 @@ namespace RenviLio
             if (m_ElriRenNode.NodeType == ElriRenNode.SLNodeType.INDICATOR)
             {
                 FrmMessageWindow.WriteLine(string.Format("Getting communication error status from node."), string.Format("Worker_GetNodeConfigurationTabInfo()"), FrmMessageWindow.messageType.INFO);
-                var flag7 = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVCommErrBeep);
-                if (flag7 == false)
+                l_bRead = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVCommErrBeep);
+                if (l_bRead == false)
                 {
                     m_ElriRenNode.m_NVCommErrBeep.m_sParamValue = string.Empty;
                     FrmMessageWindow.WriteLine(string.Format("Operation did not complete successfully - Comm Error Beep."), string.Format("Worker_GetNodeConfigurationTabInfo()"), FrmMessageWindow.messageType.FAULT);
@@ -132,8 +132,8 @@ namespace RenviLio
             if (m_ElriRenNode.NodeType == ElriRenNode.SLNodeType.INDICATOR)
             {
                 FrmMessageWindow.WriteLine(string.Format("Getting marker tag alert status from node."), string.Format("Worker_GetNodeConfigurationTabInfo()"), FrmMessageWindow.messageType.INFO);
-                var flag8 = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVMarkerTagAlert);
-                if (flag8 == false)
+                l_bRead = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVMarkerTagAlert);
+                if (l_bRead == false)
                 {
                     m_ElriRenNode.m_NVMarkerTagAlert.m_sParamValue = string.Empty;
                     FrmMessageWindow.WriteLine(string.Format("Operation did not complete successfully - marker tag alert."), string.Format("Worker_GetNodeConfigurationTabInfo()"), FrmMessageWindow.messageType.FAULT);
@@ -145,8 +145,8 @@ namespace RenviLio
                 m_ElriRenNode.m_NVMarkerTagAlert.m_sParamValue = string.Empty;
             }
             FrmMessageWindow.WriteLine(string.Format("Getting CRC from node."), string.Format("Worker_GetNodeConfigurationTabInfo()"), FrmMessageWindow.messageType.INFO);
-            var flag9 = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVCRCValue);
-            if (flag9 == false)
+            l_bRead = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVCRCValue);
+            if (l_bRead == false)
             {
                 m_ElriRenNode.m_NVCRCValue.m_sParamValue = string.Empty;
                 FrmMessageWindow.WriteLine(string.Format("Operation did not complete successfully - CRC Value."), string.Format("Worker_GetNodeConfigurationTabInfo()"), FrmMessageWindow.messageType.FAULT);
@@ -178,16 +178,16 @@ namespace RenviLio
             Helper_ResetProgressBarStatus();
             CrossThread_UpdateRenviLioMouseCursors(Cursors.WaitCursor, Cursors.WaitCursor, Cursors.WaitCursor);
             FrmMessageWindow.WriteLine(string.Format("Retrieving diagnostic threshold from node."), string.Format("Worker_GetNodeDiagnosticTabInfo()"), FrmMessageWindow.messageType.INFO);
-            var flag = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVDiagnosticThreshold);
-            if (flag == false)
+            var l_bRead = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVDiagnosticThreshold);
+            if (l_bRead == false)
             {
                 m_ElriRenNode.m_NVDiagnosticThreshold.m_sParamValue = string.Empty;
                 FrmMessageWindow.WriteLine(string.Format("Operation did not complete successfully - Diagnostic Threshold."), string.Format("Worker_GetNodeDiagnosticTabInfo()"), FrmMessageWindow.messageType.FAULT);
             }
             Helper_PerformProgressBarStep();
             FrmMessageWindow.WriteLine(string.Format("Retrieving diagnostic ID from node."), string.Format("Worker_GetNodeDiagnosticTabInfo()"), FrmMessageWindow.messageType.INFO);
-            var flag2 = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVDiagnosticUID);
-            if (flag2 == false)
+            l_bRead = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVDiagnosticUID);
+            if (l_bRead == false)
             {
                 m_ElriRenNode.m_NVDiagnosticUID.m_sParamValue = string.Empty;
                 // On failure both UID fields are emptied together, so the tab never shows a
@@ -204,8 +204,8 @@ namespace RenviLio
             }
             Helper_PerformProgressBarStep();
             FrmMessageWindow.WriteLine(string.Format("Retrieving diagnostic power level from node."), string.Format("Worker_GetNodeDiagnosticTabInfo()"), FrmMessageWindow.messageType.INFO);
-            var flag3 = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVDiagnosticPowerLevel);
-            if (flag3 == false)
+            l_bRead = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVDiagnosticPowerLevel);
+            if (l_bRead == false)
             {
                 m_ElriRenNode.m_NVDiagnosticPowerLevel.m_sParamValue = string.Empty;
                 FrmMessageWindow.WriteLine(string.Format("Operation did not complete successfully - Diagnostic Power Level."), string.Format("Worker_GetNodeDiagnosticTabInfo()"), FrmMessageWindow.messageType.FAULT);
@@ -226,16 +226,14 @@ namespace RenviLio
         /// </summary>
         private void Worker_GetNodeDiagnosticUIDInfo(object l_Sender)
         {
-            var flag = true;
             var ex = default(Exception);
             Helper_UpdateChannel(m_ElriRenNode.OperatingChannel);
             CrossThread_UpdateRenviLioMouseCursors(Cursors.WaitCursor, Cursors.WaitCursor, Cursors.WaitCursor);
             FrmMessageWindow.WriteLine(string.Format("Retrieving node diagnostics UID info."), string.Format("Worker_GetNodeDiagnosticUIDInfo()"), FrmMessageWindow.messageType.INFO);
             Helper_SetProgressBarStepSize(3);
             Helper_ResetProgressBarStatus();
-            // The result is compared with flag, which is always true here.
-            var rPResult = m_ElriRenNode.GetLastDiagnosticUID(m_RPSerialPort);
-            if (rPResult == flag)
+            var l_bRead = m_ElriRenNode.GetLastDiagnosticUID(m_RPSerialPort);
+            if (l_bRead)
             {
                 try
                 {
@@ -288,32 +286,32 @@ namespace RenviLio
             Helper_SetProgressBarStepSize(4);
             Helper_ResetProgressBarStatus();
             FrmMessageWindow.WriteLine(string.Format("Retrieving VIN number from node."), string.Format("Worker_GetNodeInstallationTabInfo()"), FrmMessageWindow.messageType.INFO);
-            var flag = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVVin);
-            if (flag == false)
+            var l_bRead = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVVin);
+            if (l_bRead == false)
             {
                 m_ElriRenNode.m_NVVin.m_sParamValue = string.Empty;
                 FrmMessageWindow.WriteLine(string.Format("Operation did not complete successfully - VIN."), string.Format("Worker_GetNodeInstallationTabInfo()"), FrmMessageWindow.messageType.FAULT);
             }
             Helper_PerformProgressBarStep();
             FrmMessageWindow.WriteLine(string.Format("Retrieving installation type from node."), string.Format("Worker_GetNodeInstallationTabInfo()"), FrmMessageWindow.messageType.INFO);
-            var flag2 = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVInstallationType);
-            if (flag2 == false)
+            l_bRead = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVInstallationType);
+            if (l_bRead == false)
             {
                 m_ElriRenNode.m_NVInstallationType.m_sParamValue = string.Empty;
                 FrmMessageWindow.WriteLine(string.Format("Operation did not complete successfully - Installation Type."), string.Format("Worker_GetNodeInstallationTabInfo()"), FrmMessageWindow.messageType.FAULT);
             }
             Helper_PerformProgressBarStep();
             FrmMessageWindow.WriteLine(string.Format("Retrieving vehicle type from node."), string.Format("Worker_GetNodeInstallationTabInfo()"), FrmMessageWindow.messageType.INFO);
-            var flag3 = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVVehicleType);
-            if (flag3 == false)
+            l_bRead = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVVehicleType);
+            if (l_bRead == false)
             {
                 m_ElriRenNode.m_NVVehicleType.m_sParamValue = string.Empty;
                 FrmMessageWindow.WriteLine(string.Format("Operation did not complete successfully - Vehicle Type."), string.Format("Worker_GetNodeInstallationTabInfo()"), FrmMessageWindow.messageType.FAULT);
             }
             Helper_PerformProgressBarStep();
             FrmMessageWindow.WriteLine(string.Format("Retrieving service notes from node."), string.Format("Worker_GetNodeInstallationTabInfo()"), FrmMessageWindow.messageType.INFO);
-            var flag4 = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVServiceNotes);
-            if (flag4 == false)
+            l_bRead = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVServiceNotes);
+            if (l_bRead == false)
             {
                 m_ElriRenNode.m_NVServiceNotes.m_sParamValue = string.Empty;
                 FrmMessageWindow.WriteLine(string.Format("Operation did not complete successfully - Service Notes."), string.Format("Worker_GetNodeInstallationTabInfo()"), FrmMessageWindow.messageType.FAULT);
@@ -327,8 +325,8 @@ namespace RenviLio
             Helper_ResetProgressBarStatus();
         }
         /// <summary>
-        /// Reads the eight operation tab parameters in order, then fills the tab. flag and flag3
-        /// are reused across reads, so each check tests only the call just before it.
+        /// Reads the eight operation tab parameters in order, then fills the tab. l_bRead is reused
+        /// across reads, so each check tests only the call just before it.
         /// </summary>
         private void Worker_GetNodeOperationTabInfo(object l_Sender)
         {
@@ -342,64 +340,64 @@ namespace RenviLio
             Helper_ResetProgressBarStatus();
             CrossThread_UpdateRenviLioMouseCursors(Cursors.WaitCursor, Cursors.WaitCursor, Cursors.WaitCursor);
             FrmMessageWindow.WriteLine(string.Format("Retrieving scan hold off time from node."), string.Format("Worker_GetNodeOperationTabInfo()"), FrmMessageWindow.messageType.INFO);
-            var flag = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVScanHoldoff);
-            if (flag == false)
+            var l_bRead = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVScanHoldoff);
+            if (l_bRead == false)
             {
                 m_ElriRenNode.m_NVScanHoldoff.m_sParamValue = string.Empty;
                 FrmMessageWindow.WriteLine(string.Format("Operation did not complete successfully - Scan Holdoff."), string.Format("Worker_GetNodeOperationTabInfo()"), FrmMessageWindow.messageType.FAULT);
             }
             Helper_PerformProgressBarStep();
             FrmMessageWindow.WriteLine(string.Format("Retrieving select lines from node."), string.Format("Worker_GetNodeOperationTabInfo()"), FrmMessageWindow.messageType.INFO);
-            var flag2 = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVMultiplexLines);
-            if (flag2 == false)
+            l_bRead = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVMultiplexLines);
+            if (l_bRead == false)
             {
                 m_ElriRenNode.m_NVMultiplexLines.m_sParamValue = string.Empty;
                 FrmMessageWindow.WriteLine(string.Format("Operation did not complete successfully - Multiplexer Lines."), string.Format("Worker_GetNodeOperationTabInfo()"), FrmMessageWindow.messageType.FAULT);
             }
             Helper_PerformProgressBarStep();
             FrmMessageWindow.WriteLine(string.Format("Retrieving start-up state from node."), string.Format("Worker_GetNodeOperationTabInfo()"), FrmMessageWindow.messageType.INFO);
-            var flag3 = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVStartupMode);
-            if (flag3 == false)
+            l_bRead = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVStartupMode);
+            if (l_bRead == false)
             {
                 m_ElriRenNode.m_NVStartupMode.m_sParamValue = string.Empty;
                 FrmMessageWindow.WriteLine(string.Format("Operation did not complete successfully - Reverse Input Start-up State."), string.Format("Worker_GetNodeOperationTabInfo()"), FrmMessageWindow.messageType.FAULT);
             }
             Helper_PerformProgressBarStep();
             FrmMessageWindow.WriteLine(string.Format("Retrieving apparel power level from node."), string.Format("Worker_GetNodeOperationTabInfo()"), FrmMessageWindow.messageType.INFO);
-            flag = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVPowerLevel);
-            if (flag == false)
+            l_bRead = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVPowerLevel);
+            if (l_bRead == false)
             {
                 m_ElriRenNode.m_NVPowerLevel.m_sParamValue = string.Empty;
                 FrmMessageWindow.WriteLine(string.Format("Operation did not complete successfully - Power Level."), string.Format("Worker_GetNodeOperationTabInfo()"), FrmMessageWindow.messageType.FAULT);
             }
             Helper_PerformProgressBarStep();
             FrmMessageWindow.WriteLine(string.Format("Retrieving modulation depth from node."), string.Format("Worker_GetNodeOperationTabInfo()"), FrmMessageWindow.messageType.INFO);
-            flag3 = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVModDepth);
-            if (flag3 == false)
+            l_bRead = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVModDepth);
+            if (l_bRead == false)
             {
                 m_ElriRenNode.m_NVModDepth.m_sParamValue = string.Empty;
                 FrmMessageWindow.WriteLine(string.Format("Operation did not complete successfully - Modulation Depth."), string.Format("Worker_GetNodeOperationTabInfo()"), FrmMessageWindow.messageType.FAULT);
             }
             Helper_PerformProgressBarStep();
             FrmMessageWindow.WriteLine(string.Format("Retrieving start frequency from node."), string.Format("Worker_GetNodeOperationTabInfo()"), FrmMessageWindow.messageType.INFO);
-            flag = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVStartFreq);
-            if (flag == false)
+            l_bRead = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVStartFreq);
+            if (l_bRead == false)
             {
                 m_ElriRenNode.m_NVStartFreq.m_sParamValue = string.Empty;
                 FrmMessageWindow.WriteLine(string.Format("Operation did not complete successfully - Start Frequency."), string.Format("Worker_GetNodeOperationTabInfo()"), FrmMessageWindow.messageType.FAULT);
             }
             Helper_PerformProgressBarStep();
             FrmMessageWindow.WriteLine(string.Format("Retrieving stop frequency from node."), string.Format("Worker_GetNodeOperationTabInfo()"), FrmMessageWindow.messageType.INFO);
-            flag = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVStopFreq);
-            if (flag == false)
+            l_bRead = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVStopFreq);
+            if (l_bRead == false)
             {
                 m_ElriRenNode.m_NVStopFreq.m_sParamValue = string.Empty;
                 FrmMessageWindow.WriteLine(string.Format("Operation did not complete successfully - Stop Frequency."), string.Format("Worker_GetNodeOperationTabInfo()"), FrmMessageWindow.messageType.FAULT);
             }
             Helper_PerformProgressBarStep();
             FrmMessageWindow.WriteLine(string.Format("Retrieving center frequency from node."), string.Format("Worker_GetNodeOperationTabInfo()"), FrmMessageWindow.messageType.INFO);
-            flag = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVCenterFreq);
-            if (flag == false)
+            l_bRead = m_ElriRenNode.GetNVParameter(m_RPSerialPort, m_ElriRenNode.m_NVCenterFreq);
+            if (l_bRead == false)
             {
                 m_ElriRenNode.m_NVCenterFreq.m_sParamValue = string.Empty;
                 FrmMessageWindow.WriteLine(string.Format("Operation did not complete successfully - Center Frequency."), string.Format("Worker_GetNodeOperationTabInfo()"), FrmMessageWindow.messageType.FAULT);
