@@ -126,7 +126,6 @@ namespace RenviLio
         /// </summary>
         private void Helper_SetFormDisconnectedState()
         {
-            bool l_bTest = true;
 
             ChangeUIButtonState(iconState.RED, iconState.GRAY, iconState.GRAY, iconState.GRAY, iconState.GRAY, iconState.GRAY);
             CrossThread_UpdateRenviLioFormMenuItemControls(false);
@@ -137,7 +136,7 @@ namespace RenviLio
             Helper_ResetProgressBarStatus();
             CrossThread_UpdateRenviLioFormStatusLabel(String.Format("Disconnected from USB dongle!"));
 
-            if (m_RPSerialPort.DonglePort.IsOpen == l_bTest)
+            if (m_RPSerialPort.DonglePort.IsOpen)
             {
                 m_RPSerialPort.DonglePort.Close();
             }
@@ -327,7 +326,6 @@ namespace RenviLio
         void Worker_BeginNodeDiscoveryNodePing(Object l_Sender)
         {
 
-            bool l_bTest = true;
             int l_iResult;
             ushort l_iChannel = 0;
             ushort l_iMatchedNodes = l_iChannel;
@@ -335,7 +333,7 @@ namespace RenviLio
             bool l_bMultiPing = false;
             l_sChannel = String.Empty;
 
-            if (m_RPSerialPort.DonglePort.IsOpen == l_bTest)
+            if (m_RPSerialPort.DonglePort.IsOpen)
             {
                 l_sChannel = CrossThread_GetComboChannelFilter();
 
@@ -368,7 +366,7 @@ namespace RenviLio
                             l_sChannel = Convert.ToString(l_iChannel);
                             // In a multi-channel scan this holds only the last channel's count.
                             // That is fine because the multi-ping status below does not use it.
-                            l_iMatchedNodes = Worker_PerformSingleChannelPing(l_sChannel, String.Empty, l_bTest);
+                            l_iMatchedNodes = Worker_PerformSingleChannelPing(l_sChannel, String.Empty, true);
                         }
                     }
                 }
@@ -382,7 +380,7 @@ namespace RenviLio
                 // An I/O error during the ping leaves the form disconnected instead of ready.
                 if (m_bIOExceptionError == false)
                 {
-                    if (l_bMultiPing == l_bTest)
+                    if (l_bMultiPing)
                     {
                         if (m_bAbortMultiChannelPing == true)
                         {
@@ -436,7 +434,6 @@ namespace RenviLio
         /// </summary>
         void Worker_BeginDiscoverySpecificNode(Object l_Sender)
         {
-            bool l_bTest = true;
             string l_sChannel = null;
             ushort l_iChannel = 0;
             ushort l_iNodesFound = 0;
@@ -446,7 +443,7 @@ namespace RenviLio
             l_sChannel = String.Empty;
             l_sMacAddress = String.Empty;
 
-            if (m_RPSerialPort.DonglePort.IsOpen == l_bTest)
+            if (m_RPSerialPort.DonglePort.IsOpen)
             {
                 Helper_SetFormBusyState();
                 l_sChannel = CrossThread_GetComboChannelFilter();
@@ -474,7 +471,7 @@ namespace RenviLio
                             {
                                 FrmMessageWindow.WriteLine(String.Format("Searching for node {0} on channel {1}.", l_sMacAddress, l_iChannel),String.Format("Worker_BeginDiscoverySpecificNode()"), FrmMessageWindow.messageType.INFO);
                                 l_sChannel = Convert.ToString(l_iChannel);
-                                l_iNodesFound = Worker_PerformSingleChannelPing(l_sChannel, l_sMacAddress, l_bTest);
+                                l_iNodesFound = Worker_PerformSingleChannelPing(l_sChannel, l_sMacAddress, true);
                             }
                         }
                     }
@@ -545,7 +542,6 @@ namespace RenviLio
         /// </summary>
         void Worker_ClearLogData(Object l_Sender)
         {
-            bool l_bTest = true;
             string l_sStatusMessage = null;
             RS485Message l_TxRS485Message, l_RxRS485Message;
             ElriRenNode l_Node;
@@ -584,7 +580,7 @@ namespace RenviLio
 
             try
             {
-                if (m_RPSerialPort.DonglePort.IsOpen == l_bTest)
+                if (m_RPSerialPort.DonglePort.IsOpen)
                 {
                     // Stale input is dropped before the channel change so that older replies are
                     // not read as this reply.
@@ -646,7 +642,7 @@ namespace RenviLio
                     l_bSignalled = m_RPSerialPort.SerialPortAutoResetEvent.WaitOne((int)CONST_SLDCFG.CONST_RSRSP_TIMEOUT, false);
                     try
                     {
-                        if ((l_bSignalled == l_bTest) && (m_RPSerialPort.MessagePool.Count > 0))
+                        if (l_bSignalled && (m_RPSerialPort.MessagePool.Count > 0))
                         {
                             // The reply string is re-encoded into the frame buffer and decoded
                             // with the full allocated length.
@@ -654,7 +650,7 @@ namespace RenviLio
                             l_RxRS485Message.MessageFrame.BuiltMessageInFrameBufferLength = l_RxRS485Message.MessageFrame.AllocatedRS485FrameBufferBytes;
 
                             l_bFormatsMatch = l_RxRS485Message.MessageFrame.DecodeRS485MessageFrame();
-                            if (l_bFormatsMatch == l_bTest)
+                            if (l_bFormatsMatch)
                             {
                                 // Bytes 1 to 6 of the reply hold the node address as three
                                 // 2-character hex tuples. For example, "0A", "1B" and "2C" become
@@ -775,7 +771,6 @@ namespace RenviLio
         /// </summary>
         void Helper_ExchangeNodeDateTime(RealTimeClockDataArgs l_RTCArgs, string l_sMethodName)
         {
-            bool l_bTest = true;
             string l_sStatusMessage = String.Empty;
             RS485Message l_TxRS485Message = null;
             RS485Message l_RxRS485Message = null;
@@ -798,7 +793,7 @@ namespace RenviLio
 
             try
             {
-                if (m_RPSerialPort.DonglePort.IsOpen == l_bTest)
+                if (m_RPSerialPort.DonglePort.IsOpen)
                 {
                     m_RPSerialPort.DonglePort.DiscardInBuffer();
                     Helper_UpdateChannel(l_sChannel);
@@ -849,13 +844,13 @@ namespace RenviLio
                     l_bSignalled = m_RPSerialPort.SerialPortAutoResetEvent.WaitOne((int)CONST_SLDCFG.CONST_RSRSP_TIMEOUT, false);
                     try
                     {
-                        if ((l_bSignalled == l_bTest) && (m_RPSerialPort.MessagePool.Count > 0))
+                        if (l_bSignalled && (m_RPSerialPort.MessagePool.Count > 0))
                         {
                             l_RxRS485Message.MessageFrame.RS485MessageFrameBuffer = System.Text.Encoding.UTF8.GetBytes((string)m_RPSerialPort.MessagePool[0]);
                             l_RxRS485Message.MessageFrame.BuiltMessageInFrameBufferLength = l_RxRS485Message.MessageFrame.AllocatedRS485FrameBufferBytes;
 
                             l_bFormatsMatch = l_RxRS485Message.MessageFrame.DecodeRS485MessageFrame();
-                            if (l_bFormatsMatch == l_bTest)
+                            if (l_bFormatsMatch)
                             {
                                 l_sMacAddress = String.Format("{0}-{1}-{2}", System.Text.Encoding.UTF8.GetString(l_RxRS485Message.MessageFrame.RS485MessageFrameBuffer, (int)RS485MessageFrame.FrameBufferIndices.DEVICE_ADDR1_RS485_SERIAL_PORT_INDEX, 2), System.Text.Encoding.UTF8.GetString(l_RxRS485Message.MessageFrame.RS485MessageFrameBuffer, (int)RS485MessageFrame.FrameBufferIndices.DEVICE_ADDR2_RS485_SERIAL_PORT_INDEX, 2), System.Text.Encoding.UTF8.GetString(l_RxRS485Message.MessageFrame.RS485MessageFrameBuffer, (int)RS485MessageFrame.FrameBufferIndices.DEVICE_ADDR3_RS485_SERIAL_PORT_INDEX, 2));
 
@@ -877,7 +872,7 @@ namespace RenviLio
                                         {
                                             l_RxRTCArgs = new RealTimeClockDataArgs();
                                             l_RxRS485Message.RealTimeClockArgs = l_RxRTCArgs;
-                                            if (l_RxRS485Message.UnpackRTCResultsMessage() == l_bTest)
+                                            if (l_RxRS485Message.UnpackRTCResultsMessage())
                                             {
                                                 // The node keeps the year as its last two digits;
                                                 // shown as the picker's format dd/MM/yyyy, H:mm:ss.
