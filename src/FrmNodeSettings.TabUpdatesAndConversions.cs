@@ -391,52 +391,52 @@ namespace RenviLio
 
         private string Helper_CheckMacAddressHexStringRange(string l_sMacAddrByteOne, string l_sMacAddrByteTwo, string l_sMacAddrByteThree, string l_sMacAddrByteFour, string l_sMacAddrByteFive, string l_sMacAddrByteSix, string l_sMacAddrByteSeven, string l_sMacAddrByteEight)
         {
-            string str = null;
-            str = string.Empty;
+            string l_sResult = null;
+            l_sResult = string.Empty;
             // Base-16 Convert.ToInt16 throws on non-hex text and on more than four hex digits.
             // Four digits with the top bit set, such as "FFFF", parse as negative and fail the
             // 0..0xFF test below.
-            short num = Convert.ToInt16(l_sMacAddrByteOne, 0x10);
-            short num2 = Convert.ToInt16(l_sMacAddrByteTwo, 0x10);
-            short num3 = Convert.ToInt16(l_sMacAddrByteThree, 0x10);
-            short num4 = Convert.ToInt16(l_sMacAddrByteFour, 0x10);
-            short num5 = Convert.ToInt16(l_sMacAddrByteFive, 0x10);
-            short num6 = Convert.ToInt16(l_sMacAddrByteSix, 0x10);
-            short num7 = Convert.ToInt16(l_sMacAddrByteSeven, 0x10);
-            short num8 = Convert.ToInt16(l_sMacAddrByteEight, 0x10);
-            if ((((((((num >= 0) && (num <= 0xff)) && ((num2 >= 0) && (num2 <= 0xff))) && ((num3 >= 0) && (num3 <= 0xff))) && ((num4 >= 0) && (num4 <= 0xff))) && (((num5 >= 0) && (num5 <= 0xff)) && ((num6 >= 0) && (num6 <= 0xff)))) && ((num7 >= 0) && (num7 <= 0xff))) && ((num8 >= 0) && (num8 <= 0xff)))
+            short l_iByteOne = Convert.ToInt16(l_sMacAddrByteOne, 0x10);
+            short l_iByteTwo = Convert.ToInt16(l_sMacAddrByteTwo, 0x10);
+            short l_iByteThree = Convert.ToInt16(l_sMacAddrByteThree, 0x10);
+            short l_iByteFour = Convert.ToInt16(l_sMacAddrByteFour, 0x10);
+            short l_iByteFive = Convert.ToInt16(l_sMacAddrByteFive, 0x10);
+            short l_iByteSix = Convert.ToInt16(l_sMacAddrByteSix, 0x10);
+            short l_iByteSeven = Convert.ToInt16(l_sMacAddrByteSeven, 0x10);
+            short l_iByteEight = Convert.ToInt16(l_sMacAddrByteEight, 0x10);
+            if ((((((((l_iByteOne >= 0) && (l_iByteOne <= 0xff)) && ((l_iByteTwo >= 0) && (l_iByteTwo <= 0xff))) && ((l_iByteThree >= 0) && (l_iByteThree <= 0xff))) && ((l_iByteFour >= 0) && (l_iByteFour <= 0xff))) && (((l_iByteFive >= 0) && (l_iByteFive <= 0xff)) && ((l_iByteSix >= 0) && (l_iByteSix <= 0xff)))) && ((l_iByteSeven >= 0) && (l_iByteSeven <= 0xff))) && ((l_iByteEight >= 0) && (l_iByteEight <= 0xff)))
             {
                 object[] args = new object[] { l_sMacAddrByteOne, l_sMacAddrByteTwo, l_sMacAddrByteThree, l_sMacAddrByteFour, l_sMacAddrByteFive, l_sMacAddrByteSix, l_sMacAddrByteSeven, l_sMacAddrByteEight };
                 // The result is the eight strings as typed, joined by hyphens, e.g.
                 // "00-1A-2B-3C-4D-5E-6F-70". An empty string means some byte was outside 0..0xFF.
-                str = string.Format("{0}-{1}-{2}-{3}-{4}-{5}-{6}-{7}", args);
+                l_sResult = string.Format("{0}-{1}-{2}-{3}-{4}-{5}-{6}-{7}", args);
             }
             else
             {
-                str = string.Empty;
+                l_sResult = string.Empty;
             }
-            return str;
+            return l_sResult;
         }
 
         private string Helper_CheckNetworkIDHexStringRange(string l_sNetIDHighHexVal, string l_sNetIDLowHexVal)
         {
-            string str = null;
-            str = string.Empty;
+            string l_sResult = null;
+            l_sResult = string.Empty;
             // Same parsing rules as the hardware-address check: bad hex throws, "FFFF" parses as
             // -1 and is rejected.
-            short num = Convert.ToInt16(l_sNetIDHighHexVal, 0x10);
-            short num2 = Convert.ToInt16(l_sNetIDLowHexVal, 0x10);
-            if (((num >= 0) && (num <= 0xff)) && ((num2 >= 0) && (num2 <= 0xff)))
+            short l_iHighByte = Convert.ToInt16(l_sNetIDHighHexVal, 0x10);
+            short l_iLowByte = Convert.ToInt16(l_sNetIDLowHexVal, 0x10);
+            if (((l_iHighByte >= 0) && (l_iHighByte <= 0xff)) && ((l_iLowByte >= 0) && (l_iLowByte <= 0xff)))
             {
                 // The two strings are joined as typed with nothing in between, e.g. "12" and "AB"
                 // give "12AB". An empty result means a byte was out of range.
-                str = string.Format("{0}{1}", l_sNetIDHighHexVal, l_sNetIDLowHexVal);
+                l_sResult = string.Format("{0}{1}", l_sNetIDHighHexVal, l_sNetIDLowHexVal);
             }
             else
             {
-                str = string.Empty;
+                l_sResult = string.Empty;
             }
-            return str;
+            return l_sResult;
         }
 
         /// <summary>
@@ -445,35 +445,33 @@ namespace RenviLio
         /// </summary>
         private string Helper_ConvertCRCValue(string l_sDecCRCValue)
         {
-            string str = null;
             // Parsed as int rather than short, so values from 32768 to 65535 pass unchanged
             // instead of overflowing.
-            int num = Convert.ToInt32(l_sDecCRCValue, 10);
-            if (num < 0)
+            int l_iCRC = Convert.ToInt32(l_sDecCRCValue, 10);
+            if (l_iCRC < 0)
             {
                 // The device reports the CRC as a signed 16-bit number, so adding 0x10000 to a
                 // negative value gives its unsigned form. For example, "-1" becomes 65535 and
                 // prints as "0xFFFF". Inputs from -32768 to 65535 come out as four hex digits.
-                num += 0x10000;
+                l_iCRC += 0x10000;
             }
-            return string.Format("0x{0:X4}", num);
+            return string.Format("0x{0:X4}", l_iCRC);
         }
 
         private string Helper_ConvertHzHexStringToMHzDecString(string l_sHzHexString)
         {
-            string str = null;
-            int hzHexString = Convert.ToInt32(l_sHzHexString, 0x10);
+            int l_iHz = Convert.ToInt32(l_sHzHexString, 0x10);
             // Hex text with the top bit set parses as a negative int and fails the lower bound.
             // Out-of-range values raise a plain Exception, so callers must catch Exception itself.
-            if ((hzHexString < m_iMinHopSeqFreqDec) || (hzHexString > m_iMaxHopSeqFreqDec))
+            if ((l_iHz < m_iMinHopSeqFreqDec) || (l_iHz > m_iMaxHopSeqFreqDec))
             {
                 throw new Exception(string.Format("Value is outside the acceptable range!"));
             }
             // Dividing by 1000000.0 turns Hz into MHz, e.g. "3689CAC0" = 915000000 Hz gives
             // "915.00". The result is narrowed to float, which still holds the two decimals that
             // get printed.
-            float num3 = (float) (hzHexString / 1000000.0);
-            object[] args = new object[] { num3 };
+            float l_fMHz = (float) (l_iHz / 1000000.0);
+            object[] args = new object[] { l_fMHz };
             // The en-US culture keeps "." as the decimal separator on any machine locale.
             // Helper_ConvertMHzDecStringToHzHexString parses with the same culture, so the two
             // conversions match.
@@ -483,16 +481,16 @@ namespace RenviLio
         private string Helper_ConvertMHzDecStringToHzHexString(string l_sMHzDecString)
         {
             // 0xf4240 is 1000000, the number of Hz in one MHz.
-            int num = 0xf4240;
+            int l_iHzPerMHz = 0xf4240;
             // The text must use "." as the decimal point. Under this culture, a comma is a group
             // separator, not a decimal point.
-            decimal num1 = Convert.ToDecimal(l_sMHzDecString, this.m_CultureEnUS);
-            num1 *= num;
+            decimal l_dHz = Convert.ToDecimal(l_sMHzDecString, this.m_CultureEnUS);
+            l_dHz *= l_iHzPerMHz;
             // Convert.ToInt32 on a decimal rounds half-way values to even, and anything above
             // int.MaxValue throws. For example, "915.00" becomes 915000000 and then "3689CAC0".
             // ToUpper is needed because Convert.ToString with base 16 writes lowercase, and it
             // adds no leading zeros.
-            return Convert.ToString(Convert.ToInt32(num1), 0x10).ToUpper();
+            return Convert.ToString(Convert.ToInt32(l_dHz), 0x10).ToUpper();
         }
 
         private void KeyDown_FrmNodeSettingsTextBoxNetworkIDValueHighByte(object l_Sender, KeyEventArgs l_EventArgs)
