@@ -1292,7 +1292,6 @@ namespace RenviLio
     /// </summary>
     public bool ParseFirmwareVersionInfo()
     {
-      bool l_bIsError = true;
       bool l_bError = false;
       string[] strArray = (string[]) null;
       System.Collections.IEnumerator enumerator = (System.Collections.IEnumerator) null;
@@ -1403,7 +1402,7 @@ namespace RenviLio
       }
       // Clearing every parsed field on error means a node never keeps a version from one reply
       // alongside a platform from an earlier one.
-      if (l_bError == l_bIsError)
+      if (l_bError)
       {
         this.m_FirmwareVersion = (System.Version) null;
         this.m_sFirmwareBuildDate = string.Empty;
@@ -1422,7 +1421,6 @@ namespace RenviLio
     /// </summary>
     public bool ParseScriptVersionInfo()
     {
-      bool l_bIsError = true;
       bool l_bError = false;
       string[] strArray = (string[]) null;
       System.Collections.IEnumerator enumerator = (System.Collections.IEnumerator) null;
@@ -1536,7 +1534,7 @@ namespace RenviLio
       }
       // Any error clears the script version, region and hardware config, so the Supports* checks
       // that need a script version all report false.
-      if (l_bError == l_bIsError)
+      if (l_bError)
       {
         this.m_ScriptVersion = (System.Version) null;
         this.m_RegionType = ElriRenNode.SLRegionType.UNKNOWN;
@@ -2054,33 +2052,33 @@ namespace RenviLio
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public static bool CheckGetNVParamQuery(RPSerialPort l_RPSerialPort, NVParameter l_NVParam, ushort l_iSequenceNumber)
     {
-      bool flag = false;
+      bool l_bValidReply = false;
       if ((int) (ushort) l_RPSerialPort.MessagePool.Count == (int) l_NVParam.m_iNumExpRetMsgs)
       {
         try
         {
           if (string.Compare(Convert.ToString(l_iSequenceNumber), (string) l_RPSerialPort.MessagePool[l_NVParam.m_iNumExpRetMsgs - 1]) == 0)
           {
-            flag = true;
+            l_bValidReply = true;
           }
           else
           {
-            flag = false;
+            l_bValidReply = false;
             FrmMessageWindow.WriteLine(string.Format("Invalid sequence number returned when requesting {0}.", (object) l_NVParam.m_NVParamValue), string.Format("CheckGetNVParamQuery()"), FrmMessageWindow.messageType.FAULT);
           }
         }
         catch (Exception ex)
         {
-          flag = false;
+          l_bValidReply = false;
           FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("CheckGetNVParamQuery"), FrmMessageWindow.messageType.EXCEPTION);
         }
       }
       else
       {
-        flag = false;
+        l_bValidReply = false;
         FrmMessageWindow.WriteLine(string.Format("Unexpected number of elements returned when requesting {0}.", (object) l_NVParam.m_NVParamValue), string.Format("CheckGetNVParamQuery()"), FrmMessageWindow.messageType.FAULT);
       }
-      return flag;
+      return l_bValidReply;
     }
     public enum SLNodeType : byte
     {
