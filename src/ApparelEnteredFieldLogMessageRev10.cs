@@ -53,7 +53,6 @@ namespace RenviLio
 
         public override string BuildCSVMsg()
         {
-            bool l_bNoReadings = true;
 
             string l_sCSV = null;
 
@@ -63,7 +62,7 @@ namespace RenviLio
             {
                 l_sCSV = l_sCSV + String.Format("{0},", m_sTagID);
 
-                if (m_bNoReading == l_bNoReadings)
+                if (m_bNoReading)
                 {
                     l_sCSV = l_sCSV + String.Format("N/A,N/A,");
                 }
@@ -86,7 +85,6 @@ namespace RenviLio
 
         public override string BuildReadableMsg()
         {
-            bool l_bNoReadings = true;
 
             string l_sReadable = null;
 
@@ -96,7 +94,7 @@ namespace RenviLio
             {   
                 l_sReadable = l_sReadable + string.Format("- Apparel: {0} ", m_sTagID);
 
-                if (m_bNoReading == l_bNoReadings)
+                if (m_bNoReading)
                 {
                     l_sReadable = l_sReadable + string.Format("entered zone at lat:N/A, long:N/A ");
                 }

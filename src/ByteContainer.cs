@@ -375,7 +375,6 @@ public abstract class ByteContainer : IDisposable
       [return: MarshalAs( UnmanagedType.U1 )]
       public bool ParseBinString( string l_sBinStr )
       {
-         const bool l_bClearTempOnSuccess = true;
          bool l_bOpSuccess = false;
          int l_iBitIndex,l_iByteIndex;
          Exception l_Ex = null;
@@ -410,7 +409,7 @@ public abstract class ByteContainer : IDisposable
             FrmMessageWindow.WriteLine(string.Format("{0}", l_Ex.Message), string.Format( "ParseBinString()"), FrmMessageWindow.messageType.EXCEPTION);
          }
          // The constant is true, so the copy happens only when parsing succeeded.
-         if (l_bOpSuccess == l_bClearTempOnSuccess)
+         if (l_bOpSuccess)
          {
             System.Array.Copy(this.m_TmpByteArr,this.m_ByteArr, this.m_ByteArr.Length);
          }
@@ -425,7 +424,6 @@ public abstract class ByteContainer : IDisposable
       [return: MarshalAs( UnmanagedType.U1 )]
       public bool ParseDecString( string l_sDecStr, [MarshalAs( UnmanagedType.U2)] Char l_cDelim)
       {
-         const bool l_bClearTempOnSuccess = true;
          string[] l_DecStrArr = null;
          bool l_bOpSuccess = false;
          int l_iArrayIndex,l_iByteIndex;
@@ -463,7 +461,7 @@ public abstract class ByteContainer : IDisposable
             FrmMessageWindow.WriteLine(string.Format("{0}", l_Ex.Message), string.Format( "ParseDecString()"), FrmMessageWindow.messageType.EXCEPTION);
          }
 
-         if (l_bOpSuccess == l_bClearTempOnSuccess)
+         if (l_bOpSuccess)
          {
             System.Array.Copy(this.m_TmpByteArr,this.m_ByteArr, this.m_ByteArr.Length);
          }
@@ -477,7 +475,6 @@ public abstract class ByteContainer : IDisposable
       [return: MarshalAs( UnmanagedType.U1 )]
       public bool ParseDecString( string l_sDecStr)
       {
-         const bool l_bClearOnSuccess = true;
          long l_ulVal;
          bool l_bOpSuccess;
          int  l_iIndex;
@@ -512,7 +509,7 @@ public abstract class ByteContainer : IDisposable
             FrmMessageWindow.WriteLine(string.Format("{0}", l_Ex.Message), string.Format( "ParseDecString()"), FrmMessageWindow.messageType.EXCEPTION);
          }
          
-         if (l_bOpSuccess == l_bClearOnSuccess)
+         if (l_bOpSuccess)
          {
             System.Array.Copy(this.m_TmpByteArr,this.m_ByteArr, this.m_ByteArr.Length);
          }
@@ -528,7 +525,6 @@ public abstract class ByteContainer : IDisposable
       [return: MarshalAs( UnmanagedType.U1 )]
       public bool ParseHexString( string l_sHexStr ,[MarshalAs( UnmanagedType.U2)] Char l_cDelim)
       {
-         const bool l_bClearTempOnSuccess = true;
          bool l_bOpSuccess;
          string l_HexByteBuffer = null;
          string[] l_HexStrArr = null;
@@ -589,7 +585,7 @@ public abstract class ByteContainer : IDisposable
             FrmMessageWindow.WriteLine(string.Format("{0}", l_Ex.Message), string.Format( "ParseHexStr()"), FrmMessageWindow.messageType.EXCEPTION);
          }
          
-         if (l_bOpSuccess == l_bClearTempOnSuccess)
+         if (l_bOpSuccess)
          {
             System.Array.Copy(this.m_TmpByteArr,this.m_ByteArr, this.m_ByteArr.Length);
          }
@@ -599,7 +595,6 @@ public abstract class ByteContainer : IDisposable
       [return: MarshalAs( UnmanagedType.U1 )]
       public bool ParseHexString( string l_sHexStr)
       {
-         const bool l_bClearTempOnSuccess = true;
          bool l_bOpSuccess;
          int l_iIndex, l_iByteIndex;
          Exception l_Ex = null;
@@ -646,7 +641,7 @@ public abstract class ByteContainer : IDisposable
             l_bOpSuccess = false;
             FrmMessageWindow.WriteLine(string.Format("{0}", l_Ex.Message), string.Format( "ParseHexStr()"), FrmMessageWindow.messageType.EXCEPTION);
         }
-         if (l_bOpSuccess == l_bClearTempOnSuccess)
+         if (l_bOpSuccess)
          {
             System.Array.Copy(this.m_TmpByteArr,this.m_ByteArr, this.m_ByteArr.Length);
          }

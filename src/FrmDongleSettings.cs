@@ -490,7 +490,6 @@ namespace RenviLio
 
         Boolean UpdateNewNetworkKey()
         {
-            const Boolean bTrue = true;
             Boolean bRetVal = true;
             Exception exc = null;
 
@@ -503,7 +502,7 @@ namespace RenviLio
                 {
                     // Without focus the new key stays equal to the mask or empty, and
                     // CheckSettingsChanged sees no key change.
-                    if (m_bNetworkKeyFocus == bTrue)
+                    if (m_bNetworkKeyFocus)
                     {
                         m_sNetworkKeyNew = m_NetworkKeyTextBox.Text;
                     }
@@ -572,17 +571,16 @@ namespace RenviLio
 
         void UpdateNewRadioRate()
         {
-            const Boolean bTrue = true;
 
-            if (m_1000KbpsRadioButton.Checked == bTrue)
+            if (m_1000KbpsRadioButton.Checked)
             {
                 m_RadioRateNew = RadioRate.RADIO_1000KBPS;
             }
-            else if (m_500KbpsRadioButton.Checked == bTrue)
+            else if (m_500KbpsRadioButton.Checked)
             {
                 m_RadioRateNew = RadioRate.RADIO_500KBPS;
             }
-            else if (m_250KbpsRadioButton.Checked == bTrue)
+            else if (m_250KbpsRadioButton.Checked)
             {
                 m_RadioRateNew = RadioRate.RADIO_250KBPS;
             }
@@ -640,7 +638,6 @@ namespace RenviLio
         #region Form Events
         private void Click_AcceptButton(Object l_Sender, EventArgs l_EventArgs)
         {
-            const Boolean bTrue = true;
             String sErrMsg = null;
             Boolean bMacAddrChecked;
             Boolean bNodeNameChecked;
@@ -714,19 +711,19 @@ namespace RenviLio
             {
                 sErrMsg = String.Format("Please correct the following parameters before proceeding:\n");
 
-                if (bMacAddrChecked == bTrue)
+                if (bMacAddrChecked)
                 {
                     sErrMsg = sErrMsg + String.Format("MAC Address\n");
                 }
-                if (bNodeNameChecked == bTrue)
+                if (bNodeNameChecked)
                 {
                     sErrMsg = sErrMsg + String.Format("Node Name\n");
                 }
-                if (bNetworkIDChecked == bTrue)
+                if (bNetworkIDChecked)
                 {
                     sErrMsg = sErrMsg + String.Format("Network ID\n");
                 }
-                if (bNetkeyChecked == bTrue)
+                if (bNetkeyChecked)
                 {
                     sErrMsg = sErrMsg + String.Format("Network Key\n");
                 }
@@ -1279,7 +1276,6 @@ namespace RenviLio
         #region Dongle Configuration
         Boolean GetDongleMacAddress()
         {
-            const Boolean bTrue = true;
             Boolean bReceiveSuccess = false;
             Boolean bRetVal = false;
             String sRetVal = null;
@@ -1299,7 +1295,7 @@ namespace RenviLio
             // true on error, false on success.
             bReceiveSuccess = m_RPSerialPort.SerialPortAutoResetEvent.WaitOne(1000, false);
 
-            if (bReceiveSuccess == bTrue && m_RPSerialPort.MessagePool.Count > 0)
+            if (bReceiveSuccess && m_RPSerialPort.MessagePool.Count > 0)
             {
                 // Anything other than exactly one reply line counts as a failure, and the stored
                 // address is cleared.
@@ -1335,7 +1331,7 @@ namespace RenviLio
                 bRetVal = true;
             }
 
-            if (bRetVal == bTrue)
+            if (bRetVal)
             {
                 m_DongleMacAddr.Clear();
             }
@@ -1345,7 +1341,6 @@ namespace RenviLio
 
         Boolean GetDongleNetworkID()
         {
-            const Boolean bTrue = true;
             Boolean bReceiveSuccess = false;
             Boolean bRetVal = false;
             String sRetVal = null;
@@ -1361,7 +1356,7 @@ namespace RenviLio
 
             bReceiveSuccess = m_RPSerialPort.SerialPortAutoResetEvent.WaitOne(1000, false);
 
-            if (bReceiveSuccess == bTrue && m_RPSerialPort.MessagePool.Count > 0)
+            if (bReceiveSuccess && m_RPSerialPort.MessagePool.Count > 0)
             {
                 if (m_RPSerialPort.MessagePool.Count == 1)
                 {
@@ -1395,7 +1390,7 @@ namespace RenviLio
                 bRetVal = true;
             }
 
-            if (bRetVal == bTrue)
+            if (bRetVal)
             {
                 m_DongleNetworkID.Clear();
             }
@@ -1405,7 +1400,6 @@ namespace RenviLio
 
         Boolean GetDongleNodeName()
         {
-            const Boolean bTrue = true;
             Boolean bReceiveSuccess = false;
             String sRetVal = null;
             Boolean bRetVal = false;
@@ -1421,7 +1415,7 @@ namespace RenviLio
 
             bReceiveSuccess = m_RPSerialPort.SerialPortAutoResetEvent.WaitOne(1000, false);
 
-            if (bReceiveSuccess == bTrue && m_RPSerialPort.MessagePool.Count > 0)
+            if (bReceiveSuccess && m_RPSerialPort.MessagePool.Count > 0)
             {
                 if (m_RPSerialPort.MessagePool.Count == 1)
                 {
@@ -1450,7 +1444,7 @@ namespace RenviLio
                 bRetVal = true;
             }
 
-            if (bRetVal == bTrue)
+            if (bRetVal)
             {
                 // "-" shows as the name when the read fails.
                 sRetVal = String.Format("-");
@@ -1463,7 +1457,6 @@ namespace RenviLio
 
         Boolean GetDongleRadioRate()
         {
-            const Boolean bTrue = true;
             Boolean bReceiveSuccess = false;
             Boolean bRetVal = false;
             RadioRate l_RadioRateRetVal = RadioRate.UNKNOWN;
@@ -1479,7 +1472,7 @@ namespace RenviLio
 
             bReceiveSuccess = m_RPSerialPort.SerialPortAutoResetEvent.WaitOne(1000, false);
 
-            if (bReceiveSuccess == bTrue && m_RPSerialPort.MessagePool.Count > 0)
+            if (bReceiveSuccess && m_RPSerialPort.MessagePool.Count > 0)
             {
                 if (m_RPSerialPort.MessagePool.Count == 1)
                 {
@@ -1516,7 +1509,7 @@ namespace RenviLio
                 bRetVal = true;
             }
 
-            if (bRetVal == bTrue)
+            if (bRetVal)
             {
                 l_RadioRateRetVal = RadioRate.RADIO_250KBPS;
             }
@@ -1528,7 +1521,6 @@ namespace RenviLio
 
         Boolean GetDongleVersion()
         {
-            const Boolean bTrue = true;
             Boolean bReceiveSuccess = false;
             String sBuildDate = null;
             String sVersion = null;
@@ -1546,7 +1538,7 @@ namespace RenviLio
 
             bReceiveSuccess = m_RPSerialPort.SerialPortAutoResetEvent.WaitOne(1000, false);
 
-            if (bReceiveSuccess == bTrue && m_RPSerialPort.MessagePool.Count > 0)
+            if (bReceiveSuccess && m_RPSerialPort.MessagePool.Count > 0)
             {
                 if (m_RPSerialPort.MessagePool.Count == 4)
                 {
@@ -1590,7 +1582,7 @@ namespace RenviLio
 
             // "-" marks an unknown version and date in the labels; UpdateFrmDongleSettingsInfo is
             // only reached with a "-" version through its error path.
-            if (bRetVal == bTrue)
+            if (bRetVal)
             {
                 sBuildDate = String.Format("-");
                 sVersion = String.Format("-");
@@ -1643,7 +1635,6 @@ namespace RenviLio
 
         Boolean SetDongleMacAddress()
         {
-            const Boolean bTrue = true;
             Boolean bReceiveSuccess = false;
             Boolean bSetSuccess = false;
             ExtdMacAddress l_MacAddressBuffer = null;
@@ -1672,7 +1663,7 @@ namespace RenviLio
 
                     bReceiveSuccess = m_RPSerialPort.SerialPortAutoResetEvent.WaitOne(1000, false);
 
-                    if (bReceiveSuccess == bTrue && m_RPSerialPort.MessagePool.Count > 0)
+                    if (bReceiveSuccess && m_RPSerialPort.MessagePool.Count > 0)
                     {
                         if (m_RPSerialPort.MessagePool.Count == 1)
                         {
@@ -1700,7 +1691,6 @@ namespace RenviLio
 
         Boolean SetDongleNodeName()
         {
-            const Boolean bTrue = true;
             String sNodeName = null;
             Boolean bReceiveSuccess = false;
             Boolean bRetVal = false;
@@ -1719,7 +1709,7 @@ namespace RenviLio
 
                 bReceiveSuccess = m_RPSerialPort.SerialPortAutoResetEvent.WaitOne(1000, false);
 
-                if (bReceiveSuccess == bTrue && m_RPSerialPort.MessagePool.Count > 0)
+                if (bReceiveSuccess && m_RPSerialPort.MessagePool.Count > 0)
                 {
                     if (m_RPSerialPort.MessagePool.Count == 1)
                     {
@@ -1746,7 +1736,6 @@ namespace RenviLio
 
         Boolean SetDongleNetworkID()
         {
-            const Boolean bTrue = true;
             Boolean bReceiveSuccess = false;
             Boolean bSetSuccess = false;
             NetworkID l_NetworkIDBuffer = null;
@@ -1771,7 +1760,7 @@ namespace RenviLio
 
                     bReceiveSuccess = m_RPSerialPort.SerialPortAutoResetEvent.WaitOne(1000, false);
 
-                    if (bReceiveSuccess == bTrue && m_RPSerialPort.MessagePool.Count > 0)
+                    if (bReceiveSuccess && m_RPSerialPort.MessagePool.Count > 0)
                     {
                         if (m_RPSerialPort.MessagePool.Count == 1)
                         {
@@ -1799,7 +1788,6 @@ namespace RenviLio
 
         Boolean SetDongleRadioRate()
         {
-            const Boolean bTrue = true;
             Boolean bReceiveSuccess = false;
             String sRetVal = null;
             Boolean bRetVal = false;
@@ -1820,7 +1808,7 @@ namespace RenviLio
 
                 bReceiveSuccess = m_RPSerialPort.SerialPortAutoResetEvent.WaitOne(1000, false);
 
-                if (bReceiveSuccess == bTrue && m_RPSerialPort.MessagePool.Count > 0)
+                if (bReceiveSuccess && m_RPSerialPort.MessagePool.Count > 0)
                 {
                     if (m_RPSerialPort.MessagePool.Count == 1)
                     {
@@ -1882,7 +1870,6 @@ namespace RenviLio
         private void Worker_SetDongleConfiguration(Object l_Sender)
         {
             const Boolean bFalse = false;
-            const Boolean bTrue = true;
             String sErrMsg = null;
             Boolean bReceiveSuccess = true;
             Boolean bRebootPending = false;
@@ -1902,7 +1889,7 @@ namespace RenviLio
 
             if (!m_DongleMacAddr.Equals(m_DongleMacAddrNew))
             {
-                if (SetDongleMacAddress() == bTrue)
+                if (SetDongleMacAddress())
                 {
                     bRebootPending = true;
                 }
@@ -1914,7 +1901,7 @@ namespace RenviLio
 
             if (!m_DongleNetworkID.Equals(m_DongleNetworkIDNew))
             {
-                if (SetDongleNetworkID() == bTrue)
+                if (SetDongleNetworkID())
                 {
                     bRebootPending = true;
                 }
@@ -1934,7 +1921,7 @@ namespace RenviLio
             
             if (m_sNetworkKey != m_sNetworkKeyNew)
             {
-                if (SetNetworkKey() == bTrue)
+                if (SetNetworkKey())
                 {
                     bRebootPending = true;
                 }

@@ -79,10 +79,9 @@ namespace RenviLio
 
 		private void WriteLineIntr(string l_sMessage, string l_sSource, messageType l_MessageType)
 		{
-			bool l_bForceWrite = true;
 			// Calls from other threads are sent back into this method on the form's thread with
 			// Invoke, which blocks the caller until the write is done.
-			if (this.FrmMessageWindowRichTextBox.InvokeRequired == l_bForceWrite)
+			if (this.FrmMessageWindowRichTextBox.InvokeRequired)
 			{
 				object[] l_aoArgs = new object[3];
 				l_aoArgs[0] = l_sMessage;

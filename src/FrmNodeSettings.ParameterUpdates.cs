@@ -16,7 +16,6 @@ namespace RenviLio
         /// </summary>
         private void UpdateNVParamCommErr()
         {
-            Boolean l_bParamValid = true;
             String l_sNewValueBefore = null;
             String l_sNewValueAfter = null;
 
@@ -27,11 +26,11 @@ namespace RenviLio
             {
                 // A failed validation indicator means the user's entry is not trusted, so the
                 // stored value is carried over unchanged instead of reading the radio buttons.
-                if (FrmNodeSettingsPicBoxCommErrorBeepInputValid.ValidationStatus == l_bParamValid)
+                if (FrmNodeSettingsPicBoxCommErrorBeepInputValid.ValidationStatus)
                 {
                     //
                     // Determine the newly selected value
-                    if (m_Node.SupportsRevInCommErrBools == l_bParamValid)
+                    if (m_Node.SupportsRevInCommErrBools)
                     {
                         // The two encodings are offset by one. A value written for one kind of
                         // node would mean the other setting on the other kind, so the branch must
@@ -46,7 +45,7 @@ namespace RenviLio
                     }
 
                     // Update the new parameter value
-                    if ((FrmNodeSettingsRadioButtonCommErrorBeepEnable.Checked == l_bParamValid) &&
+                    if ((FrmNodeSettingsRadioButtonCommErrorBeepEnable.Checked) &&
                         (FrmNodeSettingsRadioButtonCommErrorBeepDisable.Checked == false))
                     {
                         // Both buttons are checked explicitly rather than relying on one of them.
@@ -55,7 +54,7 @@ namespace RenviLio
                         m_Node.m_NVCommErrBeep.m_sNewParamValue = l_sNewValueAfter;
                     }
                     else if ((FrmNodeSettingsRadioButtonCommErrorBeepEnable.Checked == false) &&
-                            (FrmNodeSettingsRadioButtonCommErrorBeepDisable.Checked == l_bParamValid))
+                            (FrmNodeSettingsRadioButtonCommErrorBeepDisable.Checked))
                     {
                         m_Node.m_NVCommErrBeep.m_sNewParamValue = l_sNewValueBefore;
                     }
@@ -83,21 +82,20 @@ namespace RenviLio
         /// </summary>
         private void UpdateNVParamMarkerTagAlert()
         {
-            Boolean l_bParamValid = true;
 
             try
             {
-                if (FrmNodeSettingsPicBoxMarkerTagAlertInputValid.ValidationStatus == l_bParamValid)
+                if (FrmNodeSettingsPicBoxMarkerTagAlertInputValid.ValidationStatus)
                 {
                     //
                     // Determine the newly selected value
-                    if ((FrmNodeSettingsRadioButtonMarkerTagAlertEnable.Checked == l_bParamValid) &&
+                    if ((FrmNodeSettingsRadioButtonMarkerTagAlertEnable.Checked) &&
                         (FrmNodeSettingsRadioButtonMarkerTagAlertDisable.Checked == false))
                     {
                         m_Node.m_NVMarkerTagAlert.m_sNewParamValue = string.Format("1");
                     }
                     else if ((FrmNodeSettingsRadioButtonMarkerTagAlertEnable.Checked == false) &&
-                            (FrmNodeSettingsRadioButtonMarkerTagAlertDisable.Checked == l_bParamValid))
+                            (FrmNodeSettingsRadioButtonMarkerTagAlertDisable.Checked))
                     {
                         m_Node.m_NVMarkerTagAlert.m_sNewParamValue = string.Format("0");
                     }
@@ -141,14 +139,13 @@ namespace RenviLio
         /// </summary>
         private void UpdateNVParamVIN()
         {
-            Boolean l_bParamValid = true;
             String l_sValue = null;
 
             l_sValue = string.Empty;
 
             try
             {
-                if (FrmNodeSettingsPicBoxVINValid.ValidationStatus == l_bParamValid)
+                if (FrmNodeSettingsPicBoxVINValid.ValidationStatus)
                 {
                     l_sValue = FrmNodeSettingsTextBoxVINValue.Text;
                     // Every space is replaced, including leading and trailing ones. For example
@@ -186,14 +183,13 @@ namespace RenviLio
         /// </summary>
         private void UpdateNVParamInstallationType()
         {
-            Boolean l_bParamValid = true;
             String l_sValue = null;
 
             l_sValue = string.Empty;
 
             try
             {
-                if (FrmNodeSettingsPicBoxInstallationTypeValid.ValidationStatus == l_bParamValid)
+                if (FrmNodeSettingsPicBoxInstallationTypeValid.ValidationStatus)
                 {
                     l_sValue = FrmNodeSettingsComboBoxInstallationTypeValue.Text;
                     l_sValue = l_sValue.Replace(' ', '}');
@@ -225,14 +221,13 @@ namespace RenviLio
         /// </summary>
         private void UpdateNVParamVehicleType()
         {
-            Boolean l_bParamValid = true;
             String l_sValue = null;
 
             l_sValue = string.Empty;
 
             try
             {
-                if (FrmNodeSettingsPicBoxVehicleTypeValid.ValidationStatus == l_bParamValid)
+                if (FrmNodeSettingsPicBoxVehicleTypeValid.ValidationStatus)
                 {
                     l_sValue = FrmNodeSettingsComboboxVehicletypeValue.Text;
                     l_sValue = l_sValue.Replace(' ', '}');
@@ -264,14 +259,13 @@ namespace RenviLio
         /// </summary>
         private void UpdateNVParamServiceNotes()
         {
-            Boolean l_bParamValid = true;
             String l_sValue = null;
 
             l_sValue = string.Empty;
 
             try
             {
-                if (FrmNodeSettingsPicBoxServiceNotesValid.ValidationStatus == l_bParamValid)
+                if (FrmNodeSettingsPicBoxServiceNotesValid.ValidationStatus)
                 {
                     l_sValue = FrmNodeSettingsTextBoxServiceNotesValue.Text;
                     l_sValue = l_sValue.Replace(' ', '}');
@@ -306,7 +300,6 @@ namespace RenviLio
         /// </summary>
         private void UpdateNVParamScanHoldoff()
         {
-            Boolean l_bParamValid = true;
             Int32 l_nDropDownBoxIndex;
             Int16 lnHoldoffAmount0, lnHoldoffAmount1, lnHoldoffAmount2, lnHoldoffAmount3;
 
@@ -317,11 +310,11 @@ namespace RenviLio
 
             try
             {
-                if (FrmNodeSettingsPicBoxScanHoldoffValid.ValidationStatus == l_bParamValid)
+                if (FrmNodeSettingsPicBoxScanHoldoffValid.ValidationStatus)
                 {
                     // The drop-down order has to stay aligned with both tables. Inserting an item
                     // shifts every mapping after it.
-                    if (m_Node.SupportsIndexedScanHoldoff == l_bParamValid)
+                    if (m_Node.SupportsIndexedScanHoldoff)
                     {
                         lnHoldoffAmount0 = 0;
                         lnHoldoffAmount1 = 1;
@@ -380,11 +373,10 @@ namespace RenviLio
         /// </summary>
         private void UpdateNVParamMultiplexLines()
         {
-            Boolean l_bParamValid = true;
 
             try
             {
-                if (FrmNodeSettingsPicBoxMultiplexLinesValid.ValidationStatus == l_bParamValid)
+                if (FrmNodeSettingsPicBoxMultiplexLinesValid.ValidationStatus)
                 {
                     Decimal ldNumMuxLines = FrmNodeSettingsNumericUpDownMultiplexLines.Value;
                     m_Node.m_NVMultiplexLines.m_sNewParamValue = System.Convert.ToString(ldNumMuxLines);
@@ -407,21 +399,20 @@ namespace RenviLio
         /// </summary>
         private void UpdateNVParamStartupMode()
         {
-            Boolean l_bParamValid = true;
 
             try
             {
-                if (FrmNodeSettingsPicBoxStartupModeValid.ValidationStatus == l_bParamValid)
+                if (FrmNodeSettingsPicBoxStartupModeValid.ValidationStatus)
                 {
                     //
                     // Determine the newly selected value
-                    if ((FrmNodeSettingsRadioButtonStartupModeScanning.Checked == l_bParamValid) &&
+                    if ((FrmNodeSettingsRadioButtonStartupModeScanning.Checked) &&
                         (FrmNodeSettingsRadioButtonStartupModeDiagnostic.Checked == false))
                     {
                         m_Node.m_NVStartupMode.m_sNewParamValue = string.Format("1");
                     }
                     else if ((FrmNodeSettingsRadioButtonStartupModeScanning.Checked == false) &&
-                            (FrmNodeSettingsRadioButtonStartupModeDiagnostic.Checked == l_bParamValid))
+                            (FrmNodeSettingsRadioButtonStartupModeDiagnostic.Checked))
                     {
                         m_Node.m_NVStartupMode.m_sNewParamValue = string.Format("0");
                     }
@@ -450,7 +441,6 @@ namespace RenviLio
         /// </summary>
         private void UpdateNVParamPowerLevel()
         {
-            Boolean l_bParamValid = true;
             Boolean l_bParamError;
 
             l_bParamError = false;
@@ -460,12 +450,12 @@ namespace RenviLio
                 // The quad check comes first, so a node reporting both quad and dual support is
                 // treated as quad. Every port used must pass validation, or the whole value is
                 // kept.
-                if (m_Node.SupportsAIQuadNodeAntennas == l_bParamValid)
+                if (m_Node.SupportsAIQuadNodeAntennas)
                 {
-                    if ((FrmNodeSettingsPicBoxPowerLevelPortZeroValid.ValidationStatus == l_bParamValid) &&
-                        (FrmNodeSettingsPicBoxPowerLevelPortOneValid.ValidationStatus == l_bParamValid) &&
-                        (FrmNodeSettingsPicBoxPowerLevelPortTwoValid.ValidationStatus == l_bParamValid) &&
-                        (FrmNodeSettingsPicBoxPowerLevelPortThreeValid.ValidationStatus == l_bParamValid))
+                    if ((FrmNodeSettingsPicBoxPowerLevelPortZeroValid.ValidationStatus) &&
+                        (FrmNodeSettingsPicBoxPowerLevelPortOneValid.ValidationStatus) &&
+                        (FrmNodeSettingsPicBoxPowerLevelPortTwoValid.ValidationStatus) &&
+                        (FrmNodeSettingsPicBoxPowerLevelPortThreeValid.ValidationStatus))
                     {
                         // Track bar positions index directly into m_sM10PowerLevelValuesHex. A
                         // track bar range wider than the table throws, and the catch below then
@@ -481,11 +471,11 @@ namespace RenviLio
                         l_bParamError = true;
                     }
                 }
-                else if ((m_Node.SupportsDualNodeAntennas == l_bParamValid) ||
-                         (m_Node.SupportsAIDualNodeAntennas == l_bParamValid))
+                else if ((m_Node.SupportsDualNodeAntennas) ||
+                         (m_Node.SupportsAIDualNodeAntennas))
                 {
-                    if ((FrmNodeSettingsPicBoxPowerLevelPortZeroValid.ValidationStatus == l_bParamValid) &&
-                        (FrmNodeSettingsPicBoxPowerLevelPortOneValid.ValidationStatus == l_bParamValid))
+                    if ((FrmNodeSettingsPicBoxPowerLevelPortZeroValid.ValidationStatus) &&
+                        (FrmNodeSettingsPicBoxPowerLevelPortOneValid.ValidationStatus))
                     {
                         m_Node.m_NVPowerLevel.m_sNewParamValue =
                             m_sM10PowerLevelValuesHex[FrmNodeSettingsTrackBarPowerLevelPortZero.Value] +
@@ -498,7 +488,7 @@ namespace RenviLio
                 }
                 else
                 {
-                    if (FrmNodeSettingsPicBoxPowerLevelPortZeroValid.ValidationStatus == l_bParamValid)
+                    if (FrmNodeSettingsPicBoxPowerLevelPortZeroValid.ValidationStatus)
                     {
                         m_Node.m_NVPowerLevel.m_sNewParamValue =
                             m_sM10PowerLevelValuesHex[FrmNodeSettingsTrackBarPowerLevelPortZero.Value];
@@ -518,7 +508,7 @@ namespace RenviLio
 
             // Errors are collected in a flag and the fallback is applied once, here, after the
             // try/catch. This covers both validation failures and exceptions.
-            if(l_bParamError == l_bParamValid)
+            if(l_bParamError)
             {
                 m_Node.m_NVPowerLevel.m_sNewParamValue = m_Node.m_NVPowerLevel.m_sParamValue;
             }
@@ -530,11 +520,10 @@ namespace RenviLio
         /// </summary>
         private void UpdateNVParamModulationDepth()
         {
-            Boolean l_bParamValid = true;
 
             try
             {
-                if (FrmNodeSettingsPicBoxModulationDepthValid.ValidationStatus == l_bParamValid)
+                if (FrmNodeSettingsPicBoxModulationDepthValid.ValidationStatus)
                 {
                     m_Node.m_NVModDepth.m_sNewParamValue =
                             m_sM10ModulationDepthValuesHex[FrmNodeSettingsTrackbarModulationDepth.Value];
@@ -557,11 +546,10 @@ namespace RenviLio
         /// </summary>
         private void UpdateNVParamStartFrequency()
         {
-            Boolean l_bParamValid = true;
 
             try
             {
-                if (FrmNodeSettingsPicBoxStartFrequencyValid.ValidationStatus == l_bParamValid)
+                if (FrmNodeSettingsPicBoxStartFrequencyValid.ValidationStatus)
                 {
                     m_Node.m_NVStartFreq.m_sNewParamValue =
                         Helper_ConvertMHzDecStringToHzHexString(m_sM10FrequencyValuesDecimal[FrmNodeSettingsTrackBarStartFrequency.Value]);
@@ -583,11 +571,10 @@ namespace RenviLio
         /// </summary>
         private void UpdateNVParamStopFrequency()
         {
-            Boolean l_bParamValid = true;
 
             try
             {
-                if (FrmNodeSettingsPicBoxStopFrequencyValid.ValidationStatus == l_bParamValid)
+                if (FrmNodeSettingsPicBoxStopFrequencyValid.ValidationStatus)
                 {
                     m_Node.m_NVStopFreq.m_sNewParamValue =
                         Helper_ConvertMHzDecStringToHzHexString(m_sM10FrequencyValuesDecimal[FrmNodeSettingsTrackBarStopFrequency.Value]);
@@ -610,11 +597,10 @@ namespace RenviLio
         /// </summary>
         private void UpdateNVParamCurrentFrequency()
         {
-            Boolean l_bParamValid = true;
 
             try
             {
-                if (FrmNodeSettingsPicBoxCurrentFrequencyValid.ValidationStatus == l_bParamValid)
+                if (FrmNodeSettingsPicBoxCurrentFrequencyValid.ValidationStatus)
                 {
                     m_Node.m_NVCenterFreq.m_sNewParamValue =
                         Helper_ConvertMHzDecStringToHzHexString(m_sM10FrequencyValuesDecimal[FrmNodeSettingsTrackBarCurrentFrequency.Value]);
@@ -637,19 +623,18 @@ namespace RenviLio
         /// </summary>
         private void UpdateNVParamDiagnosticPowerLevel()
         {
-            Boolean l_bParamValid = true;
             Boolean l_bParamError;
 
             l_bParamError = false;
 
             try
             {
-                if (m_Node.SupportsAIQuadNodeAntennas == l_bParamValid)
+                if (m_Node.SupportsAIQuadNodeAntennas)
                 {
-                    if ((FrmNodeSettingsPicBoxDiagnosticPowerLevelPortZeroValid.ValidationStatus == l_bParamValid) &&
-                        (FrmNodeSettingsPicBoxDiagnosticPowerLevelPortOneValid.ValidationStatus == l_bParamValid) &&
-                        (FrmNodeSettingsPicBoxDiagnosticPowerLevelPortTwoValid.ValidationStatus == l_bParamValid) &&
-                        (FrmNodeSettingsPicBoxDiagnosticPowerLevelPortThreeValid.ValidationStatus == l_bParamValid))
+                    if ((FrmNodeSettingsPicBoxDiagnosticPowerLevelPortZeroValid.ValidationStatus) &&
+                        (FrmNodeSettingsPicBoxDiagnosticPowerLevelPortOneValid.ValidationStatus) &&
+                        (FrmNodeSettingsPicBoxDiagnosticPowerLevelPortTwoValid.ValidationStatus) &&
+                        (FrmNodeSettingsPicBoxDiagnosticPowerLevelPortThreeValid.ValidationStatus))
                     {
                         m_Node.m_NVDiagnosticPowerLevel.m_sNewParamValue =
                             m_sM10PowerLevelValuesHex[FrmNodeSettingsTrackBarDiagnosticPowerLevelPortZero.Value] +
@@ -662,11 +647,11 @@ namespace RenviLio
                         l_bParamError = true;
                     }
                 }
-                else if ((m_Node.SupportsDualNodeAntennas == l_bParamValid) ||
-                         (m_Node.SupportsAIDualNodeAntennas == l_bParamValid))
+                else if ((m_Node.SupportsDualNodeAntennas) ||
+                         (m_Node.SupportsAIDualNodeAntennas))
                 {
-                    if ((FrmNodeSettingsPicBoxDiagnosticPowerLevelPortZeroValid.ValidationStatus == l_bParamValid) &&
-                        (FrmNodeSettingsPicBoxDiagnosticPowerLevelPortOneValid.ValidationStatus == l_bParamValid))
+                    if ((FrmNodeSettingsPicBoxDiagnosticPowerLevelPortZeroValid.ValidationStatus) &&
+                        (FrmNodeSettingsPicBoxDiagnosticPowerLevelPortOneValid.ValidationStatus))
                     {
                         m_Node.m_NVDiagnosticPowerLevel.m_sNewParamValue =
                             m_sM10PowerLevelValuesHex[FrmNodeSettingsTrackBarDiagnosticPowerLevelPortZero.Value] +
@@ -679,7 +664,7 @@ namespace RenviLio
                 }
                 else
                 {
-                    if (FrmNodeSettingsPicBoxDiagnosticPowerLevelPortZeroValid.ValidationStatus == l_bParamValid)
+                    if (FrmNodeSettingsPicBoxDiagnosticPowerLevelPortZeroValid.ValidationStatus)
                     {
                         m_Node.m_NVDiagnosticPowerLevel.m_sNewParamValue =
                             m_sM10PowerLevelValuesHex[FrmNodeSettingsTrackBarDiagnosticPowerLevelPortZero.Value];
@@ -698,7 +683,7 @@ namespace RenviLio
             }
 
             // The current value is restored once, after both validation failures and exceptions.
-            if (l_bParamError == l_bParamValid)
+            if (l_bParamError)
             {
                 m_Node.m_NVDiagnosticPowerLevel.m_sNewParamValue = m_Node.m_NVDiagnosticPowerLevel.m_sParamValue;
             }
@@ -710,11 +695,10 @@ namespace RenviLio
         /// </summary>
         private void UpdateNVParamDiagnosticThresholdLevel()
         {
-            Boolean l_bParamValid = true;
 
             try
             {
-                if (FrmNodeSettingsPicBoxDiagnosticThresholdValid.ValidationStatus == l_bParamValid)
+                if (FrmNodeSettingsPicBoxDiagnosticThresholdValid.ValidationStatus)
                 {
                     Decimal ldDiagnosticNumber = FrmNodeSettingsNumericUpDownDiagnosticThreshold.Value;
                     m_Node.m_NVDiagnosticThreshold.m_sNewParamValue = System.Convert.ToString(ldDiagnosticNumber);
@@ -737,7 +721,6 @@ namespace RenviLio
         /// </summary>
         private Boolean UpdateNVParamDiagnosticUID()
         {
-            Boolean l_bParamValid = true;
             String l_sValue = null;
             Boolean l_bParamError;
 
@@ -747,7 +730,7 @@ namespace RenviLio
             try
             {
                 // Diagnostic unit ID
-                if (FrmNodeSettingsPicBoxDiagnosticUIDValid.ValidationStatus == l_bParamValid)
+                if (FrmNodeSettingsPicBoxDiagnosticUIDValid.ValidationStatus)
                 {
                     l_sValue = FrmNodeSettingsTextBoxDiagnosticUID.Text;
                     // The UID must be exactly 16 characters. Any other length is rejected even
@@ -784,7 +767,6 @@ namespace RenviLio
         /// </summary>
         private Boolean UpdateNVParamNetworkKey()
         {
-            Boolean l_bParamValid = true;
             String l_sValue = null;
             Boolean l_bParamError;
             String l_sWriteMessage = null;
@@ -808,7 +790,7 @@ namespace RenviLio
                 if (l_bParamError == false)
                 {
                     // The password control has to be valid to get this far
-                    if (FrmNodeSettingsPicBoxNetworkKeyValid.ValidationStatus == l_bParamValid)
+                    if (FrmNodeSettingsPicBoxNetworkKeyValid.ValidationStatus)
                     {
                         l_sWriteMessage = "The network key has been changed.\nAccept network key change?";
 

@@ -20,7 +20,6 @@ namespace RenviLio
         private void VerifyNVParamPowerLevel(ref ValidIconState l_PowerLevelValid, ref short l_iPowerLevelPortZeroIndex, ref short l_iPowerLevelPortOneIndex, ref short l_iPowerLevelPortTwoIndex, ref short l_iPowerLevelPortThreeIndex)
         {
             #region local variables
-            bool bTemp = true;
             bool bError;
             System.Exception ex1 = null;
             #endregion local variables
@@ -41,7 +40,7 @@ namespace RenviLio
 
                 // The four-antenna check must come before the two-antenna check, so a node that
                 // reports both is read as four-antenna.
-                if (m_Node.SupportsAIQuadNodeAntennas == bTemp)                     // Nodes with 4 antennas
+                if (m_Node.SupportsAIQuadNodeAntennas)                     // Nodes with 4 antennas
                 {
                     // Length is checked before Substring so that a short string is reported as
                     // INVALID and does not throw. A string of length 7 would throw on Substring(6,
@@ -79,7 +78,7 @@ namespace RenviLio
                         bError = true;
                     }
                 }
-                else if (m_Node.SupportsDualNodeAntennas == bTemp || m_Node.SupportsAIDualNodeAntennas == bTemp) // Nodes with 2 antennas
+                else if (m_Node.SupportsDualNodeAntennas || m_Node.SupportsAIDualNodeAntennas) // Nodes with 2 antennas
                 {
                     // On a two-antenna node only ports zero and one come from the string. Ports
                     // two and three are held at their slider Minimum so that the unused sliders
@@ -152,7 +151,7 @@ namespace RenviLio
             // Shared fallback for a wrong length, an index out of range and an exception. Ports
             // that were already parsed are overwritten too, so no partial value reaches the
             // sliders.
-            if (bError == bTemp)
+            if (bError)
             {
                 l_iPowerLevelPortZeroIndex = (short)FrmNodeSettingsTrackBarPowerLevelPortZero.Minimum;
                 l_iPowerLevelPortOneIndex = (short)FrmNodeSettingsTrackBarPowerLevelPortOne.Minimum;
@@ -221,7 +220,6 @@ namespace RenviLio
         private void VerifyNVParamStartFrequency(ref ValidIconState l_StartFreqValid, ref short l_iStartFreqIndex)
         {
             #region local variables
-            bool bTemp = true;
             string sTemp = null;
             System.Exception ex1 = null;
             #endregion local variables
@@ -247,7 +245,7 @@ namespace RenviLio
                     // When m_bLockRange is set, only the slider Minimum is accepted. Any other
                     // in-range index is forced to Minimum and marked INVALID, so the user sees
                     // that it will change.
-                    if (m_bLockRange == bTemp)
+                    if (m_bLockRange)
                     {
                         // If range is locked then the start frequency must alwayse be Min FrmNodeSettingsTrackBarStartFrequency value
                         if (l_iStartFreqIndex != FrmNodeSettingsTrackBarStartFrequency.Minimum)
@@ -295,7 +293,6 @@ namespace RenviLio
         private void VerifyNVParamStopFrequency(ref ValidIconState l_StopFreqValid, ref short l_iStopFreqIndex)
         {
             #region local variables
-            bool bTemp = true;
             string sTemp = null;
             System.Exception ex1 = null;
             #endregion local variables
@@ -320,7 +317,7 @@ namespace RenviLio
                 {
                     // When locked, the stop frequency must sit at the slider Maximum. Together
                     // with the start frequency at Minimum, this pins the range to its full width.
-                    if (m_bLockRange == bTemp)
+                    if (m_bLockRange)
                     {
                         // If range is locked then the stop frequency must alwayse be Max FrmNodeSettingsTrackBarStopFrequency value
                         if (l_iStopFreqIndex != FrmNodeSettingsTrackBarStopFrequency.Maximum)
@@ -369,7 +366,6 @@ namespace RenviLio
         private void VerifyNVParamCurrentFrequency(ref ValidIconState l_CurrentFreqValid, ref short l_iCurrentFreqIndex)
         {
             #region local variables
-            bool bTemp = true;
             string sTemp = null;
             System.Exception ex1 = null;
             #endregion local variables
@@ -392,7 +388,7 @@ namespace RenviLio
                 // Check whether current frequency are valid
                 if (l_iCurrentFreqIndex >= FrmNodeSettingsTrackBarCurrentFrequency.Minimum && l_iCurrentFreqIndex <= FrmNodeSettingsTrackBarCurrentFrequency.Maximum)
                 {
-                    if (m_bLockRange == bTemp)
+                    if (m_bLockRange)
                     {
                         // If range is locked then the current frequency must alwayse be Min FrmNodeSettingsTrackBarCurrentFrequency value
                         if (l_iCurrentFreqIndex != FrmNodeSettingsTrackBarCurrentFrequency.Minimum)
@@ -506,7 +502,6 @@ namespace RenviLio
         private void VerifyNVParamDiagnosticPowerLevel(ref ValidIconState l_DiagnosticPowerLevelValid, ref short l_iDiagnosticPowerLevelPortZeroIndex, ref short l_iDiagnosticPowerLevelPortOneIndex, ref short l_iDiagnosticPowerLevelPortTwoIndex, ref short l_iDiagnosticPowerLevelPortThreeIndex)
         {
             #region local variables
-            bool bTemp = true;
             bool bError;
             System.Exception ex1 = null;
             #endregion local variables
@@ -525,7 +520,7 @@ namespace RenviLio
             try
             {
 
-                if (m_Node.SupportsAIQuadNodeAntennas == bTemp)                     // Nodes with 4 antennas
+                if (m_Node.SupportsAIQuadNodeAntennas)                     // Nodes with 4 antennas
                 {
                     if (m_Node.m_NVDiagnosticPowerLevel.m_sParamValue.Length == 8)            // Check the string length
                     {
@@ -555,7 +550,7 @@ namespace RenviLio
                         bError = true;
                     }
                 }
-                else if (m_Node.SupportsDualNodeAntennas == bTemp || m_Node.SupportsAIDualNodeAntennas == bTemp) // Nodes with 2 antennas
+                else if (m_Node.SupportsDualNodeAntennas || m_Node.SupportsAIDualNodeAntennas) // Nodes with 2 antennas
                 {
                     if (m_Node.m_NVDiagnosticPowerLevel.m_sParamValue.Length == 4)            // Check the string length
                     {
@@ -613,7 +608,7 @@ namespace RenviLio
                 FrmMessageWindow.WriteLine(ex1.Message, String.Format("VerifyNVParamDiagnosticPowerLevel()"), FrmMessageWindow.messageType.EXCEPTION);
             }
 
-            if (bError == bTemp)
+            if (bError)
             {
                 l_iDiagnosticPowerLevelPortZeroIndex = (short)FrmNodeSettingsTrackBarDiagnosticPowerLevelPortZero.Minimum;
                 l_iDiagnosticPowerLevelPortOneIndex = (short)FrmNodeSettingsTrackBarDiagnosticPowerLevelPortOne.Minimum;

@@ -331,7 +331,6 @@ namespace RenviLio
 
         private void SetNodeTypeControlTabs()
         {
-            bool bEnableFeature = true;
 
             // remove all tabs while rebuilding
             FrmNodeSettingsTabs.SelectedIndexChanged -= new EventHandler(SelectedIndexChanged_FrmNodeSettingsTabs);
@@ -340,7 +339,7 @@ namespace RenviLio
             FrmNodeSettingsTabs.TabPages.Clear();
 
             // fix channel numeric range
-            if (m_Node.SupportsFullChannelRange == bEnableFeature)
+            if (m_Node.SupportsFullChannelRange)
             {
                 // set range from 0-15 for antennas and handhelds
                 Int32[] bits = new Int32[4] { 15, 0, 0, 0 };
@@ -386,7 +385,7 @@ namespace RenviLio
                 FrmNodeSettingsTabs.Controls.Add(FrmNodeSettingsDiagnosticTabPage);
 
                 // add the Security Tab on supported products
-                if (m_Node.SupportsAESEncryption == bEnableFeature)
+                if (m_Node.SupportsAESEncryption)
                 {
                     FrmNodeSettingsTabs.Controls.Add(FrmNodeSettingsSecurityTabPage);
                 }
@@ -394,26 +393,26 @@ namespace RenviLio
                 // ENABLE THE FEATURES IN THE UI 
                 // HANDLE OPERATION TAB
                 // antenna is a quad node
-                if (m_Node.SupportsAIQuadNodeAntennas == bEnableFeature)
+                if (m_Node.SupportsAIQuadNodeAntennas)
                 {
                     // add 4 containers 
                     SetOperationTabControlsAIQuadPortAntenna();
                     SetDiagnosticTabControlsAIQuadPortAntenna();
                 }
                 // antenna is dual node
-                else if (m_Node.SupportsAIDualNodeAntennas == bEnableFeature)
+                else if (m_Node.SupportsAIDualNodeAntennas)
                 {
                     SetOperationTabControlsAIDualPortAntenna();
                     SetDiagnosticTabControlsAIDualPortAntenna();
                 }
                 // ai single node 
-                else if (m_Node.SupportsAISingleNodeAntennas == bEnableFeature)
+                else if (m_Node.SupportsAISingleNodeAntennas)
                 {
                     SetOperationTabControlsAISinglePortAntenna();
                     SetDiagnosticTabControlsAISinglePortAntenna();
                 }
                 // older dual node ref antenna
-                else if (m_Node.SupportsDualNodeAntennas == bEnableFeature)
+                else if (m_Node.SupportsDualNodeAntennas)
                 {
                     SetOperationTabControlsDualPortAntenna();
                     SetDiagnosticTabControlsDualPortAntenna();
@@ -436,7 +435,7 @@ namespace RenviLio
                 }
 
                 // set the power slide max level
-                if (m_Node.SupportsFullPowerRange == bEnableFeature)
+                if (m_Node.SupportsFullPowerRange)
                 {
                     FrmNodeSettingsTrackBarPowerLevelPortZero.Maximum = 200;
                     FrmNodeSettingsTrackBarPowerLevelPortOne.Maximum = 200;
@@ -470,14 +469,14 @@ namespace RenviLio
                 FrmNodeSettingsTabs.Controls.Add(FrmNodeSettingsInstallationTabPage);
 
                 // add the Security Tab on supported products
-                if (m_Node.SupportsAESEncryption == bEnableFeature)
+                if (m_Node.SupportsAESEncryption)
                 {
                     FrmNodeSettingsTabs.Controls.Add(FrmNodeSettingsSecurityTabPage);
                 }
 
 
                 // handle on a product basis
-                if (m_Node.SupportsAIIndicator == bEnableFeature)
+                if (m_Node.SupportsAIIndicator)
                 {
                     // indictor name label
                     FrmNodeSettingsLabelMarkerTagAlert.Text = string.Format("Operator Lockout:");
@@ -497,7 +496,7 @@ namespace RenviLio
                 FrmNodeSettingsTabs.Controls.Add(FrmNodeSettingsInstallationTabPage);
 
                 // add the Security Tab on supported products
-                if (m_Node.SupportsAESEncryption == bEnableFeature)
+                if (m_Node.SupportsAESEncryption)
                 {
                     FrmNodeSettingsTabs.Controls.Add(FrmNodeSettingsSecurityTabPage);
                 }

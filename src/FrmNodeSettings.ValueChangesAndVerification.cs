@@ -137,7 +137,6 @@ namespace RenviLio
         /// <param name="l_iChannel">Contains the integer value of the NV Channel returned.</param>
         private void VerifyNVParamChannel(ref ValidIconState l_ChannelValid, ref Int16 l_iChannel)
         {
-            Boolean l_bSupportsFullChannelRange = true;
             Int16 l_iMaximum = 0;
             Int16 l_iMinimum = 0;
             Exception l_ExceptionObject = null;
@@ -155,7 +154,7 @@ namespace RenviLio
                 l_iChannel = Convert.ToInt16(m_Node.m_NVChannel.m_sParamValue);
 
                 // Nodes with the full channel range accept 0 to 15; other nodes accept 0 to 14.
-                if (m_Node.SupportsFullChannelRange == l_bSupportsFullChannelRange)
+                if (m_Node.SupportsFullChannelRange)
                 {
                     l_iMaximum = 0xF;
                     l_iMinimum = 0;
@@ -334,7 +333,6 @@ namespace RenviLio
         /// <param name="l_bReverseInput">Contains the boolean value of the Reverse Input returned.</param>
         private void VerifyNVParamReverseInput(ref ValidIconState l_ReverseInputValid, ref Boolean l_bReverseInput)
         {
-            Boolean l_bSupportsRevInCommErrBools = true;
             String l_sDisabledBool = null;
             String l_sEnabledBool = null;
             Exception l_ExceptionObject = null;
@@ -350,7 +348,7 @@ namespace RenviLio
                     // The true and false text depends on the node: "0"/"1" when it supports the
                     // boolean form, otherwise "1"/"2". Under the second scheme a stored "0" is
                     // INVALID.
-                    if (m_Node.SupportsRevInCommErrBools == l_bSupportsRevInCommErrBools)
+                    if (m_Node.SupportsRevInCommErrBools)
                     {
                         l_sDisabledBool = String.Format("0");
                         l_sEnabledBool = String.Format("1");
@@ -400,7 +398,6 @@ namespace RenviLio
         /// <param name="l_bCommErrBeep">Contains the boolean value of the CommErrBeep returned.</param>
         private void VerifyNVParamCommErr(ref ValidIconState l_CommErrBeepValid, ref Boolean l_bCommErrBeep)
         {
-            Boolean l_bSupportsRevInCommErrBools = true;
             String l_sDisabledBool = null;
             String l_sEnabledBool = null;
             Exception l_ExceptionObject = null;
@@ -415,7 +412,7 @@ namespace RenviLio
                 {
                     // The same encoding rule as reverse input applies: "0"/"1" or "1"/"2",
                     // depending on SupportsRevInCommErrBools.
-                    if (m_Node.SupportsRevInCommErrBools == l_bSupportsRevInCommErrBools)
+                    if (m_Node.SupportsRevInCommErrBools)
                     {
                         l_sDisabledBool = String.Format("0");
                         l_sEnabledBool = String.Format("1");
@@ -740,7 +737,6 @@ namespace RenviLio
         /// <param name="l_iScanHoldoffIndex">Contains the integer value of the NV Scan Hold-off returned.</param>
         private void VerifyNVParamScanHoldOff(ref ValidIconState l_ScanHoldoffValid, ref Int16 l_iScanHoldoffIndex)
         {
-            Boolean l_bSupportsIndexedScanHoldoff = true;
             Int16 l_i50MSValue = 0;
             Int16 l_i100MSValue = 0;
             Int16 l_i200MSValue = 0;
@@ -759,7 +755,7 @@ namespace RenviLio
                 // Nodes with indexed hold-off store the slot number 0 to 3 directly. Other nodes
                 // store a raw count, so 185, 415, 875 and 1220 map to slots 0, 1, 2 and 3. The
                 // returned value is always the slot, never the raw value.
-                if (m_Node.SupportsIndexedScanHoldoff == l_bSupportsIndexedScanHoldoff)
+                if (m_Node.SupportsIndexedScanHoldoff)
                 {
                     l_i50MSValue = 0;
                     l_i100MSValue = 1;
@@ -830,7 +826,6 @@ namespace RenviLio
         /// <param name="l_iMultiplexLines">Contains the integer value of the NV Multiplex Lines returned.</param>
         private void VerifyNVParamMultiplexLines(ref ValidIconState l_MultiplexLinesValid, ref Int16 l_iMultiplexLines)
         {
-            Boolean l_bSupportsAIQuadNodeAntennas = true;
             Exception l_ExceptionObject = null;
 
             l_MultiplexLinesValid = ValidIconState.INVALID;
@@ -854,7 +849,7 @@ namespace RenviLio
                     l_MultiplexLinesValid = ValidIconState.VALID;
 
                     // Nodes with quad antennas accept 1 to 4 lines; other nodes accept 1 to 8.
-                    if (m_Node.SupportsAIQuadNodeAntennas == l_bSupportsAIQuadNodeAntennas)
+                    if (m_Node.SupportsAIQuadNodeAntennas)
                     {
                         if ((l_iMultiplexLines < 1) || (l_iMultiplexLines > 4))
                         {
@@ -877,7 +872,7 @@ namespace RenviLio
                 // The fallback depends on node type: 4 lines for quad-antenna nodes and 1
                 // otherwise. An empty value above still gives 1 for both types, without reaching
                 // this path.
-                if (m_Node.SupportsAIQuadNodeAntennas == l_bSupportsAIQuadNodeAntennas)
+                if (m_Node.SupportsAIQuadNodeAntennas)
                 {
                     l_iMultiplexLines = 4;
                 }
@@ -955,7 +950,6 @@ namespace RenviLio
             ref Int16 l_iCurrentFreqIndex)
         {
             Boolean l_bError = true;
-            Boolean l_bInvalid = true;
             Exception l_ExceptionObject = null;
 
             l_bError = false;
@@ -997,7 +991,7 @@ namespace RenviLio
             // current are never partly defaulted. The stop index is taken from the start track
             // bar's Maximum, not the stop bar's, so the default range spans the whole start
             // slider.
-            if (l_bError == l_bInvalid)
+            if (l_bError)
             {
                 l_iStartFreqIndex = (Int16)FrmNodeSettingsTrackBarStartFrequency.Minimum;
                 l_StartFreqValid = ValidIconState.INVALID;

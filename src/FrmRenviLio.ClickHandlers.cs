@@ -432,14 +432,13 @@ namespace RenviLio
 
         private void Click_RetainNodesToolStripMenuItem(object l_Sender, EventArgs l_EventArgs)
         {
-            Boolean l_bToBeCompared = true;
             // This flips the Checked state: unchecked becomes checked and checked becomes
             // unchecked.
             if (m_RetainNodesToolStripMenuItem.Checked != true)
             {
                 this.m_RetainNodesToolStripMenuItem.Checked = true;
             }
-            else if (m_RetainNodesToolStripMenuItem.Checked == l_bToBeCompared)
+            else if (m_RetainNodesToolStripMenuItem.Checked)
             {
                 this.m_RetainNodesToolStripMenuItem.Checked = false;
             }
@@ -566,7 +565,6 @@ namespace RenviLio
 
         private void Click_UploadScriptToolStripMenuItem(object l_Sender, EventArgs l_EventArgs)
         {
-            Boolean l_bToBeCompared = true;
             Int32 l_iElriRenUtilityHubChannel = 4;
 
             String[] l_MacAddress = null;
@@ -625,7 +623,7 @@ namespace RenviLio
                 // Both outcomes reach here: either no node is selected, or the selected node's
                 // values could not be converted. In either case the address fields are emptied, so
                 // nothing from a partial fill remains.
-                if (l_bUpdateWindowWithElriRenUtilityHubInfo == l_bToBeCompared)
+                if (l_bUpdateWindowWithElriRenUtilityHubInfo)
                 {
                     // The channel falls back to 4, the value fixed at the top of this method.
                     this.m_FrmUpdateScript.ChannelUpDownValue = l_iElriRenUtilityHubChannel;
@@ -718,12 +716,11 @@ namespace RenviLio
 
         private String CrossThread_GetComboChannelFilter()
         {
-            Boolean l_bTargetState = true;
             String l_sFinalText = null;
 
             // InvokeRequired is checked on the tool strip that hosts the combo box, since the
             // combo box belongs to the tool strip.
-            if (m_ToolStrip.InvokeRequired == l_bTargetState)
+            if (m_ToolStrip.InvokeRequired)
             {
                 l_sFinalText = (String)this.Invoke(new GetComboBoxText(CrossThread_GetComboChannelFilter));
             }
@@ -755,12 +752,11 @@ namespace RenviLio
 
         private void CrossThread_UpdateChannelFilterStatus(String l_sChannel)
         {
-            Boolean l_bTargetState = true;
             Object[] l_Arguments = null;
             UpdateComboBoxDelegate l_Delegate = null;
             // The call is sent to the UI thread when needed, and the SelectedIndex change is made
             // only there.
-            if (m_ToolStrip.InvokeRequired == l_bTargetState)
+            if (m_ToolStrip.InvokeRequired)
             {
                 l_Delegate = new UpdateComboBoxDelegate(CrossThread_UpdateChannelFilterStatus);
                 l_Arguments = new Object[1];

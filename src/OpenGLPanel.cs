@@ -1307,7 +1307,6 @@ namespace RenviLio
         /// </summary>
         private void MouseDownWorker(Int32 l_iMouseX, Int32 l_iMouseY)
         {
-            Boolean bFoundSelected = true;
             ElriRenNode SelectedNode = null;
             Int32 i = 0;
             ElriRenNode ThisNode = null;
@@ -1344,7 +1343,7 @@ namespace RenviLio
 
                     if (SelectedNode != null)
                     {
-                        if (m_bMouseLeftDown == bFoundSelected)
+                        if (m_bMouseLeftDown)
                         {
                             this.Cursor = System.Windows.Forms.Cursors.Hand;
 
@@ -1352,7 +1351,7 @@ namespace RenviLio
                             m_SelectedNode = SelectedNode;
                             OnNodeSingleClicked(SelectedNode, l_iMouseX, l_iMouseY);
                         }
-                        else if (m_bMouseRightDown == bFoundSelected)
+                        else if (m_bMouseRightDown)
                         {
                             // Only node types that can take part in a pairing start a pairing
                             // drag; for others the right-button state is dropped here, so

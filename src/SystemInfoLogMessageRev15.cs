@@ -163,7 +163,6 @@ namespace RenviLio
         [return: MarshalAs(UnmanagedType.U1)]
         public override bool DecodeLogMessage(string l_LogMessage)
         {
-            bool l_bRetVal = true;
 
             bool l_bDecoded = false;
 
@@ -180,7 +179,7 @@ namespace RenviLio
                 // code over unchanged.
                 m_InfoCode = (SystemInfoCode)sg;
 
-                if (l_bTest == l_bRetVal)
+                if (l_bTest)
                 {                    
                     if (m_InfoCode == SystemInfoCode.UNKNOWN)
                     {
