@@ -609,7 +609,7 @@ namespace RenviLio
                     // Success needs the port event to be signalled and the first pooled message to
                     // be exactly "clrChunks". A timeout, an empty pool or any other reply counts
                     // as a failed attempt.
-                    if ((l_bSignaled == true) && (m_RPSerialPort.MessagePool.Count > 0) && (string.Compare((string)m_RPSerialPort.MessagePool[0], (string)string.Format("clrChunks")) == 0))
+                    if ((l_bSignaled == true) && (m_RPSerialPort.MessagePool.Count > 0) && (string.Compare((string)m_RPSerialPort.MessagePool[0], string.Format("clrChunks")) == 0))
                     {
                         l_bHasBeenSetStatus = false;
                     }
