@@ -124,12 +124,12 @@ namespace RenviLio
         {
             // The type byte is used exactly as received. Only the address and message-number bytes
             // are masked to 6 bits, which strips the 01 pattern carried in bits 6 and 7.
-            m_iRetMessageType = (RS485MessageFrame.MessageType)MessageFrame.RS485MessageFrameBuffer[0];
+            m_iRetMessageType = (RS485MessageFrame.MessageType)MessageFrame.RS485MessageFrameBuffer[(int)RS485MessageFrame.AddressOffset.RS485MSG_MSGTYPE_OS];
 
             // message address is the lower 6-bits,  bits 6&7 are always 01
-            m_iRetDestAddress = (byte)(MessageFrame.RS485MessageFrameBuffer[1] & 0x3F);
-            m_iRetSourceAddress = (byte)(MessageFrame.RS485MessageFrameBuffer[2] & 0x3F);
-            m_iRetMessageNumber = (byte)(MessageFrame.RS485MessageFrameBuffer[3] & 0x3F);
+            m_iRetDestAddress = (byte)(MessageFrame.RS485MessageFrameBuffer[(int)RS485MessageFrame.AddressOffset.RS485MSG_DESTADDR_OS] & 0x3F);
+            m_iRetSourceAddress = (byte)(MessageFrame.RS485MessageFrameBuffer[(int)RS485MessageFrame.AddressOffset.RS485MSG_SRCADDR_OS] & 0x3F);
+            m_iRetMessageNumber = (byte)(MessageFrame.RS485MessageFrameBuffer[(int)RS485MessageFrame.AddressOffset.RS485MSG_MSGNUM_OS] & 0x3F);
         }
 
         /// <summary>
@@ -168,15 +168,15 @@ namespace RenviLio
             if (m_MessageFrame.AllocatedRS485FrameBufferBytes >= l_BuiltMsgBufferLength)
             {
                 // build the message
-                m_MessageFrame.RS485MessageFrameBuffer[0] = (byte)RS485MessageFrame.MessageType.SOH;  // message type
+                m_MessageFrame.RS485MessageFrameBuffer[(int)RS485MessageFrame.AddressOffset.RS485MSG_MSGTYPE_OS] = (byte)RS485MessageFrame.MessageType.SOH;  // message type
                 // Unlike the source and number bytes, the destination is written without OR-ing in
                 // 0x40. The value from SendDestinationAddress goes out exactly as it is set.
-                m_MessageFrame.RS485MessageFrameBuffer[1] = (byte)(m_iDestAddress);  // 6-bit unit Address
+                m_MessageFrame.RS485MessageFrameBuffer[(int)RS485MessageFrame.AddressOffset.RS485MSG_DESTADDR_OS] = (byte)(m_iDestAddress);  // 6-bit unit Address
                 // message address is the lower 6-bits,  bits 6&7 are always 01
-                m_MessageFrame.RS485MessageFrameBuffer[2] = (byte)(m_iLocalAddress | 0x40);
+                m_MessageFrame.RS485MessageFrameBuffer[(int)RS485MessageFrame.AddressOffset.RS485MSG_SRCADDR_OS] = (byte)(m_iLocalAddress | 0x40);
                 // message address is the lower 6-bits,  bits 6&7 are always 01
-                m_MessageFrame.RS485MessageFrameBuffer[3] = (byte)((m_iMessageNumber) | 0x40);
-                m_MessageFrame.RS485MessageFrameBuffer[4] = (byte)('H');   // message ID
+                m_MessageFrame.RS485MessageFrameBuffer[(int)RS485MessageFrame.AddressOffset.RS485MSG_MSGNUM_OS] = (byte)((m_iMessageNumber) | 0x40);
+                m_MessageFrame.RS485MessageFrameBuffer[(int)RS485MessageFrame.AddressOffset.RS485MSG_DATA_CMD_OS] = (byte)RS485MessageFrame.RPExtendedCommandType.RP_EXT_CLOG_CMD;   // message ID
                 // Log message filter byte, bits 6&7 are always 01
                 m_MessageFrame.RS485MessageFrameBuffer[5] = (byte)((byte)m_LogEntryDataArgs.LogTypeSelected | 0x40);
 
@@ -209,13 +209,13 @@ namespace RenviLio
             if (m_MessageFrame.AllocatedRS485FrameBufferBytes >= l_BuiltMsgBufferLength)
             {
                 // build the message
-                m_MessageFrame.RS485MessageFrameBuffer[0] = (byte)RS485MessageFrame.MessageType.SOH;  // message type
-                m_MessageFrame.RS485MessageFrameBuffer[1] = (byte)(m_iDestAddress);  // 6-bit unit Address
+                m_MessageFrame.RS485MessageFrameBuffer[(int)RS485MessageFrame.AddressOffset.RS485MSG_MSGTYPE_OS] = (byte)RS485MessageFrame.MessageType.SOH;  // message type
+                m_MessageFrame.RS485MessageFrameBuffer[(int)RS485MessageFrame.AddressOffset.RS485MSG_DESTADDR_OS] = (byte)(m_iDestAddress);  // 6-bit unit Address
                 // message address is the lower 6-bits,  bits 6&7 are always 01
-                m_MessageFrame.RS485MessageFrameBuffer[2] = (byte)(m_iLocalAddress | 0x40);
+                m_MessageFrame.RS485MessageFrameBuffer[(int)RS485MessageFrame.AddressOffset.RS485MSG_SRCADDR_OS] = (byte)(m_iLocalAddress | 0x40);
                 // message address is the lower 6-bits,  bits 6&7 are always 01
-                m_MessageFrame.RS485MessageFrameBuffer[3] = (byte)((m_iMessageNumber) | 0x40);
-                m_MessageFrame.RS485MessageFrameBuffer[4] = (byte)('I');   // message ID
+                m_MessageFrame.RS485MessageFrameBuffer[(int)RS485MessageFrame.AddressOffset.RS485MSG_MSGNUM_OS] = (byte)((m_iMessageNumber) | 0x40);
+                m_MessageFrame.RS485MessageFrameBuffer[(int)RS485MessageFrame.AddressOffset.RS485MSG_DATA_CMD_OS] = (byte)RS485MessageFrame.RPExtendedCommandType.RP_EXT_GLOG_CMD;   // message ID
                 // Log message filter byte, bits 6&7 are always 01
                 m_MessageFrame.RS485MessageFrameBuffer[5] = (byte)((byte)m_LogEntryDataArgs.LogTypeSelected | 0x40);
 
@@ -250,13 +250,13 @@ namespace RenviLio
             if (m_MessageFrame.AllocatedRS485FrameBufferBytes >= l_BuiltMsgBufferLength)
             {
                 // build the message
-                m_MessageFrame.RS485MessageFrameBuffer[0] = (byte)RS485MessageFrame.MessageType.SOH; 
-                m_MessageFrame.RS485MessageFrameBuffer[1] = (byte)(m_iDestAddress);  // 6-bit unit Address
+                m_MessageFrame.RS485MessageFrameBuffer[(int)RS485MessageFrame.AddressOffset.RS485MSG_MSGTYPE_OS] = (byte)RS485MessageFrame.MessageType.SOH; 
+                m_MessageFrame.RS485MessageFrameBuffer[(int)RS485MessageFrame.AddressOffset.RS485MSG_DESTADDR_OS] = (byte)(m_iDestAddress);  // 6-bit unit Address
                 // message address is the lower 6-bits,  bits 6&7 are always 01
-                m_MessageFrame.RS485MessageFrameBuffer[2] = (byte)(m_iLocalAddress | 0x40);
+                m_MessageFrame.RS485MessageFrameBuffer[(int)RS485MessageFrame.AddressOffset.RS485MSG_SRCADDR_OS] = (byte)(m_iLocalAddress | 0x40);
                 // message address is the lower 6-bits,  bits 6&7 are always 01
-                m_MessageFrame.RS485MessageFrameBuffer[3] = (byte)((m_iMessageNumber) | 0x40);
-                m_MessageFrame.RS485MessageFrameBuffer[4] = (byte)('J') ;   // message ID
+                m_MessageFrame.RS485MessageFrameBuffer[(int)RS485MessageFrame.AddressOffset.RS485MSG_MSGNUM_OS] = (byte)((m_iMessageNumber) | 0x40);
+                m_MessageFrame.RS485MessageFrameBuffer[(int)RS485MessageFrame.AddressOffset.RS485MSG_DATA_CMD_OS] = (byte)RS485MessageFrame.RPExtendedCommandType.RP_EXT_RLOG_CMD;   // message ID
                 // Log message filter byte, bits 6&7 are always 01
                 m_MessageFrame.RS485MessageFrameBuffer[5] = (byte)((byte)m_LogEntryDataArgs.LogTypeSelected | 0x40);
 
@@ -316,13 +316,13 @@ namespace RenviLio
             if (m_MessageFrame.AllocatedRS485FrameBufferBytes >= l_BuiltMsgBufferLength)
             {
                 // build the message
-                m_MessageFrame.RS485MessageFrameBuffer[0] = (byte)RS485MessageFrame.MessageType.SOH; 
-                m_MessageFrame.RS485MessageFrameBuffer[1] = (byte)(m_iDestAddress);  // 6-bit unit Address
+                m_MessageFrame.RS485MessageFrameBuffer[(int)RS485MessageFrame.AddressOffset.RS485MSG_MSGTYPE_OS] = (byte)RS485MessageFrame.MessageType.SOH; 
+                m_MessageFrame.RS485MessageFrameBuffer[(int)RS485MessageFrame.AddressOffset.RS485MSG_DESTADDR_OS] = (byte)(m_iDestAddress);  // 6-bit unit Address
                 // message address is the lower 6-bits,  bits 6&7 are always 01
-                m_MessageFrame.RS485MessageFrameBuffer[2] = (byte)(m_iLocalAddress | 0x40);
+                m_MessageFrame.RS485MessageFrameBuffer[(int)RS485MessageFrame.AddressOffset.RS485MSG_SRCADDR_OS] = (byte)(m_iLocalAddress | 0x40);
                 // message address is the lower 6-bits,  bits 6&7 are always 01
-                m_MessageFrame.RS485MessageFrameBuffer[3] = (byte)((m_iMessageNumber) | 0x40);
-                m_MessageFrame.RS485MessageFrameBuffer[4] = (byte)('G');   // message ID
+                m_MessageFrame.RS485MessageFrameBuffer[(int)RS485MessageFrame.AddressOffset.RS485MSG_MSGNUM_OS] = (byte)((m_iMessageNumber) | 0x40);
+                m_MessageFrame.RS485MessageFrameBuffer[(int)RS485MessageFrame.AddressOffset.RS485MSG_DATA_CMD_OS] = (byte)RS485MessageFrame.RPExtendedCommandType.RP_EXT_RTC_CMD;   // message ID
                 // RTC operation flag byte, bits 6&7 are always 01
                 m_MessageFrame.RS485MessageFrameBuffer[5] = (byte)((byte)m_RealTimeClockDataArgs.OpFlag
                     | 0x40);
