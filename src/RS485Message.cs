@@ -377,11 +377,11 @@ namespace RenviLio
                     // unpack the version
                     LogEntryArgs.LogEntryVersion = 
                         Convert.ToUInt16(System.Text.Encoding.UTF8.GetString(
-                        m_MessageFrame.RS485MessageFrameBuffer, 4, 4), 16);
+                        m_MessageFrame.RS485MessageFrameBuffer, (int)LogEntryDataArgs.LogEntryDataFieldOffset.RS485MSG_LOG_ENTRY_VERSION_OS, (int)LogEntryDataArgs.LogEntryDataFieldSize.RS485MSG_LOG_ENTRY_VERSION_FS), 16);
                     // unpack the total entries 
                     LogEntryArgs.TotalLogEntries = 
                         Convert.ToUInt16(System.Text.Encoding.UTF8.GetString(
-                        m_MessageFrame.RS485MessageFrameBuffer, 8, 4), 16);
+                        m_MessageFrame.RS485MessageFrameBuffer, (int)LogEntryDataArgs.LogEntryDataFieldOffset.RS485MSG_LOG_TOTAL_ENTRIES_OS, (int)LogEntryDataArgs.LogEntryDataFieldSize.RS485MSG_LOG_TOTAL_ENTRIES_FS), 16);
                     l_Result = true;
                 }
                 else
@@ -412,17 +412,17 @@ namespace RenviLio
                 // Int16 can go negative, a frame shorter than 8 bytes gives a negative length and
                 // is refused here rather than passed to Array.Copy. For example, a 20-byte frame
                 // leaves 12 data bytes, copied from offset 5.
-                if (l_ArgsLength >= 0 && l_ArgsLength <= 56)
+                if (l_ArgsLength >= 0 && l_ArgsLength <= (int)LogEntryDataArgs.LogEntryDataFieldSize.RS485MSG_LOG_ENTRY_DATA_MAX_BYTES_FS)
                 {
                     // unpack the status
-                    LogEntryArgs.LogEntryStatus = MessageFrame.RS485MessageFrameBuffer[4];
+                    LogEntryArgs.LogEntryStatus = MessageFrame.RS485MessageFrameBuffer[(int)LogEntryDataArgs.LogEntryDataFieldOffset.RS485MSG_LOG_STATUS_FLAG_OS];
                     // Bit 6 (0x40) is cleared so the status byte holds only its value bits. Every
                     // byte this protocol sets in the header area carries 0x40, so it has to be
                     // removed before the status is compared.
                     LogEntryArgs.LogEntryStatus = (byte)(LogEntryArgs.LogEntryStatus & ~0x40);
 
                     // save the data
-                    Array.Copy(m_MessageFrame.RS485MessageFrameBuffer, 5, 
+                    Array.Copy(m_MessageFrame.RS485MessageFrameBuffer, (int)LogEntryDataArgs.LogEntryDataFieldOffset.RS485MSG_LOG_ENTRY_DATA_OS, 
                         m_LogEntryDataArgs.LogEntryBytes, 0, l_ArgsLength);
                     LogEntryArgs.LogEntryBytesLength = (UInt16)l_ArgsLength;
 
@@ -458,7 +458,7 @@ namespace RenviLio
                 {
                     // unpack the status
                     RealTimeClockArgs.RTCStatus = 
-                        (RealTimeClockDataArgs.RTCStatusFlag)m_MessageFrame.RS485MessageFrameBuffer[4];
+                        (RealTimeClockDataArgs.RTCStatusFlag)m_MessageFrame.RS485MessageFrameBuffer[(int)RealTimeClockDataArgs.RTCDataFieldOffset.RS485MSG_RTC_STATUS_FLAG_OS];
                     // Bit 6 is cleared in the same way as in the other status bytes. The six
                     // fields that follow are each two ASCII hex characters, found at offsets 5, 7,
                     // 9, 11, 13 and 15. They end at byte 16, and that is why a frame must be at
@@ -467,22 +467,22 @@ namespace RenviLio
                         (byte)RealTimeClockArgs.RTCStatus & ~0x40);
                     // unpack the Year
                     RealTimeClockArgs.RTCYear = Convert.ToByte(System.Text.Encoding.UTF8.GetString(
-                        m_MessageFrame.RS485MessageFrameBuffer, 5, 2), 16);
+                        m_MessageFrame.RS485MessageFrameBuffer, (int)RealTimeClockDataArgs.RTCDataFieldOffset.RS485MSG_RTC_YEAR_OS, (int)RealTimeClockDataArgs.RTCDataFieldSize.RS485MSG_RTC_YEAR_FS), 16);
                     // unpack the Month
                     RealTimeClockArgs.RTCMonth = Convert.ToByte(System.Text.Encoding.UTF8.GetString(
-                        m_MessageFrame.RS485MessageFrameBuffer, 7, 2), 16);
+                        m_MessageFrame.RS485MessageFrameBuffer, (int)RealTimeClockDataArgs.RTCDataFieldOffset.RS485MSG_RTC_MONTH_OS, (int)RealTimeClockDataArgs.RTCDataFieldSize.RS485MSG_RTC_MONTH_FS), 16);
                     // unpack the Day
                     RealTimeClockArgs.RTCDay = Convert.ToByte(System.Text.Encoding.UTF8.GetString(
-                        m_MessageFrame.RS485MessageFrameBuffer, 9, 2), 16);
+                        m_MessageFrame.RS485MessageFrameBuffer, (int)RealTimeClockDataArgs.RTCDataFieldOffset.RS485MSG_RTC_DAY_OS, (int)RealTimeClockDataArgs.RTCDataFieldSize.RS485MSG_RTC_DAY_FS), 16);
                     // unpack the Hour
                     RealTimeClockArgs.RTCHour = Convert.ToByte(System.Text.Encoding.UTF8.GetString(
-                        m_MessageFrame.RS485MessageFrameBuffer, 11, 2), 16);
+                        m_MessageFrame.RS485MessageFrameBuffer, (int)RealTimeClockDataArgs.RTCDataFieldOffset.RS485MSG_RTC_HOUR_OS, (int)RealTimeClockDataArgs.RTCDataFieldSize.RS485MSG_RTC_HOUR_FS), 16);
                     // unpack the Minute
                     RealTimeClockArgs.RTCMinute = Convert.ToByte(System.Text.Encoding.UTF8.GetString(
-                        m_MessageFrame.RS485MessageFrameBuffer, 13, 2), 16);
+                        m_MessageFrame.RS485MessageFrameBuffer, (int)RealTimeClockDataArgs.RTCDataFieldOffset.RS485MSG_RTC_MINUTE_OS, (int)RealTimeClockDataArgs.RTCDataFieldSize.RS485MSG_RTC_MINUTE_FS), 16);
                     // unpack the Second
                     RealTimeClockArgs.RTCSecond = Convert.ToByte(System.Text.Encoding.UTF8.GetString(
-                        m_MessageFrame.RS485MessageFrameBuffer, 15, 2), 16);
+                        m_MessageFrame.RS485MessageFrameBuffer, (int)RealTimeClockDataArgs.RTCDataFieldOffset.RS485MSG_RTC_SECOND_OS, (int)RealTimeClockDataArgs.RTCDataFieldSize.RS485MSG_RTC_SECOND_FS), 16);
                     l_Result = true;
                 }
                 else
