@@ -413,9 +413,9 @@ namespace RenviLio
       {
         try
         {
-          if (this.m_FirmwareVersion != (System.Version) null && this.m_FirmwareVersion.CompareTo((object) ElriRenNode.m_AESEncryptSupport) >= 0 && this.m_PlatformType == ElriRenNode.SLPlatformType.SM220)
+          if (this.m_FirmwareVersion != null && this.m_FirmwareVersion.CompareTo(ElriRenNode.m_AESEncryptSupport) >= 0 && this.m_PlatformType == ElriRenNode.SLPlatformType.SM220)
             return true;
-          if (this.m_FirmwareVersion != (System.Version) null && this.m_FirmwareVersion.CompareTo((object) ElriRenNode.m_AESEncryptSupport) < 0)
+          if (this.m_FirmwareVersion != null && this.m_FirmwareVersion.CompareTo(ElriRenNode.m_AESEncryptSupport) < 0)
           {
             if (this.m_PlatformType == ElriRenNode.SLPlatformType.CEL_ZIC2410)
               return false;
@@ -438,9 +438,9 @@ namespace RenviLio
       {
         try
         {
-          if (this.m_FirmwareVersion != (System.Version) null && this.m_FirmwareVersion.CompareTo((object) ElriRenNode.m_AINodeIndicatorSupport) >= 0)
+          if (this.m_FirmwareVersion != null && this.m_FirmwareVersion.CompareTo(ElriRenNode.m_AINodeIndicatorSupport) >= 0)
           {
-            if (this.m_ScriptVersion != (System.Version) null && this.m_ScriptVersion.CompareTo((object) ElriRenNode.m_AINodeIndicatorScriptSupport) >= 0)
+            if (this.m_ScriptVersion != null && this.m_ScriptVersion.CompareTo(ElriRenNode.m_AINodeIndicatorScriptSupport) >= 0)
             {
               if (this.m_PlatformType == ElriRenNode.SLPlatformType.SM220)
                 return true;
@@ -467,9 +467,9 @@ namespace RenviLio
         {
           if (this.SupportsAIQuadNodeAntennas)
             return true;
-          if (this.m_FirmwareVersion != (System.Version) null && this.m_FirmwareVersion.CompareTo((object) ElriRenNode.m_DualNodeAntennaSupport) >= 0)
+          if (this.m_FirmwareVersion != null && this.m_FirmwareVersion.CompareTo(ElriRenNode.m_DualNodeAntennaSupport) >= 0)
           {
-            if (this.m_ScriptVersion != (System.Version) null && this.m_ScriptVersion.CompareTo((object) ElriRenNode.m_NoCustomMultiplexerScriptSupport) >= 0)
+            if (this.m_ScriptVersion != null && this.m_ScriptVersion.CompareTo(ElriRenNode.m_NoCustomMultiplexerScriptSupport) >= 0)
             {
               if (this.m_PlatformType == ElriRenNode.SLPlatformType.SM220)
                 return false;
@@ -493,7 +493,7 @@ namespace RenviLio
       {
         try
         {
-          if (this.m_FirmwareVersion != (System.Version) null && this.m_FirmwareVersion.CompareTo((object) ElriRenNode.m_AINodeAntennaSupport) >= 0 && (this.m_ScriptVersion != (System.Version) null && this.m_ScriptVersion.CompareTo((object) ElriRenNode.m_AINodeAntennaScriptSupport) >= 0 && (this.m_PlatformType == ElriRenNode.SLPlatformType.SM220 && this.m_HardwareConfigType == ElriRenNode.SLHardwareConfigType.SM220_QUAD_CONFIG)) && (this.m_ReaderType == ElriRenNode.SLReaderType.THINGMAGIC_M7E_MEGA || this.m_ReaderType == ElriRenNode.SLReaderType.THINGMAGIC_M7E_TERA))
+          if (this.m_FirmwareVersion != null && this.m_FirmwareVersion.CompareTo(ElriRenNode.m_AINodeAntennaSupport) >= 0 && (this.m_ScriptVersion != null && this.m_ScriptVersion.CompareTo(ElriRenNode.m_AINodeAntennaScriptSupport) >= 0 && (this.m_PlatformType == ElriRenNode.SLPlatformType.SM220 && this.m_HardwareConfigType == ElriRenNode.SLHardwareConfigType.SM220_QUAD_CONFIG)) && (this.m_ReaderType == ElriRenNode.SLReaderType.THINGMAGIC_M7E_MEGA || this.m_ReaderType == ElriRenNode.SLReaderType.THINGMAGIC_M7E_TERA))
             return true;
           return false;
         }
@@ -513,9 +513,9 @@ namespace RenviLio
       {
         try
         {
-          if (this.m_FirmwareVersion != (System.Version) null && this.m_FirmwareVersion.CompareTo((object) ElriRenNode.m_AINodeAntennaSupport) >= 0)
+          if (this.m_FirmwareVersion != null && this.m_FirmwareVersion.CompareTo(ElriRenNode.m_AINodeAntennaSupport) >= 0)
           {
-            if (this.m_ScriptVersion != (System.Version) null && this.m_ScriptVersion.CompareTo((object) ElriRenNode.m_AINodeAntennaScriptSupport) >= 0)
+            if (this.m_ScriptVersion != null && this.m_ScriptVersion.CompareTo(ElriRenNode.m_AINodeAntennaScriptSupport) >= 0)
             {
               if (this.m_PlatformType == ElriRenNode.SLPlatformType.SM220)
               {
@@ -545,7 +545,7 @@ namespace RenviLio
       {
         try
         {
-          if (this.m_FirmwareVersion != (System.Version) null && this.m_FirmwareVersion.CompareTo((object) ElriRenNode.m_AINodeAntennaSupport) >= 0 && (this.m_ScriptVersion != (System.Version) null && this.m_ScriptVersion.CompareTo((object) ElriRenNode.m_AINodeAntennaScriptSupport) >= 0 && this.m_PlatformType == ElriRenNode.SLPlatformType.SM220) && this.m_HardwareConfigType == ElriRenNode.SLHardwareConfigType.SM220_CONFIG && this.m_ReaderType == ElriRenNode.SLReaderType.THINGMAGIC_M7E_MEGA)
+          if (this.m_FirmwareVersion != null && this.m_FirmwareVersion.CompareTo(ElriRenNode.m_AINodeAntennaSupport) >= 0 && (this.m_ScriptVersion != null && this.m_ScriptVersion.CompareTo(ElriRenNode.m_AINodeAntennaScriptSupport) >= 0 && this.m_PlatformType == ElriRenNode.SLPlatformType.SM220) && this.m_HardwareConfigType == ElriRenNode.SLHardwareConfigType.SM220_CONFIG && this.m_ReaderType == ElriRenNode.SLReaderType.THINGMAGIC_M7E_MEGA)
             return true;
           return false;
         }
@@ -565,9 +565,9 @@ namespace RenviLio
       {
         try
         {
-          if (this.m_FirmwareVersion != (System.Version) null && this.m_FirmwareVersion.CompareTo((object) ElriRenNode.m_DualNodeAntennaSupport) >= 0)
+          if (this.m_FirmwareVersion != null && this.m_FirmwareVersion.CompareTo(ElriRenNode.m_DualNodeAntennaSupport) >= 0)
           {
-            if (this.m_ScriptVersion != (System.Version) null && this.m_ScriptVersion.CompareTo((object) ElriRenNode.m_DualNodeAntennaScriptSupport) >= 0)
+            if (this.m_ScriptVersion != null && this.m_ScriptVersion.CompareTo(ElriRenNode.m_DualNodeAntennaScriptSupport) >= 0)
             {
               if (this.m_PlatformType == ElriRenNode.SLPlatformType.SM220)
               {
@@ -597,9 +597,9 @@ namespace RenviLio
       {
         try
         {
-          if (this.m_FirmwareVersion != (System.Version) null && this.m_FirmwareVersion.CompareTo((object) ElriRenNode.m_LimitedChannelSupport) >= 0 && this.m_PlatformType == ElriRenNode.SLPlatformType.SM220)
+          if (this.m_FirmwareVersion != null && this.m_FirmwareVersion.CompareTo(ElriRenNode.m_LimitedChannelSupport) >= 0 && this.m_PlatformType == ElriRenNode.SLPlatformType.SM220)
             return false;
-          if (this.m_FirmwareVersion != (System.Version) null && this.m_FirmwareVersion.CompareTo((object) ElriRenNode.m_LimitedChannelSupport) < 0 && this.m_PlatformType == ElriRenNode.SLPlatformType.CEL_ZIC2410)
+          if (this.m_FirmwareVersion != null && this.m_FirmwareVersion.CompareTo(ElriRenNode.m_LimitedChannelSupport) < 0 && this.m_PlatformType == ElriRenNode.SLPlatformType.CEL_ZIC2410)
             return true;
           return false;
         }
@@ -634,9 +634,9 @@ namespace RenviLio
       {
         try
         {
-          if (this.m_FirmwareVersion != (System.Version) null && this.m_FirmwareVersion.CompareTo((object) ElriRenNode.m_IndexedScanHoldoffSupport) >= 0 && this.m_PlatformType == ElriRenNode.SLPlatformType.SM220)
+          if (this.m_FirmwareVersion != null && this.m_FirmwareVersion.CompareTo(ElriRenNode.m_IndexedScanHoldoffSupport) >= 0 && this.m_PlatformType == ElriRenNode.SLPlatformType.SM220)
             return true;
-          if (this.m_FirmwareVersion != (System.Version) null && this.m_FirmwareVersion.CompareTo((object) ElriRenNode.m_IndexedScanHoldoffSupport) < 0 && this.m_PlatformType == ElriRenNode.SLPlatformType.CEL_ZIC2410)
+          if (this.m_FirmwareVersion != null && this.m_FirmwareVersion.CompareTo(ElriRenNode.m_IndexedScanHoldoffSupport) < 0 && this.m_PlatformType == ElriRenNode.SLPlatformType.CEL_ZIC2410)
             return false;
           return false;
         }
@@ -652,9 +652,9 @@ namespace RenviLio
       {
         try
         {
-          if (this.m_FirmwareVersion != (System.Version) null && this.m_FirmwareVersion.CompareTo((object) ElriRenNode.m_RevInCommErrBoolSupport) >= 0 && this.m_PlatformType == ElriRenNode.SLPlatformType.SM220)
+          if (this.m_FirmwareVersion != null && this.m_FirmwareVersion.CompareTo(ElriRenNode.m_RevInCommErrBoolSupport) >= 0 && this.m_PlatformType == ElriRenNode.SLPlatformType.SM220)
             return true;
-          if (this.m_FirmwareVersion != (System.Version) null && this.m_FirmwareVersion.CompareTo((object) ElriRenNode.m_RevInCommErrBoolSupport) < 0 && this.m_PlatformType == ElriRenNode.SLPlatformType.CEL_ZIC2410)
+          if (this.m_FirmwareVersion != null && this.m_FirmwareVersion.CompareTo(ElriRenNode.m_RevInCommErrBoolSupport) < 0 && this.m_PlatformType == ElriRenNode.SLPlatformType.CEL_ZIC2410)
             return false;
           return false;
         }
@@ -670,9 +670,9 @@ namespace RenviLio
       {
         try
         {
-          if (this.m_FirmwareVersion != (System.Version) null && this.m_FirmwareVersion.CompareTo((object) ElriRenNode.m_RequestStateChangeBoolSupport) >= 0 && this.m_PlatformType == ElriRenNode.SLPlatformType.SM220)
+          if (this.m_FirmwareVersion != null && this.m_FirmwareVersion.CompareTo(ElriRenNode.m_RequestStateChangeBoolSupport) >= 0 && this.m_PlatformType == ElriRenNode.SLPlatformType.SM220)
             return true;
-          if (this.m_FirmwareVersion != (System.Version) null && this.m_FirmwareVersion.CompareTo((object) ElriRenNode.m_RequestStateChangeBoolSupport) < 0 && this.m_PlatformType == ElriRenNode.SLPlatformType.CEL_ZIC2410)
+          if (this.m_FirmwareVersion != null && this.m_FirmwareVersion.CompareTo(ElriRenNode.m_RequestStateChangeBoolSupport) < 0 && this.m_PlatformType == ElriRenNode.SLPlatformType.CEL_ZIC2410)
             return false;
           return false;
         }
@@ -692,9 +692,9 @@ namespace RenviLio
       {
         try
         {
-          if (this.m_FirmwareVersion != (System.Version) null && this.m_FirmwareVersion.CompareTo((object) ElriRenNode.m_WideHopChannelFirmwareSupport) >= 0 && (this.m_ScriptVersion != (System.Version) null && this.m_ScriptVersion.CompareTo((object) ElriRenNode.m_WideHopChannelScriptSupport) >= 0) && this.m_PlatformType == ElriRenNode.SLPlatformType.SM220)
+          if (this.m_FirmwareVersion != null && this.m_FirmwareVersion.CompareTo(ElriRenNode.m_WideHopChannelFirmwareSupport) >= 0 && (this.m_ScriptVersion != null && this.m_ScriptVersion.CompareTo(ElriRenNode.m_WideHopChannelScriptSupport) >= 0) && this.m_PlatformType == ElriRenNode.SLPlatformType.SM220)
             return true;
-          if (this.m_FirmwareVersion != (System.Version) null && this.m_FirmwareVersion.CompareTo((object) ElriRenNode.m_WideHopChannelFirmwareSupport) < 0 && (this.m_ScriptVersion != (System.Version) null && this.m_ScriptVersion.CompareTo((object) ElriRenNode.m_WideHopChannelScriptSupport) < 0) && this.m_PlatformType == ElriRenNode.SLPlatformType.CEL_ZIC2410)
+          if (this.m_FirmwareVersion != null && this.m_FirmwareVersion.CompareTo(ElriRenNode.m_WideHopChannelFirmwareSupport) < 0 && (this.m_ScriptVersion != null && this.m_ScriptVersion.CompareTo(ElriRenNode.m_WideHopChannelScriptSupport) < 0) && this.m_PlatformType == ElriRenNode.SLPlatformType.CEL_ZIC2410)
             return false;
           return false;
         }
@@ -742,7 +742,7 @@ namespace RenviLio
     public ElriRenNode()
     {
       this.m_EncryptType = ElriRenNode.SLEncryptType.UNKNOWN;
-      this.m_FirmwareVersion = (System.Version) null;
+      this.m_FirmwareVersion = null;
       this.m_FirmwareType = ElriRenNode.SLFirmwareType.UNKNOWN;
       this.m_NodeType = ElriRenNode.SLNodeType.UNKNOWN;
       this.m_PlatformType = ElriRenNode.SLPlatformType.UNKNOWN;
@@ -979,9 +979,9 @@ namespace RenviLio
         {
           strArray[(int) index] = Convert.ToString(Convert.ToInt32(strArray[(int) index], 16));
           if ((int) index < strArray.Length - 1)
-            l_sResult += string.Format("{0}-", (object) strArray[(int) index]);
+            l_sResult += string.Format("{0}-", strArray[(int) index]);
           else
-            l_sResult += string.Format("{0}", (object) strArray[(int) index]);
+            l_sResult += string.Format("{0}", strArray[(int) index]);
         }
       }
       catch (Exception ex)
@@ -1031,12 +1031,12 @@ namespace RenviLio
         {
           this.m_NVFirmwareVersion.m_bCancelUpdate = false;
           l_bSerialPortEvent = false;
-          FrmMessageWindow.WriteLine(string.Format("\t->Cancelled Transaction..."), (string) null, FrmMessageWindow.messageType.INFO);
+          FrmMessageWindow.WriteLine(string.Format("\t->Cancelled Transaction..."), null, FrmMessageWindow.messageType.INFO);
           break;
         }
         if ((int) l_iAttempt >= 1)
         {
-          FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), (string) null, FrmMessageWindow.messageType.INFO);
+          FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), null, FrmMessageWindow.messageType.INFO);
         }
         ushort nextSequenceNumber = this.GetNextSequenceNumber();
         l_RPSerialPort.ReadySerialPort(this.m_NVFirmwareVersion.m_iNumExpRetMsgs);
@@ -1059,7 +1059,7 @@ namespace RenviLio
             {
               l_bSerialPortEvent = false;
               l_bValidReply = false;
-              FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("GetFirmwareVersion()"), FrmMessageWindow.messageType.EXCEPTION);
+              FrmMessageWindow.WriteLine(string.Format("{0}", ex.Message), string.Format("GetFirmwareVersion()"), FrmMessageWindow.messageType.EXCEPTION);
             }
           }
           else
@@ -1086,12 +1086,12 @@ namespace RenviLio
         {
           this.m_NVDiagnosticUIDLastReadValue.m_bCancelUpdate = false;
           l_bSerialPortEvent = false;
-          FrmMessageWindow.WriteLine(string.Format("\t->Cancelled Transaction..."), (string) null, FrmMessageWindow.messageType.INFO);
+          FrmMessageWindow.WriteLine(string.Format("\t->Cancelled Transaction..."), null, FrmMessageWindow.messageType.INFO);
           break;
         }
         if ((int) l_iAttempt >= 1)
         {
-          FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), (string) null, FrmMessageWindow.messageType.INFO);
+          FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), null, FrmMessageWindow.messageType.INFO);
         }
         ushort nextSequenceNumber = this.GetNextSequenceNumber();
         l_RPSerialPort.ReadySerialPort(this.m_NVDiagnosticUIDLastReadValue.m_iNumExpRetMsgs);
@@ -1110,7 +1110,7 @@ namespace RenviLio
             {
               l_bSerialPortEvent = false;
               l_bValidReply = false;
-              FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("GetLastDiagnosticUID()"), FrmMessageWindow.messageType.EXCEPTION);
+              FrmMessageWindow.WriteLine(string.Format("{0}", ex.Message), string.Format("GetLastDiagnosticUID()"), FrmMessageWindow.messageType.EXCEPTION);
             }
           }
           else
@@ -1139,12 +1139,12 @@ namespace RenviLio
           this.m_NVNetworkID.m_bCancelUpdate = false;
           this.m_NVChannel.m_bCancelUpdate = false;
           l_bSerialPortEvent = false;
-          FrmMessageWindow.WriteLine(string.Format("\t->Cancelled Transaction..."), (string) null, FrmMessageWindow.messageType.INFO);
+          FrmMessageWindow.WriteLine(string.Format("\t->Cancelled Transaction..."), null, FrmMessageWindow.messageType.INFO);
           break;
         }
         if ((int) l_iAttempt >= 1)
         {
-          FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), (string) null, FrmMessageWindow.messageType.INFO);
+          FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), null, FrmMessageWindow.messageType.INFO);
         }
         ushort nextSequenceNumber = this.GetNextSequenceNumber();
         l_RPSerialPort.ReadySerialPort(this.m_NVNetworkID.m_iNumExpRetMsgs);
@@ -1164,7 +1164,7 @@ namespace RenviLio
             {
               l_bSerialPortEvent = false;
               l_bValidReply = false;
-              FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("GetNetworkIDChannel()"), FrmMessageWindow.messageType.EXCEPTION);
+              FrmMessageWindow.WriteLine(string.Format("{0}", ex.Message), string.Format("GetNetworkIDChannel()"), FrmMessageWindow.messageType.EXCEPTION);
             }
           }
           else
@@ -1191,12 +1191,12 @@ namespace RenviLio
         {
           l_NVParam.m_bCancelUpdate = false;
           l_bSerialPortEvent = false;
-          FrmMessageWindow.WriteLine(string.Format("\t->Cancelled Transaction..."), (string) null, FrmMessageWindow.messageType.INFO);
+          FrmMessageWindow.WriteLine(string.Format("\t->Cancelled Transaction..."), null, FrmMessageWindow.messageType.INFO);
           break;
         }
         if ((int) l_iAttempt >= 1)
         {
-          FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), (string) null, FrmMessageWindow.messageType.INFO);
+          FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), null, FrmMessageWindow.messageType.INFO);
         }
         ushort nextSequenceNumber = this.GetNextSequenceNumber();
         l_RPSerialPort.ReadySerialPort(l_NVParam.m_iNumExpRetMsgs);
@@ -1215,7 +1215,7 @@ namespace RenviLio
             {
               l_bSerialPortEvent = false;
               l_bValidReply = false;
-              FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("GetNVParameter()"), FrmMessageWindow.messageType.EXCEPTION);
+              FrmMessageWindow.WriteLine(string.Format("{0}", ex.Message), string.Format("GetNVParameter()"), FrmMessageWindow.messageType.EXCEPTION);
             }
           }
           else
@@ -1243,12 +1243,12 @@ namespace RenviLio
           this.m_NVScriptName.m_bCancelUpdate = false;
           this.m_NVLinkQuality.m_bCancelUpdate = false;
           l_bSerialPortEvent = false;
-          FrmMessageWindow.WriteLine(string.Format("\t->Cancelled Transaction..."), (string) null, FrmMessageWindow.messageType.INFO);
+          FrmMessageWindow.WriteLine(string.Format("\t->Cancelled Transaction..."), null, FrmMessageWindow.messageType.INFO);
           break;
         }
         if ((int) l_iAttempt >= 1)
         {
-          FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), (string) null, FrmMessageWindow.messageType.INFO);
+          FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), null, FrmMessageWindow.messageType.INFO);
         }
         ushort nextSequenceNumber = this.GetNextSequenceNumber();
         l_RPSerialPort.ReadySerialPort(this.m_NVScriptName.m_iNumExpRetMsgs);
@@ -1272,7 +1272,7 @@ namespace RenviLio
             {
               l_bSerialPortEvent = false;
               l_bValidReply = false;
-              FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("GetNetworkIDChannel()"), FrmMessageWindow.messageType.EXCEPTION);
+              FrmMessageWindow.WriteLine(string.Format("{0}", ex.Message), string.Format("GetNetworkIDChannel()"), FrmMessageWindow.messageType.EXCEPTION);
             }
           }
           else
@@ -1315,7 +1315,7 @@ namespace RenviLio
           catch (Exception ex)
           {
             l_bError = true;
-            FrmMessageWindow.WriteLine(string.Format("Could not parse firmware version - {0}", (object) ex.Message), string.Format("ParseFirmwareVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
+            FrmMessageWindow.WriteLine(string.Format("Could not parse firmware version - {0}", ex.Message), string.Format("ParseFirmwareVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
           }
           try
           {
@@ -1327,7 +1327,7 @@ namespace RenviLio
           catch (Exception ex)
           {
             l_bError = true;
-            FrmMessageWindow.WriteLine(string.Format("Could not parse firmware build date - {0}", (object) ex.Message), string.Format("ParseFirmwareVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
+            FrmMessageWindow.WriteLine(string.Format("Could not parse firmware build date - {0}", ex.Message), string.Format("ParseFirmwareVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
           }
           try
           {
@@ -1335,7 +1335,7 @@ namespace RenviLio
             // Enum.Parse accepts a numeric string even when no member has that value, so IsDefined
             // is what rejects an out-of-range number.
             this.m_FirmwareType = (ElriRenNode.SLFirmwareType) Enum.Parse(typeof (ElriRenNode.SLFirmwareType), (string) enumerator.Current);
-            if (!Enum.IsDefined(typeof (ElriRenNode.SLFirmwareType), (object) this.m_FirmwareType))
+            if (!Enum.IsDefined(typeof (ElriRenNode.SLFirmwareType), this.m_FirmwareType))
             {
               this.m_FirmwareType = ElriRenNode.SLFirmwareType.UNKNOWN;
               l_bError = true;
@@ -1344,13 +1344,13 @@ namespace RenviLio
           catch (Exception ex)
           {
             l_bError = true;
-            FrmMessageWindow.WriteLine(string.Format("Could not parse firmware type - {0}", (object) ex.Message), string.Format("ParseFirmwareVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
+            FrmMessageWindow.WriteLine(string.Format("Could not parse firmware type - {0}", ex.Message), string.Format("ParseFirmwareVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
           }
           try
           {
             enumerator.MoveNext();
             this.m_EncryptType = (ElriRenNode.SLEncryptType) Enum.Parse(typeof (ElriRenNode.SLEncryptType), (string) enumerator.Current);
-            if (!Enum.IsDefined(typeof (ElriRenNode.SLEncryptType), (object) this.m_EncryptType))
+            if (!Enum.IsDefined(typeof (ElriRenNode.SLEncryptType), this.m_EncryptType))
             {
               this.m_EncryptType = ElriRenNode.SLEncryptType.UNKNOWN;
               l_bError = true;
@@ -1359,13 +1359,13 @@ namespace RenviLio
           catch (Exception ex)
           {
             l_bError = true;
-            FrmMessageWindow.WriteLine(string.Format("Could not parse supported encryption type - {0}", (object) ex.Message), string.Format("ParseFirmwareVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
+            FrmMessageWindow.WriteLine(string.Format("Could not parse supported encryption type - {0}", ex.Message), string.Format("ParseFirmwareVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
           }
           try
           {
             enumerator.MoveNext();
             this.m_ProcessorType = (ElriRenNode.SLProcessorType) Enum.Parse(typeof (ElriRenNode.SLProcessorType), (string) enumerator.Current);
-            if (!Enum.IsDefined(typeof (ElriRenNode.SLProcessorType), (object) this.m_ProcessorType))
+            if (!Enum.IsDefined(typeof (ElriRenNode.SLProcessorType), this.m_ProcessorType))
             {
               this.m_ProcessorType = ElriRenNode.SLProcessorType.UNKNOWN;
               l_bError = true;
@@ -1374,13 +1374,13 @@ namespace RenviLio
           catch (Exception ex)
           {
             l_bError = true;
-            FrmMessageWindow.WriteLine(string.Format("Could not parse processor type - {0}", (object) ex.Message), string.Format("ParseFirmwareVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
+            FrmMessageWindow.WriteLine(string.Format("Could not parse processor type - {0}", ex.Message), string.Format("ParseFirmwareVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
           }
           try
           {
             enumerator.MoveNext();
             this.m_PlatformType = (ElriRenNode.SLPlatformType) Enum.Parse(typeof (ElriRenNode.SLPlatformType), (string) enumerator.Current);
-            if (!Enum.IsDefined(typeof (ElriRenNode.SLPlatformType), (object) this.m_PlatformType))
+            if (!Enum.IsDefined(typeof (ElriRenNode.SLPlatformType), this.m_PlatformType))
             {
               this.m_PlatformType = ElriRenNode.SLPlatformType.UNKNOWN;
               l_bError = true;
@@ -1389,7 +1389,7 @@ namespace RenviLio
           catch (Exception ex)
           {
             l_bError = true;
-            FrmMessageWindow.WriteLine(string.Format("Could not parse platform type - {0}", (object) ex.Message), string.Format("ParseFirmwareVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
+            FrmMessageWindow.WriteLine(string.Format("Could not parse platform type - {0}", ex.Message), string.Format("ParseFirmwareVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
           }
         }
         else
@@ -1398,13 +1398,13 @@ namespace RenviLio
       catch (Exception ex)
       {
         l_bError = true;
-        FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("ParseFirmwareVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
+        FrmMessageWindow.WriteLine(string.Format("{0}", ex.Message), string.Format("ParseFirmwareVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
       }
       // Clearing every parsed field on error means a node never keeps a version from one reply
       // alongside a platform from an earlier one.
       if (l_bError)
       {
-        this.m_FirmwareVersion = (System.Version) null;
+        this.m_FirmwareVersion = null;
         this.m_sFirmwareBuildDate = string.Empty;
         this.m_FirmwareType = ElriRenNode.SLFirmwareType.UNKNOWN;
         this.m_EncryptType = ElriRenNode.SLEncryptType.UNKNOWN;
@@ -1456,7 +1456,7 @@ namespace RenviLio
           catch (Exception ex)
           {
             l_bError = true;
-            FrmMessageWindow.WriteLine(string.Format("Could not parse build version - {0}", (object) ex.Message), string.Format("ParseScriptVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
+            FrmMessageWindow.WriteLine(string.Format("Could not parse build version - {0}", ex.Message), string.Format("ParseScriptVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
           }
           try
           {
@@ -1472,7 +1472,7 @@ namespace RenviLio
           catch (Exception ex)
           {
             l_bError = true;
-            FrmMessageWindow.WriteLine(string.Format("Could not parse minor version - {0}", (object) ex.Message), string.Format("ParseScriptVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
+            FrmMessageWindow.WriteLine(string.Format("Could not parse minor version - {0}", ex.Message), string.Format("ParseScriptVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
           }
           try
           {
@@ -1488,18 +1488,18 @@ namespace RenviLio
           catch (Exception ex)
           {
             l_bError = true;
-            FrmMessageWindow.WriteLine(string.Format("Could not parse major version - {0}", (object) ex.Message), string.Format("ParseScriptVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
+            FrmMessageWindow.WriteLine(string.Format("Could not parse major version - {0}", ex.Message), string.Format("ParseScriptVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
           }
           try
           {
             // If any of the three parts is empty, building the version throws here and the whole
             // parse fails.
-            this.m_ScriptVersion = new System.Version(string.Format("{0}.{1}.{2}", (object) l_sMajor, (object) l_sMinor, (object) l_sBuild));
+            this.m_ScriptVersion = new System.Version(string.Format("{0}.{1}.{2}", l_sMajor, l_sMinor, l_sBuild));
           }
           catch (Exception ex)
           {
             l_bError = true;
-            FrmMessageWindow.WriteLine(string.Format("Could not build version string - {0}", (object) ex.Message), string.Format("ParseScriptVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
+            FrmMessageWindow.WriteLine(string.Format("Could not build version string - {0}", ex.Message), string.Format("ParseScriptVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
           }
           try
           {
@@ -1509,19 +1509,19 @@ namespace RenviLio
             // become UNKNOWN without failing the parse.
             short l_iHardwareConfig = (short) ((int) l_iCode & 15);
             this.m_HardwareConfigType = (ElriRenNode.SLHardwareConfigType) (byte) l_iHardwareConfig;
-            if (!Enum.IsDefined(typeof (ElriRenNode.SLHardwareConfigType), (object) this.m_HardwareConfigType))
+            if (!Enum.IsDefined(typeof (ElriRenNode.SLHardwareConfigType), this.m_HardwareConfigType))
               this.m_HardwareConfigType = ElriRenNode.SLHardwareConfigType.UNKNOWN;
             // The high nibble of the code byte is the region. For 0x14 this is (0x14 & 0xF0) >> 4
             // = 1.
             short l_iRegion = (short) (((int) l_iCode & 240) >> 4);
             this.m_RegionType = (ElriRenNode.SLRegionType) (byte) l_iRegion;
-            if (!Enum.IsDefined(typeof (ElriRenNode.SLRegionType), (object) this.m_RegionType))
+            if (!Enum.IsDefined(typeof (ElriRenNode.SLRegionType), this.m_RegionType))
               this.m_RegionType = ElriRenNode.SLRegionType.UNKNOWN;
           }
           catch (Exception ex)
           {
             l_bError = true;
-            FrmMessageWindow.WriteLine(string.Format("Could not parse region code - {0}", (object) ex.Message), string.Format("ParseScriptVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
+            FrmMessageWindow.WriteLine(string.Format("Could not parse region code - {0}", ex.Message), string.Format("ParseScriptVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
           }
         }
         else
@@ -1530,13 +1530,13 @@ namespace RenviLio
       catch (Exception ex)
       {
         l_bError = true;
-        FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("ParseScriptVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
+        FrmMessageWindow.WriteLine(string.Format("{0}", ex.Message), string.Format("ParseScriptVersionInfo()"), FrmMessageWindow.messageType.EXCEPTION);
       }
       // Any error clears the script version, region and hardware config, so the Supports* checks
       // that need a script version all report false.
       if (l_bError)
       {
-        this.m_ScriptVersion = (System.Version) null;
+        this.m_ScriptVersion = null;
         this.m_RegionType = ElriRenNode.SLRegionType.UNKNOWN;
         this.m_HardwareConfigType = ElriRenNode.SLHardwareConfigType.UNKNOWN;
       }
@@ -1558,7 +1558,7 @@ namespace RenviLio
         {
           if ((int) l_iAttempt >= 1)
           {
-            FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), (string) null, FrmMessageWindow.messageType.INFO);
+            FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), null, FrmMessageWindow.messageType.INFO);
           }
           ushort nextSequenceNumber = this.GetNextSequenceNumber();
           l_RPSerialPort.ReadySerialPort(nvParameter.NumExpectedReturnMessages);
@@ -1577,7 +1577,7 @@ namespace RenviLio
               catch (Exception ex)
               {
                 l_bSerialPortEvent = false;
-                FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("SetRemoteFwdRS485MsgState()"), FrmMessageWindow.messageType.EXCEPTION);
+                FrmMessageWindow.WriteLine(string.Format("{0}", ex.Message), string.Format("SetRemoteFwdRS485MsgState()"), FrmMessageWindow.messageType.EXCEPTION);
               }
             }
             else
@@ -1600,7 +1600,7 @@ namespace RenviLio
       {
         if ((int) l_iAttempt >= 1)
         {
-          FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), (string) null, FrmMessageWindow.messageType.INFO);
+          FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), null, FrmMessageWindow.messageType.INFO);
         }
         l_RPSerialPort.ReadySerialPort(1);
         l_RPSerialPort.DonglePort.WriteLine(DongleMsgBuilder.BuildSetRemoteNVParamNetworkIDMsg(this.m_MacAddr.GetDecString('-'), (ushort) l_NVParam.m_NVParamValue, l_NVParam.m_sNewParamValue));
@@ -1622,7 +1622,7 @@ namespace RenviLio
             catch (Exception ex)
             {
               l_bSerialPortEvent = false;
-              FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("SetRemoteNVParamDiagnosticThreshold()"), FrmMessageWindow.messageType.EXCEPTION);
+              FrmMessageWindow.WriteLine(string.Format("{0}", ex.Message), string.Format("SetRemoteNVParamDiagnosticThreshold()"), FrmMessageWindow.messageType.EXCEPTION);
             }
           }
           else
@@ -1637,7 +1637,7 @@ namespace RenviLio
       }
       if (!l_bSerialPortEvent)
       {
-        FrmMessageWindow.WriteLine(string.Format("Failed to update NVParameter within {0} retries.", (object) l_iAttempt), string.Format("SetRemoteNVParamDiagnosticThreshold()"), FrmMessageWindow.messageType.INFO);
+        FrmMessageWindow.WriteLine(string.Format("Failed to update NVParameter within {0} retries.", l_iAttempt), string.Format("SetRemoteNVParamDiagnosticThreshold()"), FrmMessageWindow.messageType.INFO);
       }
       return l_bSerialPortEvent;
     }
@@ -1650,12 +1650,12 @@ namespace RenviLio
     {
       bool l_bSerialPortEvent = false;
       ushort l_iAttempt = 0;
-      string l_sMacAddress = (string) null;
+      string l_sMacAddress = null;
       while (!l_bSerialPortEvent && (int) l_iAttempt < 3)
       {
         if ((int) l_iAttempt >= 1)
         {
-          FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), (string) null, FrmMessageWindow.messageType.INFO);
+          FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), null, FrmMessageWindow.messageType.INFO);
         }
         l_sMacAddress = ElriRenNode.ConvertHexTupleToDecStr(l_NVParam.m_sNewParamValue);
         if (string.Compare(l_sMacAddress, string.Empty) != 0)
@@ -1680,7 +1680,7 @@ namespace RenviLio
               catch (Exception ex)
               {
                 l_bSerialPortEvent = false;
-                FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("SetRemoteNVParamMacAddress()"), FrmMessageWindow.messageType.EXCEPTION);
+                FrmMessageWindow.WriteLine(string.Format("{0}", ex.Message), string.Format("SetRemoteNVParamMacAddress()"), FrmMessageWindow.messageType.EXCEPTION);
               }
             }
             else
@@ -1698,7 +1698,7 @@ namespace RenviLio
       }
       if (!l_bSerialPortEvent)
       {
-        FrmMessageWindow.WriteLine(string.Format("Failed to update NVParameter within {0} retries.", (object) l_iAttempt), string.Format("SetRemoteNVParamMacAddress()"), FrmMessageWindow.messageType.INFO);
+        FrmMessageWindow.WriteLine(string.Format("Failed to update NVParameter within {0} retries.", l_iAttempt), string.Format("SetRemoteNVParamMacAddress()"), FrmMessageWindow.messageType.INFO);
       }
       return l_bSerialPortEvent;
     }
@@ -1711,12 +1711,12 @@ namespace RenviLio
     {
       bool l_bSerialPortEvent = false;
       ushort l_iAttempt = 0;
-      string l_sNetworkID = (string) null;
+      string l_sNetworkID = null;
       while (!l_bSerialPortEvent && (int) l_iAttempt < 3)
       {
         if ((int) l_iAttempt >= 1)
         {
-          FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), (string) null, FrmMessageWindow.messageType.INFO);
+          FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), null, FrmMessageWindow.messageType.INFO);
         }
         try
         {
@@ -1724,7 +1724,7 @@ namespace RenviLio
         }
         catch (Exception ex)
         {
-          FrmMessageWindow.WriteLine(string.Format("Network ID could not be converted! - {0}", (object) ex.Message), string.Format("SetRemoteNVParamNetworkID()"), FrmMessageWindow.messageType.EXCEPTION);
+          FrmMessageWindow.WriteLine(string.Format("Network ID could not be converted! - {0}", ex.Message), string.Format("SetRemoteNVParamNetworkID()"), FrmMessageWindow.messageType.EXCEPTION);
           break;
         }
         l_RPSerialPort.ReadySerialPort(1);
@@ -1747,7 +1747,7 @@ namespace RenviLio
             catch (Exception ex)
             {
               l_bSerialPortEvent = false;
-              FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("SetRemoteNVParamNetworkID()"), FrmMessageWindow.messageType.EXCEPTION);
+              FrmMessageWindow.WriteLine(string.Format("{0}", ex.Message), string.Format("SetRemoteNVParamNetworkID()"), FrmMessageWindow.messageType.EXCEPTION);
             }
           }
           else
@@ -1762,7 +1762,7 @@ namespace RenviLio
       }
       if (!l_bSerialPortEvent)
       {
-        FrmMessageWindow.WriteLine(string.Format("Failed to update NVParameter within {0} retries.", (object) l_iAttempt), string.Format("SetRemoteNVParamNetworkID()"), FrmMessageWindow.messageType.INFO);
+        FrmMessageWindow.WriteLine(string.Format("Failed to update NVParameter within {0} retries.", l_iAttempt), string.Format("SetRemoteNVParamNetworkID()"), FrmMessageWindow.messageType.INFO);
       }
       return l_bSerialPortEvent;
     }
@@ -1778,7 +1778,7 @@ namespace RenviLio
       {
         if ((int) l_iAttempt >= 1)
         {
-          FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), (string) null, FrmMessageWindow.messageType.INFO);
+          FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), null, FrmMessageWindow.messageType.INFO);
         }
         ushort nextSequenceNumber = this.GetNextSequenceNumber();
         l_RPSerialPort.ReadySerialPort(l_NVParam.m_iNumExpRetMsgs);
@@ -1797,7 +1797,7 @@ namespace RenviLio
             catch (Exception ex)
             {
               l_bSerialPortEvent = false;
-              FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("SetRemoteNVParamDiagnosticThreshold()"), FrmMessageWindow.messageType.EXCEPTION);
+              FrmMessageWindow.WriteLine(string.Format("{0}", ex.Message), string.Format("SetRemoteNVParamDiagnosticThreshold()"), FrmMessageWindow.messageType.EXCEPTION);
             }
           }
           else
@@ -1812,7 +1812,7 @@ namespace RenviLio
       }
       if (!l_bSerialPortEvent)
       {
-        FrmMessageWindow.WriteLine(string.Format("Failed to update NVParameter within {0} retries.", (object) l_iAttempt), string.Format("SetRemoteNVParamDiagnosticThreshold()"), FrmMessageWindow.messageType.INFO);
+        FrmMessageWindow.WriteLine(string.Format("Failed to update NVParameter within {0} retries.", l_iAttempt), string.Format("SetRemoteNVParamDiagnosticThreshold()"), FrmMessageWindow.messageType.INFO);
       }
       return l_bSerialPortEvent;
     }
@@ -1824,12 +1824,12 @@ namespace RenviLio
     {
       bool l_bSerialPortEvent = false;
       ushort l_iAttempt = 0;
-      string l_sPairedTo = (string) null;
+      string l_sPairedTo = null;
       while (!l_bSerialPortEvent && (int) l_iAttempt < 3)
       {
         if ((int) l_iAttempt >= 1)
         {
-          FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), (string) null, FrmMessageWindow.messageType.INFO);
+          FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), null, FrmMessageWindow.messageType.INFO);
         }
         if (l_NVParam.m_sParamValue == string.Empty)
           l_sPairedTo = string.Format("0-0-1");
@@ -1862,7 +1862,7 @@ namespace RenviLio
             catch (Exception ex)
             {
               l_bSerialPortEvent = false;
-              FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("SetRemoteNVParamPairing()"), FrmMessageWindow.messageType.EXCEPTION);
+              FrmMessageWindow.WriteLine(string.Format("{0}", ex.Message), string.Format("SetRemoteNVParamPairing()"), FrmMessageWindow.messageType.EXCEPTION);
             }
           }
           else
@@ -1877,7 +1877,7 @@ namespace RenviLio
       }
       if (!l_bSerialPortEvent)
       {
-        FrmMessageWindow.WriteLine(string.Format("Failed to update NVParameter within {0} retries.", (object) l_iAttempt), string.Format("SetRemoteNVParamPairing()"), FrmMessageWindow.messageType.INFO);
+        FrmMessageWindow.WriteLine(string.Format("Failed to update NVParameter within {0} retries.", l_iAttempt), string.Format("SetRemoteNVParamPairing()"), FrmMessageWindow.messageType.INFO);
       }
       return l_bSerialPortEvent;
     }
@@ -1895,7 +1895,7 @@ namespace RenviLio
       {
         if ((int) l_iAttempt >= 1)
         {
-          FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), (string) null, FrmMessageWindow.messageType.INFO);
+          FrmMessageWindow.WriteLine(string.Format("\t->Retrying..."), null, FrmMessageWindow.messageType.INFO);
         }
         l_RPSerialPort.ReadySerialPort(1);
         l_RPSerialPort.DonglePort.WriteLine(DongleMsgBuilder.BuildSetRemoteNVParamRegularMsg(this.m_MacAddr.GetDecString('-'), (ushort) l_NVParam.m_NVParamValue, l_NVParam.m_sNewParamValue));
@@ -1919,7 +1919,7 @@ namespace RenviLio
             catch (Exception ex)
             {
               l_bSerialPortEvent = false;
-              FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("SetRemoteNVParamRegular()"), FrmMessageWindow.messageType.EXCEPTION);
+              FrmMessageWindow.WriteLine(string.Format("{0}", ex.Message), string.Format("SetRemoteNVParamRegular()"), FrmMessageWindow.messageType.EXCEPTION);
             }
           }
           else
@@ -1934,7 +1934,7 @@ namespace RenviLio
       }
       if (!l_bSerialPortEvent)
       {
-        FrmMessageWindow.WriteLine(string.Format("Failed to update NVParameter within {0} retries.", (object) l_iAttempt), string.Format("SetRemoteNVParamRegular()"), FrmMessageWindow.messageType.INFO);
+        FrmMessageWindow.WriteLine(string.Format("Failed to update NVParameter within {0} retries.", l_iAttempt), string.Format("SetRemoteNVParamRegular()"), FrmMessageWindow.messageType.INFO);
       }
       return l_bSerialPortEvent;
     }
@@ -2064,19 +2064,19 @@ namespace RenviLio
           else
           {
             l_bValidReply = false;
-            FrmMessageWindow.WriteLine(string.Format("Invalid sequence number returned when requesting {0}.", (object) l_NVParam.m_NVParamValue), string.Format("CheckGetNVParamQuery()"), FrmMessageWindow.messageType.FAULT);
+            FrmMessageWindow.WriteLine(string.Format("Invalid sequence number returned when requesting {0}.", l_NVParam.m_NVParamValue), string.Format("CheckGetNVParamQuery()"), FrmMessageWindow.messageType.FAULT);
           }
         }
         catch (Exception ex)
         {
           l_bValidReply = false;
-          FrmMessageWindow.WriteLine(string.Format("{0}", (object) ex.Message), string.Format("CheckGetNVParamQuery"), FrmMessageWindow.messageType.EXCEPTION);
+          FrmMessageWindow.WriteLine(string.Format("{0}", ex.Message), string.Format("CheckGetNVParamQuery"), FrmMessageWindow.messageType.EXCEPTION);
         }
       }
       else
       {
         l_bValidReply = false;
-        FrmMessageWindow.WriteLine(string.Format("Unexpected number of elements returned when requesting {0}.", (object) l_NVParam.m_NVParamValue), string.Format("CheckGetNVParamQuery()"), FrmMessageWindow.messageType.FAULT);
+        FrmMessageWindow.WriteLine(string.Format("Unexpected number of elements returned when requesting {0}.", l_NVParam.m_NVParamValue), string.Format("CheckGetNVParamQuery()"), FrmMessageWindow.messageType.FAULT);
       }
       return l_bValidReply;
     }
