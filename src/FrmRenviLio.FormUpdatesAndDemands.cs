@@ -11,7 +11,7 @@ namespace RenviLio
     {
         // ****************************************************************************************************
         // Cross-Thread Invoke Screen and Control Update Methods:
-        // (from no special thread, or other threads that did not create these methods including RenviLioWorkerScript)
+        // (from no special thread, or other threads that did not create these methods, such as the workers)
 
         private void CrossThread_UpdateRenviLioFormButtonControls(bool l_bConnectEnableStatus, Bitmap l_ConnectButtonImage,
             bool l_bPingEnableStatus, Bitmap l_sPingButtonImage,
