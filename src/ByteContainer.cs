@@ -408,7 +408,7 @@ public abstract class ByteContainer : IDisposable
             l_bOpSuccess = false;
             FrmMessageWindow.WriteLine(string.Format("{0}", l_Ex.Message), string.Format( "ParseBinString()"), FrmMessageWindow.messageType.EXCEPTION);
          }
-         // The constant is true, so the copy happens only when parsing succeeded.
+         // The copy happens only when parsing succeeded.
          if (l_bOpSuccess)
          {
             System.Array.Copy(this.m_TmpByteArr,this.m_ByteArr, this.m_ByteArr.Length);

@@ -80,8 +80,8 @@ namespace RenviLio
             {
                 logDlExcp = ex;
                 FrmMessageWindow.WriteLine(logDlExcp.Message, "Worker_DownloadLogData()", FrmMessageWindow.messageType.EXCEPTION);
-                // This flag is only cleared here. Leaving it false skips the whole download, so
-                // the only result is the error status shown at the end.
+                // Here and on a closed port the flag is cleared. Leaving it false skips the whole
+                // download, so the only result is the error status shown at the end.
                 bSuccess = false;
                 strErrorMessage = "Error - Channel not changed!";
                 FrmMessageWindow.WriteLine(strErrorMessage, "Worker_DownloadLogData()", FrmMessageWindow.messageType.FAULT);
