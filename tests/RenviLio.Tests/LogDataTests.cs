@@ -111,8 +111,7 @@ namespace RenviLio.Tests
             {
                 FillAddressAndOutputs(l_Dialog);
                 Save(l_Dialog, Path.Combine(m_sDir, "gone.log"), "Create File?");
-                m_Program.StopDongle();
-                Assert.True(ProgramHarness.WaitFor(() => !m_Program.Ui(() => m_Program.Field<RPSerialPort>("m_RPSerialPort").DonglePort.IsOpen), 10000), "the port stayed open");
+                m_Program.UnplugDongle();
                 Click(l_Dialog, "FrmDownloadLogDataButtonDownload");
                 Assert.True(WaitForDialogStatus(l_Dialog, "Error - Channel not changed!", 30000), DialogStatus(l_Dialog));
                 Click(l_Dialog, "FrmDownloadLogDataButtonClear", false);

@@ -178,8 +178,7 @@ namespace RenviLio.Tests
             {
                 Cancel(l_Dialog);
             }
-            m_Program.StopDongle();
-            Assert.True(ProgramHarness.WaitFor(() => !m_Program.Ui(() => m_Program.Field<RPSerialPort>("m_RPSerialPort").DonglePort.IsOpen), 10000), "the port stayed open");
+            m_Program.UnplugDongle();
             m_Program.Click("m_ToolStripButtonUpdate");
             System.Threading.Thread.Sleep(1000);
             Assert.True(ProgramHarness.WaitFor(() => Ready, 10000), "the form stayed busy");

@@ -77,6 +77,13 @@ namespace RenviLio.Tests
             File.Delete(Path.Combine(PortDir, "ttyUSB0"));
         }
 
+        /// <summary>Stops the dongle stand-in while connected and waits until the program's port sees it gone.</summary>
+        public void UnplugDongle()
+        {
+            StopDongle();
+            Assert.True(WaitFor(() => !Ui(() => Field<RPSerialPort>("m_RPSerialPort").DonglePort.IsOpen), 10000), "the port stayed open");
+        }
+
         public T Ui<T>(Func<T> l_Func)
         {
             return (T)Form.Invoke(l_Func);
