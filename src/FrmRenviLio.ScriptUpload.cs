@@ -210,8 +210,7 @@ namespace RenviLio
                     FrmMessageWindow.WriteLine(string.Format("Creating a new chunk to write to the USB Dongle."), string.Format("{0}()", MethodBase.GetCurrentMethod().Name), FrmMessageWindow.messageType.INFO);
 
                     i = 0;
-                    // i counts the chunks buffered in the dongle for the current pair, and also
-                    // how far to roll back on failure.
+                    // i counts the chunks buffered in the dongle for the current pair.
                     while (i < 2)
                     {
                         FrmMessageWindow.WriteLine(string.Format("Processing next chunk to send to the USB Dongle."), string.Format("{0}()", MethodBase.GetCurrentMethod().Name), FrmMessageWindow.messageType.INFO);
@@ -236,17 +235,16 @@ namespace RenviLio
 
                         FrmMessageWindow.WriteLine(string.Format("Sending chunk to the USB Dongle."), string.Format("{0}()", MethodBase.GetCurrentMethod().Name), FrmMessageWindow.messageType.INFO);
 
-                        // The port is primed for the expected reply type before the write, so the
-                        // reply that signals the event is parsed as a chunk acknowledgement.
-                        m_RPSerialPort.ReadySerialPort(RPSerialPort.RPMessageTypes.WRITE_CHUNK);
-                        m_RPSerialPort.DonglePort.WriteLine(DongleMsgBuilder.BuildChunkMsg(l_sChunkData));
-
-                        // i is incremented before the reply is checked, so a failed chunk is
-                        // included in the rollback distance.
-                        i++;
-                        l_bRV = m_RPSerialPort.SerialPortAutoResetEvent.WaitOne(2000, false);
                         try
                         {
+                            // The port is primed for the expected reply type before the write, so
+                            // the reply that signals the event is parsed as a chunk acknowledgement.
+                            // A write that throws is counted as a retry in the catch below.
+                            m_RPSerialPort.ReadySerialPort(RPSerialPort.RPMessageTypes.WRITE_CHUNK);
+                            m_RPSerialPort.DonglePort.WriteLine(DongleMsgBuilder.BuildChunkMsg(l_sChunkData));
+
+                            i++;
+                            l_bRV = m_RPSerialPort.SerialPortAutoResetEvent.WaitOne(2000, false);
                             // Only "wroteChunk" as the first pooled message counts as success. A
                             // success resets the consecutive retry count.
                             if (l_bRV == true && m_RPSerialPort.MessagePool.Count > 0 && String.Compare((string)m_RPSerialPort.MessagePool[0], string.Format("wroteChunk")) == 0)
@@ -286,16 +284,11 @@ namespace RenviLio
                                 break;
                             }
 
-                            // Rolls back over every chunk of the current pair. With i = 1 it moves
-                            // back 48 bytes; with i = 2 it moves back 96, to the start of the
-                            // pair.
-                            FrmMessageWindow.WriteLine(string.Format("Rolling back the file stream by {0} bytes.", i * 48), string.Format("{0}()", MethodBase.GetCurrentMethod().Name), FrmMessageWindow.messageType.FAULT);
-                            // The position is clamped at 0, so a rollback can never move before
-                            // the start of the file.
-                            if (l_FileStream.Position - (i * 48) < 0)
-                                l_FileStream.Position = 0;
-                            else
-                                l_FileStream.Position = (l_FileStream.Position - (i * 48));
+                            // Rolls back over every chunk of the current pair, to the pair's start,
+                            // which is its node offset l_lLastIndex; a short read at the end of the
+                            // file moved the stream less than 48 bytes.
+                            FrmMessageWindow.WriteLine(string.Format("Rolling back the file stream by {0} bytes.", l_FileStream.Position - l_lLastIndex), string.Format("{0}()", MethodBase.GetCurrentMethod().Name), FrmMessageWindow.messageType.FAULT);
+                            l_FileStream.Position = l_lLastIndex;
 
                             // The pair is rebuilt from its first chunk, because the dongle is
                             // cleared next and keeps nothing from the failed attempt.
@@ -351,14 +344,14 @@ namespace RenviLio
 
                         FrmMessageWindow.WriteLine(string.Format("Writing data chunk to node."), string.Format("{0}()", MethodBase.GetCurrentMethod().Name), FrmMessageWindow.messageType.INFO);
 
-                        m_RPSerialPort.ReadySerialPort(RPSerialPort.RPMessageTypes.WRITE_CHUNK_RETURN);
-                        // l_lLastIndex is the node offset of this pair. The node must echo it back
-                        // for the write to count.
-                        m_RPSerialPort.DonglePort.WriteLine(DongleMsgBuilder.BuildSendChunkMsg(l_lLastIndex));
-
-                        l_bRV = m_RPSerialPort.SerialPortAutoResetEvent.WaitOne(2000, false);
                         try
                         {
+                            m_RPSerialPort.ReadySerialPort(RPSerialPort.RPMessageTypes.WRITE_CHUNK_RETURN);
+                            // l_lLastIndex is the node offset of this pair. The node must echo it
+                            // back for the write to count; a write that throws counts as a retry.
+                            m_RPSerialPort.DonglePort.WriteLine(DongleMsgBuilder.BuildSendChunkMsg(l_lLastIndex));
+
+                            l_bRV = m_RPSerialPort.SerialPortAutoResetEvent.WaitOne(2000, false);
 
                             // CHECK FOR LAST INDEX
 
@@ -480,6 +473,9 @@ namespace RenviLio
 
                 FrmMessageWindow.WriteLine(string.Format("Checking CRC value."), string.Format("{0}()", MethodBase.GetCurrentMethod().Name), FrmMessageWindow.messageType.INFO);
 
+                try
+                {
+
                 // The CRC is read from the node after the restart, so it reflects the image the
                 // node actually holds.
                 l_bRV = l_TargetNode.GetNVParameter(m_RPSerialPort, l_TargetNode.m_NVCRCValue);
@@ -507,6 +503,16 @@ namespace RenviLio
                         l_bError = true;
                         l_bCRCMatchError = true;
                     }
+                }
+
+                }
+                catch (Exception ex)
+                {
+                    // A failed write or a reply that is not a decimal number counts as a CRC read
+                    // failure.
+                    FrmMessageWindow.WriteLine(ex.Message, string.Format("{0}()", MethodBase.GetCurrentMethod().Name), FrmMessageWindow.messageType.EXCEPTION);
+                    l_bError = true;
+                    l_bCRCMatchError = true;
                 }
             }
 

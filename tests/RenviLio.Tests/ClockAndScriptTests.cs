@@ -64,15 +64,23 @@ namespace RenviLio.Tests
             }
         }
 
+        /// <summary>
+        /// A refused chunk is sent again from its pair's start (the 6th: the last pair, read short
+        /// at the end of the file); a dongle gone during the transfer fails the upload and frees
+        /// the form.
+        /// </summary>
         [Theory]
-        [InlineData("")]
-        [InlineData("refusechunk 2")]
-        public void UploadAScriptAndTheNodeCrcMatches(string l_sDongleKey)
+        [InlineData("", "Upload Complete!")]
+        [InlineData("refusechunk 2", "Upload Complete!")]
+        [InlineData("refusechunk 6", "Upload Complete!")]
+        [InlineData("refusechunk 1", "Upload Failed!")]
+        public void UploadAScriptAndTheNodeCrcMatches(string l_sDongleKey, string l_sResult)
         {
-            // 200 bytes: the count 200 big-endian, then 198 ones; CRC 0x04BE
+            // 200 bytes: the count 200 big-endian, then 197 ones and a two; CRC 0x05FE
             byte[] l_Image = Enumerable.Repeat((byte)1, 200).ToArray();
             l_Image[0] = 0;
             l_Image[1] = 200;
+            l_Image[199] = 2;
             string l_sFile = Path.Combine(m_Program.PortDir, "script.bin");
             File.WriteAllBytes(l_sFile, l_Image);
             string l_sNodes = Path.Combine(ProgramHarness.RepoDir, "stubs", "dongle", "nodes.txt");
@@ -105,13 +113,25 @@ namespace RenviLio.Tests
                         ProgramHarness.Private<ComboBox>(l_FileDialog, "fileNameComboBox").Text = l_sFile;
                         ProgramHarness.Private<Button>(l_FileDialog, "openSaveButton").PerformClick();
                     });
-                    Assert.True(ProgramHarness.WaitFor(() => m_Program.Ui(() => l_Form.CRCLabelInfoText) == "0x04BE", 10000), m_Program.Ui(() => l_Form.CRCLabelInfoText));
+                    Assert.True(ProgramHarness.WaitFor(() => m_Program.Ui(() => l_Form.CRCLabelInfoText) == "0x05FE", 10000), m_Program.Ui(() => l_Form.CRCLabelInfoText));
                     Assert.Equal("script.bin", m_Program.Ui(() => l_Form.ScriptNameLabelText));
                     Assert.Equal("File length: 200 bytes", m_Program.Ui(() => l_Form.StatusLabelText));
 
                     m_Program.Ui(() => ProgramHarness.Press(l_Form, "FrmUploadScriptButtonUpload"));
-                    Assert.True(ProgramHarness.WaitFor(() => m_Program.Ui(() => l_Form.StatusLabelText.StartsWith("Upload ")), 30000), m_Program.Ui(() => l_Form.StatusLabelText));
-                    Assert.StartsWith("Upload Complete!", m_Program.Ui(() => l_Form.StatusLabelText));
+                    if (l_sResult == "Upload Failed!")
+                    {
+                        // while the first chunk waits for its reply, hold the form until the
+                        // worker waits to show the first pair's progress, and unplug the dongle
+                        Assert.True(ProgramHarness.WaitFor(() => m_Program.Ui(() => l_Form.StatusLabelText) == "Uploading Image...", 10000));
+                        m_Program.Ui(() =>
+                        {
+                            System.Threading.Thread.Sleep(3000);
+                            m_Program.StopDongle();
+                            Assert.True(ProgramHarness.WaitFor(() => !m_Program.Field<RPSerialPort>("m_RPSerialPort").DonglePort.IsOpen, 10000));
+                        });
+                    }
+                    Assert.True(ProgramHarness.WaitFor(() => m_Program.Ui(() => l_Form.StatusLabelText.StartsWith("Upload ")), 60000), m_Program.Ui(() => l_Form.StatusLabelText));
+                    Assert.StartsWith(l_sResult, m_Program.Ui(() => l_Form.StatusLabelText));
                 }
                 finally
                 {
@@ -121,7 +141,12 @@ namespace RenviLio.Tests
             }
             finally
             {
-                if (l_sDongleKey != "")
+                if (l_sResult == "Upload Failed!")
+                {
+                    m_Program.StartDongle(l_sNodes);
+                    m_Program.ClickAndWait("m_ToolStripButtonConnect", "Disconnected from USB dongle!", 10000);
+                }
+                else if (l_sDongleKey != "")
                 {
                     m_Program.Disconnect();
                     m_Program.StartDongle(l_sNodes);
