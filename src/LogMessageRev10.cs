@@ -6,20 +6,18 @@ namespace RenviLio
     internal abstract partial class LogMessageRev10
     {
         /// <summary>
-        /// These fields are static, so every LogMessageRev10 instance shares one decoded record;
-        /// decoding a second message overwrites the first one's data, and concurrent use is not
-        /// isolated.
+        /// Each instance holds its own decoded record.
         /// </summary>
-        protected static LogMessageType m_MessageType;
-        protected static byte m_iRTCYear;
-        protected static byte m_iRTCMonth;
-        protected static byte m_iRTCDay;
-        protected static byte m_iRTCHour;
-        protected static byte m_iRTCMinute;
-        protected static byte m_iRTCSecond;
+        protected LogMessageType m_MessageType;
+        protected byte m_iRTCYear;
+        protected byte m_iRTCMonth;
+        protected byte m_iRTCDay;
+        protected byte m_iRTCHour;
+        protected byte m_iRTCMinute;
+        protected byte m_iRTCSecond;
 
-        protected static LogMessageType15 m_MessageType15;
-        private static LogTimeValid m_TimeValid;
+        protected LogMessageType15 m_MessageType15;
+        private LogTimeValid m_TimeValid;
 
         /// <summary>
         /// Indexed directly by the LogMessageType value, so the order must match the enum numbering
@@ -92,7 +90,7 @@ namespace RenviLio
         /// </summary>
         /// <param name="l_sLogMessge">logmessage to process</param>
         /// <returns>true if successful</returns>
-        static public bool DecodeLogMessageTypeTime10(String l_sLogMessge)
+        public bool DecodeLogMessageTypeTime10(String l_sLogMessge)
         {
             bool bReturnValue = false;
             Exception formatException = null;
@@ -204,7 +202,7 @@ namespace RenviLio
         /// </summary>
         /// <param name="l_sLogMessge">logmessage to process</param>
         /// <returns>true if successful</returns>
-        static public bool DecodeLogMessageTypeTime15(String l_sLogMessge)
+        public bool DecodeLogMessageTypeTime15(String l_sLogMessge)
         {
             bool bReturnValue = false;
             Exception formatException = null;
@@ -275,7 +273,7 @@ namespace RenviLio
         /// generic routine to create the entire csv log message statements from this log message record.
         /// </summary>
         /// <returns>a string with the csv message</returns>
-        static public string BuildCSVMsg10()
+        public string BuildCSVMsg10()
         {
             String sReturnValue = null;
             Exception formatException = null;
@@ -330,7 +328,7 @@ namespace RenviLio
         /// generic routine to provide a human intelligent date/time
         /// </summary>
         /// <returns>human intelligent date/time string</returns>
-        static public string BuildReadableMsg10()
+        public string BuildReadableMsg10()
         {
             String sReturnValue = null;
 
@@ -368,7 +366,7 @@ namespace RenviLio
         /// generic routine to create the entire csv log message statements from this log message record. (Version 1.5)
         /// </summary>
         /// <returns>a string with the csv message</returns>
-        static public string BuildCSVMsg15()
+        public string BuildCSVMsg15()
         {
             String sReturnValue = null;
             Exception formatException = null;
@@ -418,8 +416,6 @@ namespace RenviLio
         /// </summary>
         public LogMessageRev10()
         {
-            // Because the fields are static, constructing any instance clears the record shared by
-            // all instances.
             SetDefaults();
         }
 

@@ -21,9 +21,9 @@ namespace RenviLio
             string l_Msg = null;
             Exception l_ex = null;
 
-            // The CSV header comes from the static helper for this record type rather than from
-            // the parent's instance method.
-            l_Msg = LogMessageRev10.BuildCSVMsg15();
+            // The CSV header comes from the helper for this record type rather than from the
+            // parent's BuildCSVMsg.
+            l_Msg = BuildCSVMsg15();
 
             try
             {
@@ -76,7 +76,7 @@ namespace RenviLio
             {
                 // This uses the header decode for this record type instead of the parent's
                 // DecodeLogMessage, so no parent field is filled in by this call.
-                if (LogMessageRev10.DecodeLogMessageTypeTime15(l_LogMessage) == l_bResult)
+                if (DecodeLogMessageTypeTime15(l_LogMessage) == l_bResult)
                 {
                     /* Reset the tag ID to make sure there is no residual data in it. */
                     m_sTagID = String.Empty;

@@ -7,8 +7,6 @@ namespace RenviLio.Tests
     /// <summary>
     /// LogMessageDecoder driven as Worker_DownloadLogData drives it: the version from the log status
     /// reply, AddLogEntry({index, record}) per entry, then the .log, .txt and .csv beside the chosen path.
-    /// In the "Program" collection because the decoded record lives in static fields (LogMessageRev10)
-    /// that the program's own log download also uses.
     /// </summary>
     [Collection("Program")]
     public class LogDecodingTests
@@ -67,6 +65,17 @@ namespace RenviLio.Tests
             Assert.StartsWith("0,", l_Csv[1]);
             Assert.Contains(l_sCsv, l_Csv[1]);
             Directory.Delete(Path.GetDirectoryName(l_sPath), true);
+        }
+
+        [Fact]
+        public void EachDecodedRecordKeepsItsOwnTime()
+        {
+            TextLogMessageRev10 l_First = new TextLogMessageRev10();
+            Assert.True(l_First.DecodeLogMessage("00" + Time + "4869"));
+            TextLogMessageRev10 l_Second = new TextLogMessageRev10();
+            Assert.True(l_Second.DecodeLogMessage("00" + "7D030F0A141E" + "4869"));
+            Assert.StartsWith("15/03/2024 10:20:30,Time valid,", l_First.BuildCSVMsg());
+            Assert.StartsWith("15/03/2025 10:20:30 (Time invalid)", l_Second.BuildReadableMsg());
         }
 
         [Theory]
